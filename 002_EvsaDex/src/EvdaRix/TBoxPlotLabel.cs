@@ -1,0 +1,194 @@
+using Borland.Delphi;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using Borland.Vcl;
+
+namespace EvdaRix
+{
+	[Borland.Delphi.TUnitNameAttribute("EvdaRix")]
+	public class TBoxPlotLabel : BelsaRel.TCustomTextLabel
+	{
+		
+		internal int FLabelPos;
+		
+		internal void SetFLabelPos(int lp)
+		{
+			if (lp != FLabelPos)
+			{
+				FLabelPos = lp;
+				// Raising Changed only when the value differs keeps repeated assignments of the
+				// same position from triggering a chart update.
+				base.Changed();
+			}
+		}
+		
+		public TBoxPlotLabel() : base()
+		{
+			// Construction defaults: position 8, silver background, black border and text, grey
+			// shadow offset three pixels right and two down, opaque.
+			FLabelPos = 8;
+			// 0xc0c0c0 is 12632256, silver; 8421504 below is 0x808080, grey.
+			ColorBkg = (TColor)0xc0c0c0;
+			ColorBorder = 0;
+			ColorShadow = (TColor)8421504;
+			Font.Color = 0;
+			ShadowDx = 3;
+			ShadowDy = 2;
+			Transparent = false;
+		}
+		
+		[System.ComponentModel.Browsable(true)]
+		public int Position
+		{
+			get
+			{
+				// Returns the stored value as is; no range check is applied on either get or set.
+				int b = FLabelPos;
+				return b;
+			}
+			set
+			{
+				SetFLabelPos(value);
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public Borland.Vcl.TColor ColorBkg
+		{
+			get
+			{
+				TColor b = base.ColorBkg;
+				return b;
+			}
+			set
+			{
+				base.ColorBkg = value;
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public Borland.Vcl.TColor ColorBorder
+		{
+			get
+			{
+				TColor b = base.ColorBorder;
+				return b;
+			}
+			set
+			{
+				base.ColorBorder = value;
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public Borland.Vcl.TColor ColorShadow
+		{
+			get
+			{
+				TColor b = base.ColorShadow;
+				return b;
+			}
+			set
+			{
+				base.ColorShadow = value;
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public int ShadowDx
+		{
+			get
+			{
+				int b = base.ShadowDx;
+				return b;
+			}
+			set
+			{
+				base.ShadowDx = value;
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public int ShadowDy
+		{
+			get
+			{
+				int b = base.ShadowDy;
+				return b;
+			}
+			set
+			{
+				base.ShadowDy = value;
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public bool Transparent
+		{
+			get
+			{
+				bool b = base.Transparent;
+				return b;
+			}
+			set
+			{
+				base.Transparent = value;
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public Borland.Vcl.TFont Font
+		{
+			get
+			{
+				TFont b = base.Font;
+				return b;
+			}
+			set
+			{
+				base.Font = value;
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public BelsaRel.TTxtLblMode Mode
+		{
+			get
+			{
+				BelsaRel.TTxtLblMode b = base.Mode;
+				return b;
+			}
+			set
+			{
+				base.Mode = value;
+			}
+		}
+		[System.ComponentModel.Browsable(true)]
+		public bool Visible
+		{
+			get
+			{
+				bool b = base.Visible;
+				return b;
+			}
+			set
+			{
+				base.Visible = value;
+			}
+		}
+		/// <summary>
+		/// Synchronized locks on this instance, so reads and writes of the handler from different
+		/// threads do not interleave.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public TNotifyEvent get_OnChange()
+		{
+			TNotifyEvent b = base.OnChange;
+			return b;
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public void set_OnChange(TNotifyEvent Value)
+		{
+			base.OnChange = Value;
+		}
+		
+		static TBoxPlotLabel()
+		{
+			// Running the unit's class constructor first makes sure its static setup is done
+			// before any label is used.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EvdaRix.Units.EvdaRix).TypeHandle);
+		}
+	}
+}

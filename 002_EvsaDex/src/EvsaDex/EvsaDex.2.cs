@@ -1,0 +1,1301 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+using MideVio;
+using BelsaRel;
+
+namespace EvsaDex
+{
+	///<summary>
+	/// Container class for the scale settings (left, right, top, or bottom).
+	///</summary>
+	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
+	public partial class TScaleProps : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	{
+		/// <summary>
+		/// Throws OverflowException for infinite or NaN results, so range arithmetic never stores a
+		/// non-finite limit.
+		/// </summary>
+		private static double CheckFinite(double value)
+		{
+			if (double.IsInfinity(value) || double.IsNaN(value))
+				throw new OverflowException();
+			return value;
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal int GetScalePos()
+		{
+			int result = 0;
+			// Horizontal scales (top or bottom) keep their position in FScalePosY, vertical ones
+			// in FScalePosX. SetScalePos must use the same split.
+			if (FScaleType == BelsaRel.TScaleType.sctTopHor || FScaleType == BelsaRel.TScaleType.sctBottomHor)
+				result = FScalePosY;
+			else
+				result = FScalePosX;
+			return result;
+		}
+
+		/// <summary>
+		/// Returns the center of the axis limits
+		/// </summary>
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal double GetScaleCenter()
+		{
+			double result = 0;
+			// Midpoint of the limits. Example: 2 and 6 give 4. Throws OverflowException if the sum
+			// is infinite.
+			result = CheckFinite((FRangeLow + FRangeHigh) / 2);
+			return result;
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetCaption(string txt)
+		{
+			FCaption = txt;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetCaptionPosX(int x)
+		{
+			FCaptionPosX = x;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetCaptionPosY(int y)
+		{
+			FCaptionPosY = y;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetCaptAlign(Borland.Vcl.TAlignment al)
+		{
+			FCaptAlign = al;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetCaptAnchor(MideVio.TScaleUnitAnchor ca)
+		{
+			FCaptAnchor = ca;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetColorScale(Borland.Vcl.TColor color)
+		{
+			FColorScale = color;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetDTFormat(BelsaRel.TDTLabel dtf)
+		{
+			FDTFormat = dtf;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetDecPlaces(int dp)
+		{
+			// Decimal places are clamped to -3..12. Example: 20 is stored as 12 and -5 as -3.
+			if (dp < -3)
+				dp = -3;
+			if (dp > 12)
+				dp = 12;
+			FDecPlaces = dp;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetLogAx(bool logar)
+		{
+			// Turning logarithmic mode off always succeeds. Turning it on is accepted only while
+			// FNotYetLoaded is set, or when both limits are at least SmallPosNum and labels are
+			// not date/time; otherwise the request is dropped silently. Changed fires either way.
+			if (!logar)
+				FLogAx = logar;
+			else if (FNotYetLoaded || (FRangeLow >= EvsaDex.Units.EvsaDex.SmallPosNum && FRangeHigh >= EvsaDex.Units.EvsaDex.SmallPosNum && FLabelType != BelsaRel.TFigType.ftDateTime))
+				FLogAx = logar;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetLabelType(BelsaRel.TFigType lt)
+		{
+			// Date/time labels force logarithmic mode off, and ftDecVar resets the decimal places
+			// to 4 without going through SetDecPlaces. Both apply after FLabelType is stored, so
+			// SetLogAx sees the new type.
+			FLabelType = lt;
+			if (FLabelType == BelsaRel.TFigType.ftDateTime)
+				FLogAx = false;
+			if (FLabelType == BelsaRel.TFigType.ftDecVar)
+				FDecPlaces = 4;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetMinTicks(int nt)
+		{
+			FMinTicks = nt;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetMinRngDiff(double minrng)
+		{
+			// Values at or below SmallPosNum are ignored with no notification. A larger minimum
+			// that exceeds the current span widens the range symmetrically about its center.
+			// Example: range 2..3 with minimum 4 becomes 0.5..4.5. Changed fires only when the
+			// range is widened.
+			if (minrng > EvsaDex.Units.EvsaDex.SmallPosNum)
+			{
+				FMinRngDiff = minrng;
+				if (CheckFinite(System.Math.Abs(CheckFinite(FRangeHigh - FRangeLow))) < FMinRngDiff)
+				{
+					double center = CheckFinite((FRangeHigh + FRangeLow) / 2);
+					FRangeLow = CheckFinite(center - FMinRngDiff / 2);
+					FRangeHigh = CheckFinite(center + FMinRngDiff / 2);
+					Changed();
+				}
+			}
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetScalePos(int p)
+		{
+			// Same split as GetScalePos: horizontal types write FScalePosY, all others write
+			// FScalePosX. Changing ScaleType afterwards makes ScalePos read the other field.
+			if (FScaleType == BelsaRel.TScaleType.sctTopHor || FScaleType == BelsaRel.TScaleType.sctBottomHor)
+				FScalePosY = p;
+			else
+				FScalePosX = p;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetRangeLow(double rl)
+		{
+			// If the new low would leave less than MinRange to the current high, the high is
+			// pushed up instead so the span equals MinRange exactly. Example: high 1, MinRange
+			// 0.5, low 0.8 gives low 0.8 and high 1.3. This branch stores the low even on a
+			// logarithmic axis, so it skips the positive-value check below.
+			if (CheckFinite(System.Math.Abs(CheckFinite(FRangeHigh - rl))) >= FMinRngDiff)
+			{
+				if (FLogAx)
+				{
+					// On a logarithmic axis a low below SmallPosNum is ignored and the old low is
+					// kept, but Changed still fires.
+					if (rl >= EvsaDex.Units.EvsaDex.SmallPosNum)
+						FRangeLow = rl;
+				}
+				else
+					FRangeLow = rl;
+			}
+			else
+			{
+				FRangeLow = rl;
+				FRangeHigh = CheckFinite(FRangeLow + FMinRngDiff);
+			}
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetRangeHigh(double rh)
+		{
+			// Mirror of SetRangeLow: a new high closer than MinRange to the low pulls the low down
+			// to high minus MinRange. Example: low 0, MinRange 0.5, high 0.2 gives low -0.3 and
+			// high 0.2. This branch also skips the logarithmic positive-value check.
+			if (CheckFinite(System.Math.Abs(CheckFinite(FRangeLow - rh))) >= FMinRngDiff)
+			{
+				if (FLogAx)
+				{
+					// On a logarithmic axis a high below SmallPosNum is ignored and the old high
+					// is kept, but Changed still fires.
+					if (rh >= EvsaDex.Units.EvsaDex.SmallPosNum)
+						FRangeHigh = rh;
+				}
+				else
+					FRangeHigh = rh;
+			}
+			else
+			{
+				FRangeHigh = rh;
+				FRangeLow = CheckFinite(FRangeHigh - FMinRngDiff);
+			}
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetShortTicks(bool st)
+		{
+			FShortTicks = st;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetScaleInscript(string scinsc)
+		{
+			FScaleInscript = scinsc;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetScaleType(BelsaRel.TScaleType sct)
+		{
+			FScaleType = sct;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetUserTickText(string utt)
+		{
+			FUserTickText = utt;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetVisible(bool vis)
+		{
+			FVisible = vis;
+			Changed();
+		}
+
+		///<remarks> <para>Internal - Not user accessible.</para></remarks>
+		internal void SetScaleFont(Borland.Vcl.TFont ft)
+		{
+			// Copies the font settings into the owned FFont rather than keeping the caller's
+			// object, so the OnChange hook set in the constructor stays attached.
+			FFont.Assign(ft);
+			Changed();
+		}
+
+		/// <summary>
+		/// Hooked to FFont.OnChange in the constructor, so style edits made directly on Font also
+		/// reach the owning chart.
+		/// </summary>
+		protected internal void FontStyleChanged(System.Object Sender)
+		{
+			Changed();
+		}
+
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		public TScaleProps()
+		{
+			// Create an instance of the base class
+			TPersistentHelper.Create(this);
+			// FNotYetLoaded starts true so that Logarithmic can be switched on before the range
+			// limits have been loaded.
+			FNotYetLoaded = true;
+			FDTFormat = new BelsaRel.TDTLabel();
+			// Default date/time label settings. The TDTLabel's own OnChange is left null, so edits
+			// made directly on DateFormat do not call Changed.
+			BelsaRel.TDTLabel tempWithVar0 = FDTFormat;
+			tempWithVar0.TimeFormat = BelsaRel.TTimeFormat.FourHrt;
+			tempWithVar0.DateSeparator = '-';
+			tempWithVar0.TimeSeparator = ':';
+			tempWithVar0.YearLength = BelsaRel.TYearLength.YTwoDig;
+			tempWithVar0.MonthName = true;
+			tempWithVar0.DateForTime = BelsaRel.TDateForTime.Second;
+			tempWithVar0.DateOrder = BelsaRel.TDateOrder.DOYea;
+			tempWithVar0.OnChange = null;
+			FRangeLow = 0;
+			FRangeHigh = 1;
+			FVisible = false;
+			FCaption = "";
+			FCaptionPosX = 0;
+			FCaptionPosY = 0;
+			FCaptAlign = Borland.Vcl.TAlignment.taCenter;
+			FCaptAnchor = MideVio.TScaleUnitAnchor.uaSclTopLft;
+			FColorScale = Borland.Vcl.TColor.clBlack;
+			FDecPlaces = -2;
+			// Default minimum span. Together with the 0..1 range it lets SetMinRngDiff accept any
+			// value above SmallPosNum.
+			FMinRngDiff = 0.0000000001;
+			FLogAx = false;
+			FLabelType = BelsaRel.TFigType.ftGeneral;
+			FShortTicks = true;
+			FMinTicks = 3;
+			FScaleInscript = "";
+			FUserTickText = "";
+			FScaleType = BelsaRel.TScaleType.sctBottomHor;
+			FScalePosX = 0;
+			FScalePosY = 0;
+			FOnChange = null;
+			FFont = new Borland.Vcl.TFont();
+			// Runs while FFont is the object just created, so it copies the font onto itself. The
+			// change hook is attached only after this.
+			FFont.Assign(Font);
+			((Borland.Vcl.TGraphicsObject)FFont).OnChange = FontStyleChanged;
+		}
+
+		/// <summary>
+		/// Frees the date format and font once; later calls do nothing because of Disposed_.
+		/// </summary>
+		public virtual void Dispose()
+		{
+			if (!Disposed_)
+			{
+				FDTFormat.Free();
+				((Borland.Vcl.TGraphicsObject)FFont).Free();
+				Disposed_ = true;
+			}
+		}
+
+		/// <summary>
+		/// Reports every property change to the single registered handler; nothing happens when no
+		/// handler is set.
+		/// </summary>
+		public void Changed()
+		{
+			if (FOnChange != null)
+				FOnChange(this);
+		}
+
+		[System.ComponentModel.Browsable(false)]
+		public double Center
+		{
+			get
+			{
+				double result = GetScaleCenter();
+				return result;
+			}
+		}
+
+		[System.ComponentModel.Browsable(false)]
+		public BelsaRel.TScaleType ScaleType
+		{
+			get
+			{
+				BelsaRel.TScaleType result = FScaleType;
+				return result;
+			}
+			set
+			{
+				SetScaleType(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public string Caption
+		{
+			get
+			{
+				string result = FCaption;
+				return result;
+			}
+			set
+			{
+				SetCaption(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public int CaptionPosX
+		{
+			get
+			{
+				int result = FCaptionPosX;
+				return result;
+			}
+			set
+			{
+				SetCaptionPosX(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public int CaptionPosY
+		{
+			get
+			{
+				int result = FCaptionPosY;
+				return result;
+			}
+			set
+			{
+				SetCaptionPosY(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public Borland.Vcl.TAlignment CaptionAlignment
+		{
+			get
+			{
+				Borland.Vcl.TAlignment result = FCaptAlign;
+				return result;
+			}
+			set
+			{
+				SetCaptAlign(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public MideVio.TScaleUnitAnchor CaptionAnchor
+		{
+			get
+			{
+				MideVio.TScaleUnitAnchor result = FCaptAnchor;
+				return result;
+			}
+			set
+			{
+				SetCaptAnchor(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public Borland.Vcl.TColor ColorScale
+		{
+			get
+			{
+				Borland.Vcl.TColor result = FColorScale;
+				return result;
+			}
+			set
+			{
+				SetColorScale(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public BelsaRel.TDTLabel DateFormat
+		{
+			get
+			{
+				BelsaRel.TDTLabel result = FDTFormat;
+				return result;
+			}
+			set
+			{
+				SetDTFormat(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public int DecPlaces
+		{
+			get
+			{
+				int result = FDecPlaces;
+				return result;
+			}
+			set
+			{
+				SetDecPlaces(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public Borland.Vcl.TFont Font
+		{
+			get
+			{
+				Borland.Vcl.TFont result = FFont;
+				return result;
+			}
+			set
+			{
+				SetScaleFont(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public bool Logarithmic
+		{
+			get
+			{
+				bool result = FLogAx;
+				return result;
+			}
+			set
+			{
+				SetLogAx(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public BelsaRel.TFigType LabelType
+		{
+			get
+			{
+				BelsaRel.TFigType result = FLabelType;
+				return result;
+			}
+			set
+			{
+				SetLabelType(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public int MinTicks
+		{
+			get
+			{
+				int result = FMinTicks;
+				return result;
+			}
+			set
+			{
+				SetMinTicks(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public double MinRange
+		{
+			get
+			{
+				double result = FMinRngDiff;
+				return result;
+			}
+			set
+			{
+				SetMinRngDiff(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public double RangeLow
+		{
+			get
+			{
+				double result = FRangeLow;
+				return result;
+			}
+			set
+			{
+				SetRangeLow(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public double RangeHigh
+		{
+			get
+			{
+				double result = FRangeHigh;
+				return result;
+			}
+			set
+			{
+				SetRangeHigh(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public bool ShortTicks
+		{
+			get
+			{
+				bool result = FShortTicks;
+				return result;
+			}
+			set
+			{
+				SetShortTicks(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public string ScaleInscript
+		{
+			get
+			{
+				string result = FScaleInscript;
+				return result;
+			}
+			set
+			{
+				SetScaleInscript(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public int ScalePos
+		{
+			get
+			{
+				int result = GetScalePos();
+				return result;
+			}
+			set
+			{
+				SetScalePos(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public string UserTickText
+		{
+			get
+			{
+				string result = FUserTickText;
+				return result;
+			}
+			set
+			{
+				SetUserTickText(value);
+			}
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public bool Visible
+		{
+			get
+			{
+				bool result = FVisible;
+				return result;
+			}
+			set
+			{
+				SetVisible(value);
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public Borland.Vcl.TNotifyEvent get_OnChange()
+		{
+			Borland.Vcl.TNotifyEvent result = FOnChange;
+			return result;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnChange(Borland.Vcl.TNotifyEvent Value)
+		{
+			FOnChange = Value;
+		}
+
+		/// <summary>
+		/// This event holds one handler at most: add replaces the current handler, and remove
+		/// clears it only when the same handler is passed.
+		/// </summary>
+		public event Borland.Vcl.TNotifyEvent OnChange
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			add
+			{
+				set_OnChange(value);
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			remove
+			{
+				if (FOnChange == value)
+					set_OnChange(null);
+			}
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		protected internal virtual void AssignTo(System.MarshalByRefObject Dest)
+		{
+			TPersistentHelper.AssignTo(this, Dest);
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+		{
+			AssignTo(Dest);
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		protected internal virtual void DefineProperties(Borland.Vcl.TFiler Filer)
+		{
+			TPersistentHelper.DefineProperties(this, Filer);
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+		{
+			DefineProperties(Filer);
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		protected internal virtual System.MarshalByRefObject GetOwner()
+		{
+			return TPersistentHelper.GetOwner(this);
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		{
+			return GetOwner();
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		public virtual void Assign(System.MarshalByRefObject Source)
+		{
+			TPersistentHelper.Assign(this, Source);
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		public virtual string GetNamePath()
+		{
+			return TPersistentHelper.GetNamePath(this);
+		}
+
+		///<remarks> <para>Do not use!</para></remarks>
+		public virtual Borland.Vcl.IDesignerNotify GetRootDesigner()
+		{
+			return TPersistentHelper.GetRootDesigner(this);
+		}
+
+		public void Free()
+		{
+			TObjectHelper.Free(this);
+		}
+
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		{
+			return TObjectHelper.ClassType(this);
+		}
+
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static string ClassName(MetaTScaleProps Self)
+		{
+			return TObjectHelper.ClassName(Self);
+		}
+
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static bool ClassNameIs(
+			MetaTScaleProps Self,
+			[In()] string Name)
+		{
+			return TObjectHelper.ClassNameIs(Self, Name);
+		}
+
+		[Borland.Delphi.TMethodAttribute(4u)]
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaTScaleProps Self)
+		{
+			return TObjectHelper.ClassParent(Self);
+		}
+
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Type ClassInfo(MetaTScaleProps Self)
+		{
+			return TObjectHelper.ClassInfo(Self);
+		}
+
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static bool InheritsFrom(
+			MetaTScaleProps Self,
+			Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		{
+			return TObjectHelper.InheritsFrom(Self, AClass);
+		}
+
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(
+			MetaTScaleProps Self,
+			[In()] string AName)
+		{
+			return TObjectHelper.MethodAddress(Self, AName);
+		}
+
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static string MethodName(
+			MetaTScaleProps Self,
+			System.Reflection.MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName(Self, ACode);
+		}
+
+		public object FieldAddress(
+			[In()] string AName)
+		{
+			return TObjectHelper.FieldAddress(this, AName);
+		}
+
+		public void Dispatch(
+			ref object Message)
+		{
+			TObjectHelper.Dispatch(this, ref Message);
+		}
+
+		static TScaleProps()
+		{
+			// Forces the EvsaDex unit's class constructor to run first, so unit-level values such
+			// as SmallPosNum are initialized before any scale is used.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EvsaDex.Units.EvsaDex).TypeHandle);
+		}
+
+		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+		public partial class MetaTScaleProps : Borland.Delphi.__na21253d601aa31a4612b438b
+		{
+			public MetaTScaleProps()
+			{
+				FInstanceTypeHandle = typeof(TScaleProps).TypeHandle;
+			}
+
+			static MetaTScaleProps()
+			{
+				// Instance is created before the TScaleProps class constructor is forced to run.
+				Instance = new MetaTScaleProps();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TScaleProps).TypeHandle);
+			}
+
+			// METHODS
+			public virtual object __n44d8890f883820620ec58307()
+			{
+				return new TScaleProps();
+			}
+		}
+	}
+
+	///<summary>
+	/// Container class for the vertical scale settings (right or left).
+	///</summary>
+	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
+	public partial class TScalePropsVert : TScaleProps
+	{
+		public TScalePropsVert()
+		{
+			// Only FScaleLoc is set here. ScaleType keeps the base default sctBottomHor until
+			// SetScaleLoc is called.
+			FScaleLoc = TScaleLocationVert.slLeft;
+		}
+
+		/// <summary>
+		/// Changes ScaleType together with the side: left maps to sctLeftVert and right to
+		/// sctRightVert. Any other value leaves ScaleType unchanged.
+		/// </summary>
+		public void SetScaleLoc(TScaleLocationVert value)
+		{
+			FScaleLoc = value;
+			switch (FScaleLoc)
+			{
+				case TScaleLocationVert.slLeft:
+					FScaleType = BelsaRel.TScaleType.sctLeftVert;
+					break;
+				case TScaleLocationVert.slRight:
+					FScaleType = BelsaRel.TScaleType.sctRightVert;
+					break;
+			}
+			Changed();
+		}
+
+		[System.ComponentModel.Browsable(true)]
+		public TScaleLocationVert ScaleLocation
+		{
+			get
+			{
+				TScaleLocationVert result = FScaleLoc;
+				return result;
+			}
+			set
+			{
+				SetScaleLoc(value);
+			}
+		}
+
+		static TScalePropsVert()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EvsaDex.Units.EvsaDex).TypeHandle);
+		}
+
+		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+		public partial class MetaTScalePropsVert : TScaleProps.MetaTScaleProps
+		{
+			public MetaTScalePropsVert()
+			{
+				FInstanceTypeHandle = typeof(TScalePropsVert).TypeHandle;
+				// Links this metaclass to the TScaleProps metaclass so that ClassParent and
+				// InheritsFrom follow the class hierarchy.
+				FClassParent = TScaleProps.MetaTScaleProps.Instance;
+			}
+
+			static MetaTScalePropsVert()
+			{
+				Instance = new MetaTScalePropsVert();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TScalePropsVert).TypeHandle);
+			}
+
+			// METHODS
+			public virtual object __n44d8890f883820620ec58307()
+			{
+				return new TScalePropsVert();
+			}
+		}
+	}
+}
+
+namespace TalleRel
+{
+	/// <summary>
+	/// Component for plotting matrices.
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("TalleRel")]
+	public partial class TPlot3D : Borland.Vcl.TCustomControl
+	{
+		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
+		public partial class MetaTPlot3D : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		{
+			public MetaTPlot3D()
+			{
+				FInstanceTypeHandle = typeof(TPlot3D).TypeHandle;
+				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaTPlot3D()
+			{
+				Instance = new MetaTPlot3D();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TPlot3D).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TPlot3D(AOwner);
+			}
+		}
+	}
+}
+
+namespace MideVio
+{
+	/// <summary>
+	/// Component for plotting axes
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("MideVio")]
+	public partial class TScale : Borland.Vcl.TCustomControl
+	{
+		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
+		public partial class MetaTScale : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		{
+			public MetaTScale()
+			{
+				FInstanceTypeHandle = typeof(TScale).TypeHandle;
+				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaTScale()
+			{
+				Instance = new MetaTScale();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TScale).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TScale(AOwner);
+			}
+		}
+	}
+}
+
+namespace DorbeRix
+{
+	[Borland.Delphi.TUnitNameAttribute("DorbeRix")]
+	public partial class TColorScale : Borland.Vcl.TCustomControl
+	{
+		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
+		public partial class MetaTColorScale : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		{
+			public MetaTColorScale()
+			{
+				FInstanceTypeHandle = typeof(TColorScale).TypeHandle;
+				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaTColorScale()
+			{
+				Instance = new MetaTColorScale();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TColorScale).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TColorScale(AOwner);
+			}
+		}
+	}
+}
+
+namespace EvsaDex
+{
+	/// <summary>
+	/// Error generating Exception class.
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
+	public partial class EEvsaDexError : BelsaRel.ESDLError
+	{
+		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
+		public partial class MetaEEvsaDexError : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+		{
+			public MetaEEvsaDexError()
+			{
+				FInstanceTypeHandle = typeof(EEvsaDexError).TypeHandle;
+				FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaEEvsaDexError()
+			{
+				Instance = new MetaEEvsaDexError();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EEvsaDexError).TypeHandle);
+			}
+
+			// METHODS
+			public virtual object __n44d8890f883820620ec58307()
+			{
+				return new EEvsaDexError();
+			}
+
+			public virtual object __n44d8890f883820620ec58307(string message)
+			{
+				return new EEvsaDexError(message);
+			}
+
+			public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+			{
+				return new EEvsaDexError(message, innerException);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Base control class for plotting components.
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
+	public partial class TCustomRChart : Borland.Vcl.TCustomControl
+	{
+		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
+		public partial class MetaTCustomRChart : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		{
+			public MetaTCustomRChart()
+			{
+				FInstanceTypeHandle = typeof(TCustomRChart).TypeHandle;
+				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaTCustomRChart()
+			{
+				Instance = new MetaTCustomRChart();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TCustomRChart).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TCustomRChart(AOwner);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Displays a text label within the plot window.
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
+	public partial class TTextLabel : BelsaRel.TCustomTextLabel
+	{
+		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
+		public partial class MetaTTextLabel : BelsaRel.TCustomTextLabel.__n317fbeafbc7478773e8be61b
+		{
+			public MetaTTextLabel()
+			{
+				FInstanceTypeHandle = typeof(TTextLabel).TypeHandle;
+				FClassParent = BelsaRel.TCustomTextLabel.__n317fbeafbc7478773e8be61b.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaTTextLabel()
+			{
+				Instance = new MetaTTextLabel();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TTextLabel).TypeHandle);
+			}
+
+			// METHODS
+			protected internal virtual object __n44d8890f883820620ec58307()
+			{
+				return new TTextLabel();
+			}
+		}
+	}
+
+	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
+	public partial class TRChart : TCustomRChart
+	{
+		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+		public partial class MetaTRChart : TCustomRChart.MetaTCustomRChart
+		{
+			public MetaTRChart()
+			{
+				FInstanceTypeHandle = typeof(TRChart).TypeHandle;
+				// Chart metaclasses take the TCustomRChart metaclass as their parent so that
+				// design-time class checks see them as charts.
+				FClassParent = TCustomRChart.MetaTCustomRChart.Instance;
+			}
+
+			static MetaTRChart()
+			{
+				Instance = new MetaTRChart();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRChart).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TRChart(AOwner);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Standard impedance chart
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
+	public partial class TSmithChart : TCustomRChart
+	{
+		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+		public partial class MetaTSmithChart : TCustomRChart.MetaTCustomRChart
+		{
+			public MetaTSmithChart()
+			{
+				FInstanceTypeHandle = typeof(TSmithChart).TypeHandle;
+				FClassParent = TCustomRChart.MetaTCustomRChart.Instance;
+			}
+
+			static MetaTSmithChart()
+			{
+				Instance = new MetaTSmithChart();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSmithChart).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TSmithChart(AOwner);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Contour plot class
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
+	public partial class TContourPlot : TCustomRChart
+	{
+		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
+		public partial class MetaTContourPlot : TCustomRChart.MetaTCustomRChart
+		{
+			public MetaTContourPlot()
+			{
+				FInstanceTypeHandle = typeof(TContourPlot).TypeHandle;
+				FClassParent = TCustomRChart.MetaTCustomRChart.Instance;
+			}
+
+			static MetaTContourPlot()
+			{
+				Instance = new MetaTContourPlot();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TContourPlot).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TContourPlot(AOwner);
+			}
+		}
+	}
+}
+
+namespace EvdaRix
+{
+	/// <summary>
+	/// Displays a text label within the plot window.
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("EvdaRix")]
+	public partial class TBoxPlotLabel : BelsaRel.TCustomTextLabel
+	{
+		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+		public partial class MetaTBoxPlotLabel : BelsaRel.TCustomTextLabel.__n317fbeafbc7478773e8be61b
+		{
+			public MetaTBoxPlotLabel()
+			{
+				FInstanceTypeHandle = typeof(TBoxPlotLabel).TypeHandle;
+				FClassParent = BelsaRel.TCustomTextLabel.__n317fbeafbc7478773e8be61b.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaTBoxPlotLabel()
+			{
+				Instance = new MetaTBoxPlotLabel();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TBoxPlotLabel).TypeHandle);
+			}
+
+			// METHODS
+			public virtual object __n44d8890f883820620ec58307()
+			{
+				return new TBoxPlotLabel();
+			}
+		}
+	}
+
+	/// <summary>
+	/// Boxplot class
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("EvdaRix")]
+	public partial class TBoxPlot : EvsaDex.TCustomRChart
+	{
+		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
+		public partial class MetaTBoxPlot : EvsaDex.TCustomRChart.MetaTCustomRChart
+		{
+			public MetaTBoxPlot()
+			{
+				FInstanceTypeHandle = typeof(TBoxPlot).TypeHandle;
+				FClassParent = EvsaDex.TCustomRChart.MetaTCustomRChart.Instance;
+			}
+
+			static MetaTBoxPlot()
+			{
+				Instance = new MetaTBoxPlot();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TBoxPlot).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TBoxPlot(AOwner);
+			}
+		}
+	}
+}
+
+namespace CyvaLia
+{
+	[Borland.Delphi.TUnitNameAttribute("CyvaLia")]
+	public partial class TScaleGauge : Borland.Vcl.TCustomControl
+	{
+		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+		public partial class MetaTScaleGauge : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		{
+			public MetaTScaleGauge()
+			{
+				FInstanceTypeHandle = typeof(TScaleGauge).TypeHandle;
+				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaTScaleGauge()
+			{
+				Instance = new MetaTScaleGauge();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TScaleGauge).TypeHandle);
+			}
+
+			// METHODS
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return new TScaleGauge(AOwner);
+			}
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Delphi.SysUtils;
+using Borland.Vcl;
+
+namespace FenraTo
+{
+    [Borland.Delphi.TUnitName("FenraTo")]
+    public partial class TColSel : TCustomComboBox
+    {
+        [CLSCompliant(false)][ComVisible(false)]public partial class TColSelClass : TCustomComboBox.__n3104e78f6207e6dcfe171d39
+        {
+            /// <summary>
+            /// Records the created type and the parent combo box metaclass.
+            /// </summary>
+            public TColSelClass()
+                : base()
+            {
+                FInstanceTypeHandle = typeof(TColSel).TypeHandle;
+                FClassParent = TCustomComboBox.__n3104e78f6207e6dcfe171d39.__nb235c1e93c71e7796b98d39c;
+            }
+
+            /// <summary>
+            /// The metaclass instance is set before the picker's static constructor runs.
+            /// </summary>
+            static TColSelClass()
+            {
+                Instance = new TColSelClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(FenraTo.TColSel).TypeHandle);
+            }
+
+            /// <summary>
+            /// Creates the picker with the given owner component.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object result = new TColSel(AOwner);
+                return result;
+            }
+        }
+    }
+}

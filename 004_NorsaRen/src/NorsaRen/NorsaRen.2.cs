@@ -1,0 +1,98 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Delphi.SysUtils;
+
+namespace NorsaRen
+{
+    [Borland.Delphi.TUnitName("NorsaRen")]
+    public partial class ESDLRLDataError : BelsaRel.ESDLError
+    {
+        [CLSCompliant(false)][ComVisible(false)]public partial class ESDLRLDataErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+        {
+            /// <summary>
+            /// Links the metaclass to the data error type and to its parent error metaclass.
+            /// </summary>
+            public ESDLRLDataErrorClass()
+                : base()
+            {
+                FInstanceTypeHandle = typeof(ESDLRLDataError).TypeHandle;
+                FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+            }
+
+            static ESDLRLDataErrorClass()
+            {
+                Instance = new ESDLRLDataErrorClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(NorsaRen.ESDLRLDataError).TypeHandle);
+            }
+
+            /// <summary>
+            /// These overloads mirror the three exception constructors, so an instance can be
+            /// created from the class reference with any of them.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new ESDLRLDataError();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message)
+            {
+                object result = new ESDLRLDataError(message);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            {
+                object result = new ESDLRLDataError(message, innerException);
+                return result;
+            }
+        }
+    }
+
+    [Borland.Delphi.TUnitName("NorsaRen")]
+    public partial class ENorsaRenError : BelsaRel.ESDLError
+    {
+        [CLSCompliant(false)][ComVisible(false)]public partial class ENorsaRenErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+        {
+            /// <summary>
+            /// Links the metaclass to this unit's error type and to its parent error metaclass.
+            /// </summary>
+            public ENorsaRenErrorClass()
+                : base()
+            {
+                FInstanceTypeHandle = typeof(ENorsaRenError).TypeHandle;
+                FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+            }
+
+            static ENorsaRenErrorClass()
+            {
+                Instance = new ENorsaRenErrorClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(NorsaRen.ENorsaRenError).TypeHandle);
+            }
+
+            /// <summary>
+            /// The parameterless overload creates an exception with the default message.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new ENorsaRenError();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message)
+            {
+                object result = new ENorsaRenError(message);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            {
+                object result = new ENorsaRenError(message, innerException);
+                return result;
+            }
+        }
+    }
+}

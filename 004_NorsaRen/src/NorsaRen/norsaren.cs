@@ -1,0 +1,146 @@
+using Borland.Delphi;
+using BelsaRel;
+using GARLETOR_sdlmath;
+using NorsaRen;
+using Borland.Delphi.Units;
+using System;
+
+namespace NorsaRen
+{
+	[TUnitName("NorsaRen")]
+	public class ENorsaRenError : ESDLError
+	{
+		/// <summary>
+		/// Forces the NorsaRen unit's class constructor to run before this type is used, so
+		/// unit-level initialization has happened before any instance exists.
+		/// </summary>
+		static ENorsaRenError()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(NorsaRen.Units.NorsaRen).TypeHandle);
+		}
+		public ENorsaRenError()
+		: base()
+		{
+		}
+		public ENorsaRenError(string message)
+		: base(message)
+		{
+		}
+		public ENorsaRenError(string message, Exception innerException)
+		: base(message,innerException)
+		{
+		}
+
+	}
+}// end namespace
+
+namespace NorsaRen
+{
+	[TUnitName("NorsaRen")]
+	public class ESDLRLDataError : ESDLError
+	{
+		/// <summary>
+		/// Runs the NorsaRen unit's initialization first, as the ENorsaRenError static constructor
+		/// does.
+		/// </summary>
+		static ESDLRLDataError()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(NorsaRen.Units.NorsaRen).TypeHandle);
+		}
+		public ESDLRLDataError()
+		: base()
+		{
+		}
+		public ESDLRLDataError(string message)
+		: base(message)
+		{
+		}
+		public ESDLRLDataError(string message, Exception innerException)
+		: base(message,innerException)
+		{
+		}
+
+	}
+}// end namespace
+
+namespace NorsaRen
+{
+	[TUnitName("NorsaRen")]
+	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+	[TShortString(50)]
+	public struct TNameStrType: IFormattable
+	{
+	   public byte[] Data;
+	   public TNameStrType(byte[] Value)
+	   {
+	      // Stores the array reference as given; writing to the caller's array later also changes
+	      // this value.
+	      this.Data = Value;
+	   }
+	   public static implicit operator TNameStrType(byte[] Value)
+	   {
+	      TNameStrType result;
+	       result.Data = Value; return result;
+	   }
+	   /// <summary>
+	   /// Returns the same array, not a copy, so changes made through the result show up in this
+	   /// value.
+	   /// </summary>
+	   public static implicit operator byte[](TNameStrType Value)
+	   {
+	      byte[] result = Value.Data; return result;
+	   }
+	   /// <summary>Returns the string value of TNameStrType</summary>
+	   public override string ToString()
+	   {
+	      string result = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Data);
+	      return result;
+	   }
+	   /// <summary>
+	   /// Both text conversions pass Data on unchanged; no conversion here trims or resizes it.
+	   /// </summary>
+	   public string ToString(string AFormat, IFormatProvider AProvider)
+	   {
+	      string result = Borland.Delphi.Units.System.__nfec5edf5bb838e1b1db4365e(Data, AFormat, AProvider);
+	      return result;
+	   }
+	}
+
+}// end namespace
+
+
+namespace NorsaRen
+{
+	[TUnitName("NorsaRen")]
+	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+	[TShortString(80)]
+	public struct TColFmtString: IFormattable
+	{
+	   public byte[] Data;
+	   public TColFmtString(byte[] Value)
+	   {
+	      this.Data = Value;
+	   }
+	   public static implicit operator TColFmtString(byte[] Value)
+	   {
+	      TColFmtString result;
+	       result.Data = Value; return result;
+	   }
+	   public static implicit operator byte[](TColFmtString Value)
+	   {
+	      byte[] result = Value.Data; return result;
+	   }
+	   /// <summary>Returns the string value of TColFmtString</summary>
+	   public override string ToString()
+	   {
+	      string result = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Data);
+	      return result;
+	   }
+	   public string ToString(string AFormat, IFormatProvider AProvider)
+	   {
+	      string result = Borland.Delphi.Units.System.__nfec5edf5bb838e1b1db4365e(Data, AFormat, AProvider);
+	      return result;
+	   }
+	}
+
+}// end namespace

@@ -1,0 +1,46 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Delphi.SysUtils;
+using Borland.Vcl;
+
+namespace ValroLia
+{
+    [Borland.Delphi.TUnitName("ValroLia")]
+    public partial class TMeter : TGraphicControl
+    {
+        [CLSCompliant(false)][ComVisible(false)]public partial class TMeterClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
+        {
+            /// <summary>
+            /// Records the created type and the parent graphic control metaclass.
+            /// </summary>
+            public TMeterClass()
+                : base()
+            {
+                FInstanceTypeHandle = typeof(TMeter).TypeHandle;
+                FClassParent = TGraphicControl.__n1c5ec5da141d933a6ea26611.__nb235c1e93c71e7796b98d39c;
+            }
+
+            /// <summary>
+            /// The metaclass instance is set before the meter's static constructor runs.
+            /// </summary>
+            static TMeterClass()
+            {
+                Instance = new TMeterClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ValroLia.TMeter).TypeHandle);
+            }
+
+            /// <summary>
+            /// Creates the meter with the given owner component.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object result = new TMeter(AOwner);
+                return result;
+            }
+        }
+    }
+}
