@@ -1,0 +1,279 @@
+// Stand-in for the Borland VCL.NET runtime: TCanvas, TGraphic and TBitmap of Borland.Vcl.Graphics,
+// drawing with System.Drawing (GDI+) in the way GDI draws for the VCL.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using Borland.Delphi;
+
+namespace Borland.Vcl
+{
+	/// <summary>A drawing surface: pen, brush and font settings and the drawing calls, over a Graphics.</summary>
+	public class TCanvas
+	{
+		internal Graphics FHandle;
+		bool FOwnsHandle;
+		readonly TPen FPen = new TPen();
+		readonly TBrush FBrush = new TBrush();
+		readonly TFont FFont = new TFont();
+		Font FGdiFont; string FGdiKey;
+		public TPoint PenPos;
+		static Graphics FMeasure;
+		static readonly StringFormat Fmt = MakeFormat();
+
+		public TCanvas() { FBrush.Color = TColor.clWhite; }
+
+		/// <summary>The Graphics drawn on; a canvas without one gets it from CreateHandle.</summary>
+		public Graphics Handle { get { if (FHandle == null) CreateHandle(); return FHandle; } set { FreeHandle(); FHandle = value; } }
+		public bool HandleAllocated() { return FHandle != null; }
+		protected internal virtual void CreateHandle() { throw new InvalidOperationException("Canvas does not allow drawing"); }
+		internal void SetHandle(Graphics g, bool owns) { FreeHandle(); FHandle = g; FOwnsHandle = owns; }
+		internal virtual void FreeHandle() { if (FOwnsHandle) FHandle?.Dispose(); FHandle = null; FOwnsHandle = false; }
+
+		public TPen Pen { get { return FPen; } set { FPen.Assign(value); } }
+		public TBrush Brush { get { return FBrush; } set { FBrush.Assign(value); } }
+		public TFont Font { get { return FFont; } set { FFont.Assign(value); } }
+		public TRect ClipRect { get { RectangleF r = Handle.ClipBounds; return new TRect((int)r.Left, (int)r.Top, (int)r.Right, (int)r.Bottom); } }
+
+		internal static Color ToGdiColor(TColor c) { return TColorHelper.ToColor(c); }
+		internal static TColor FromGdiColor(Color c) { return (TColor)(c.R | (c.G << 8) | (c.B << 16)); }
+
+		/// <summary>The GDI+ font for a VCL font: Height in pixels when negative (the character height) or
+		/// positive (the cell height), otherwise Size points at the font's PixelsPerInch.</summary>
+		internal static Font ToGdiFont(TFont f)
+		{
+			float px = f.Height < 0 ? -f.Height : f.Height > 0 ? f.Height * 0.85f : f.Size * f.PixelsPerInch / 72f;
+			FontStyle st = (FontStyle)((int)f.Style & 15);
+			return new Font(string.IsNullOrEmpty(f.Name) ? "Arial" : f.Name, Math.Max(1f, px), st, GraphicsUnit.Pixel);
+		}
+		Font GdiFont()
+		{
+			string key = FFont.Name + "|" + FFont.Height + "|" + FFont.Size + "|" + FFont.PixelsPerInch + "|" + (int)FFont.Style;
+			if (key != FGdiKey) { FGdiFont?.Dispose(); FGdiFont = ToGdiFont(FFont); FGdiKey = key; }
+			return FGdiFont;
+		}
+		static StringFormat MakeFormat() { var f = (StringFormat)StringFormat.GenericTypographic.Clone(); f.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap; return f; }
+		Graphics Measurer { get { if (FHandle != null) return FHandle; return FMeasure ?? (FMeasure = Graphics.FromImage(new Bitmap(1, 1))); } }
+
+		Pen GdiPen()
+		{
+			if (FPen.Style == TPenStyle.psClear) return null;
+			var p = new Pen(ToGdiColor(FPen.Color), Math.Max(1, FPen.Width));
+			switch (FPen.Style)
+			{
+				case TPenStyle.psDash: p.DashStyle = DashStyle.Dash; break;
+				case TPenStyle.psDot: p.DashStyle = DashStyle.Dot; break;
+				case TPenStyle.psDashDot: p.DashStyle = DashStyle.DashDot; break;
+				case TPenStyle.psDashDotDot: p.DashStyle = DashStyle.DashDotDot; break;
+			}
+			return p;
+		}
+		/// <summary>The brush's fill: solid, a hatch on a transparent ground, or none for bsClear.</summary>
+		Brush GdiBrush()
+		{
+			Color c = ToGdiColor(FBrush.Color);
+			switch (FBrush.Style)
+			{
+				case TBrushStyle.bsClear: return null;
+				case TBrushStyle.bsSolid: return new SolidBrush(c);
+				case TBrushStyle.bsHorizontal: return new HatchBrush(HatchStyle.Horizontal, c, Color.Transparent);
+				case TBrushStyle.bsVertical: return new HatchBrush(HatchStyle.Vertical, c, Color.Transparent);
+				case TBrushStyle.bsFDiagonal: return new HatchBrush(HatchStyle.BackwardDiagonal, c, Color.Transparent);
+				case TBrushStyle.bsBDiagonal: return new HatchBrush(HatchStyle.ForwardDiagonal, c, Color.Transparent);
+				case TBrushStyle.bsCross: return new HatchBrush(HatchStyle.Cross, c, Color.Transparent);
+				default: return new HatchBrush(HatchStyle.DiagonalCross, c, Color.Transparent);
+			}
+		}
+		void Fill(Action<Brush> f) { using (Brush b = GdiBrush()) if (b != null) f(b); }
+		void Outline(Action<Pen> f) { using (Pen p = GdiPen()) if (p != null) f(p); }
+
+		public void MoveTo(int X, int Y) { PenPos = new TPoint(X, Y); }
+		/// <summary>Draws from PenPos to X, Y without the end point (as GDI does) and moves PenPos there.</summary>
+		public void LineTo(int X, int Y)
+		{
+			int x0 = PenPos.X, y0 = PenPos.Y;
+			Outline(p =>
+			{
+				if (x0 == X && y0 == Y) return;
+				if (p.Width <= 1 && (x0 == X || y0 == Y)) Handle.FillRectangle(new SolidBrush(p.Color), Math.Min(x0, X + (X < x0 ? 1 : 0)), Math.Min(y0, Y + (Y < y0 ? 1 : 0)), Math.Max(1, Math.Abs(X - x0)), Math.Max(1, Math.Abs(Y - y0)));
+				else Handle.DrawLine(p, x0, y0, X, Y);
+			});
+			PenPos = new TPoint(X, Y);
+		}
+		public void Polyline(TPoint[] Points) { Outline(p => Handle.DrawLines(p, Pts(Points))); }
+		public void Polygon(TPoint[] Points) { Point[] pts = Pts(Points); Fill(b => Handle.FillPolygon(b, pts)); Outline(p => Handle.DrawPolygon(p, pts)); }
+		static Point[] Pts(TPoint[] a) { var r = new Point[a.Length]; for (int i = 0; i < a.Length; i++) r[i] = new Point(a[i].X, a[i].Y); return r; }
+
+		/// <summary>Fills X1,Y1 .. X2-1,Y2-1 with the brush and frames it with the pen.</summary>
+		public void Rectangle(int X1, int Y1, int X2, int Y2)
+		{
+			Norm(ref X1, ref X2); Norm(ref Y1, ref Y2);
+			Fill(b => Handle.FillRectangle(b, X1, Y1, X2 - X1, Y2 - Y1));
+			Outline(p => Handle.DrawRectangle(p, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1));
+		}
+		public void Rectangle(TRect R) { Rectangle(R.Left, R.Top, R.Right, R.Bottom); }
+		public void FillRect(TRect R) { Fill(b => Handle.FillRectangle(b, R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top)); }
+		public void FrameRect(TRect R) { using (var p = new Pen(ToGdiColor(FBrush.Color))) Handle.DrawRectangle(p, R.Left, R.Top, R.Right - R.Left - 1, R.Bottom - R.Top - 1); }
+		public void Ellipse(int X1, int Y1, int X2, int Y2)
+		{
+			Norm(ref X1, ref X2); Norm(ref Y1, ref Y2);
+			Fill(b => Handle.FillEllipse(b, X1, Y1, X2 - X1, Y2 - Y1));
+			Outline(p => Handle.DrawEllipse(p, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1));
+		}
+		public void Ellipse(TRect R) { Ellipse(R.Left, R.Top, R.Right, R.Bottom); }
+		static void Norm(ref int a, ref int b) { if (a > b) { int t = a; a = b; b = t; } }
+
+		/// <summary>Draws the part of the ellipse in X1,Y1,X2,Y2 that runs counter-clockwise from the ray
+		/// through X3,Y3 to the ray through X4,Y4 (the whole ellipse when both rays are the same).</summary>
+		public void Arc(int X1, int Y1, int X2, int Y2, int X3, int Y3, int X4, int Y4)
+		{
+			Norm(ref X1, ref X2); Norm(ref Y1, ref Y2);
+			float cx = (X1 + X2) / 2f, cy = (Y1 + Y2) / 2f;
+			double a3 = Math.Atan2(Y3 - cy, X3 - cx) * 180 / Math.PI, a4 = Math.Atan2(Y4 - cy, X4 - cx) * 180 / Math.PI;
+			double sweep = (a3 - a4) % 360;
+			if (sweep <= 0) sweep += 360;
+			Outline(p => Handle.DrawArc(p, X1, Y1, Math.Max(1, X2 - X1 - 1), Math.Max(1, Y2 - Y1 - 1), (float)a3, (float)-sweep));
+		}
+
+		public int TextWidth(string Text) { return string.IsNullOrEmpty(Text) ? 0 : (int)Math.Round(Measurer.MeasureString(Text, GdiFont(), PointF.Empty, Fmt).Width); }
+		public int TextHeight(string Text) { return (int)Math.Ceiling(GdiFont().GetHeight()); }
+		/// <summary>Writes Text with its cell's top left at X, Y, on the brush colour unless the brush is bsClear; PenPos moves to the end.</summary>
+		public void TextOut(int X, int Y, string Text)
+		{
+			int w = TextWidth(Text);
+			if (FBrush.Style == TBrushStyle.bsSolid) using (var b = new SolidBrush(ToGdiColor(FBrush.Color))) Handle.FillRectangle(b, X, Y, w, TextHeight(Text));
+			DrawText(Text, X, Y);
+			PenPos = new TPoint(X + w, Y);
+		}
+		/// <summary>Writes Text at X, Y clipped to R; R is filled with the brush first unless it is bsClear.</summary>
+		public void TextRect(TRect R, int X, int Y, string Text)
+		{
+			var st = Handle.Save();
+			try
+			{
+				Handle.IntersectClip(new Rectangle(R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top));
+				if (FBrush.Style != TBrushStyle.bsClear) using (var b = new SolidBrush(ToGdiColor(FBrush.Color))) Handle.FillRectangle(b, R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top);
+				DrawText(Text, X, Y);
+			}
+			finally { Handle.Restore(st); }
+		}
+		void DrawText(string s, int x, int y)
+		{
+			if (string.IsNullOrEmpty(s)) return;
+			using (var b = new SolidBrush(ToGdiColor(FFont.Color))) Handle.DrawString(s, GdiFont(), b, x, y, Fmt);
+		}
+
+		public void Draw(int X, int Y, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, new TRect(X, Y, X + Graphic.Width, Y + Graphic.Height)); }
+		public void StretchDraw(TRect Rect, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, Rect); }
+		/// <summary>Copies the Source area of a bitmap canvas into Dest, stretching it to fit.</summary>
+		public void CopyRect(TRect Dest, TCanvas Canvas, TRect Source)
+		{
+			Bitmap src = (Canvas as TBitmapCanvas)?.FOwner.FBmp ?? throw new InvalidOperationException("CopyRect needs a bitmap canvas as its source");
+			Handle.DrawImage(src, new Rectangle(Dest.Left, Dest.Top, Dest.Right - Dest.Left, Dest.Bottom - Dest.Top), Source.Left, Source.Top, Source.Right - Source.Left, Source.Bottom - Source.Top, GraphicsUnit.Pixel);
+		}
+
+		/// <summary>The colour of one pixel; only a bitmap's canvas can be read, other canvases give clNone.</summary>
+		public TColor get_Pixels(int X, int Y)
+		{
+			Bitmap b = (this as TBitmapCanvas)?.FOwner.FBmp;
+			return b != null && X >= 0 && Y >= 0 && X < b.Width && Y < b.Height ? FromGdiColor(b.GetPixel(X, Y)) : (TColor)0x1FFFFFFF;
+		}
+		public void set_Pixels(int X, int Y, TColor Value) { using (var b = new SolidBrush(ToGdiColor(Value))) Handle.FillRectangle(b, X, Y, 1, 1); }
+	}
+
+	/// <summary>The canvas of a control: it draws on the control's window (graphic controls on their
+	/// parent's, moved to their place and clipped to their bounds), or on the Graphics being painted.</summary>
+	public class TControlCanvas : TCanvas
+	{
+		readonly TControl FControl;
+		public TControlCanvas(TControl AControl) { FControl = AControl; }
+		public TControl Control { get { return FControl; } }
+		protected internal override void CreateHandle()
+		{
+			TWinControl w = FControl as TWinControl ?? FControl.FParent ?? throw new InvalidOperationException("Control has no parent window");
+			Graphics g = w.Window.CreateGraphics();
+			if (!(FControl is TWinControl)) { g.TranslateTransform(FControl.Left, FControl.Top); g.IntersectClip(new Rectangle(0, 0, FControl.Width, FControl.Height)); }
+			SetHandle(g, true);
+		}
+		/// <summary>Runs paint with this canvas drawing on g, then lets g go.</summary>
+		internal void Borrow(Graphics g, Action paint)
+		{
+			SetHandle(g, false);
+			try { paint(); } finally { FHandle = null; }
+		}
+	}
+
+	/// <summary>A picture that can draw itself on a canvas.</summary>
+	public abstract class TGraphic
+	{
+		public TNotifyEvent OnChange;
+		internal bool FTransparent;
+		public abstract int Width { get; set; }
+		public abstract int Height { get; set; }
+		public virtual bool Empty { get { return Width == 0 || Height == 0; } }
+		public bool Transparent { get { return FTransparent; } set { FTransparent = value; Changed(); } }
+		protected internal abstract void Draw(TCanvas ACanvas, TRect Rect);
+		public abstract void LoadFromFile(string FileName);
+		public abstract void SaveToFile(string FileName);
+		protected internal virtual void Changed() { OnChange?.Invoke(this); }
+	}
+
+	/// <summary>A bitmap (System.Drawing.Bitmap) with its own canvas.</summary>
+	public class TBitmap : TGraphic
+	{
+		internal Bitmap FBmp;
+		int FW, FH;
+		TBitmapCanvas FCanvas;
+		TColor FTransparentColor = (TColor)0x1FFFFFFF;
+		public TBitmap() { }
+		public TBitmap(int AWidth, int AHeight) { SetSize(AWidth, AHeight); }
+		/// <summary>The bitmap's pixels as a System.Drawing.Bitmap.</summary>
+		public Bitmap Bmp { get { if (FBmp == null) SetSize(0, 0); return FBmp; } }
+		public TCanvas Canvas { get { if (FBmp == null) SetSize(0, 0); return FCanvas ?? (FCanvas = new TBitmapCanvas(this)); } }
+		public override int Width { get { return FW; } set { SetSize(value, FH); } }
+		public override int Height { get { return FH; } set { SetSize(FW, value); } }
+
+		/// <summary>Resizes the bitmap; the old picture stays at the top left and new area is white.</summary>
+		public void SetSize(int AWidth, int AHeight)
+		{
+			if (FBmp != null && FW == AWidth && FH == AHeight) return;
+			var b = new Bitmap(Math.Max(1, AWidth), Math.Max(1, AHeight), PixelFormat.Format32bppArgb);
+			using (Graphics g = Graphics.FromImage(b)) { g.Clear(Color.White); if (FBmp != null) g.DrawImageUnscaled(FBmp, 0, 0); }
+			Replace(b, AWidth, AHeight);
+		}
+		void Replace(Bitmap b, int w, int h) { FCanvas?.FreeHandle(); FBmp?.Dispose(); FBmp = b; FW = w; FH = h; Changed(); }
+
+		/// <summary>The colour that is left out when Transparent is set; by default the bottom-left pixel's.</summary>
+		public TColor TransparentColor
+		{
+			get { return (int)FTransparentColor != 0x1FFFFFFF || Empty ? FTransparentColor : TCanvas.FromGdiColor(FBmp.GetPixel(0, FBmp.Height - 1)); }
+			set { FTransparentColor = value; Changed(); }
+		}
+		protected internal override void Draw(TCanvas ACanvas, TRect R)
+		{
+			var dest = new Rectangle(R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top);
+			if (!FTransparent) { ACanvas.Handle.DrawImage(FBmp, dest, 0, 0, FBmp.Width, FBmp.Height, GraphicsUnit.Pixel); return; }
+			using (var ia = new ImageAttributes())
+			{
+				Color c = TCanvas.ToGdiColor(TransparentColor);
+				ia.SetColorKey(c, c);
+				ACanvas.Handle.DrawImage(FBmp, dest, 0, 0, FBmp.Width, FBmp.Height, GraphicsUnit.Pixel, ia);
+			}
+		}
+		public void Assign(TBitmap Source)
+		{
+			if (Source == null || Source.Empty) { SetSize(0, 0); return; }
+			Replace(new Bitmap(Source.FBmp), Source.FW, Source.FH);
+			FTransparent = Source.FTransparent; FTransparentColor = Source.FTransparentColor;
+		}
+		public override void LoadFromFile(string FileName) { using (var img = Image.FromFile(FileName)) Replace(new Bitmap(img), img.Width, img.Height); }
+		public override void SaveToFile(string FileName) { (FBmp ?? new Bitmap(1, 1)).Save(FileName, ImageFormat.Bmp); }
+	}
+
+	internal class TBitmapCanvas : TCanvas
+	{
+		internal readonly TBitmap FOwner;
+		public TBitmapCanvas(TBitmap AOwner) { FOwner = AOwner; }
+		protected internal override void CreateHandle() { SetHandle(Graphics.FromImage(FOwner.FBmp), true); }
+	}
+}

@@ -1,0 +1,179 @@
+// Stand-in for the Borland VCL.NET runtime: the standard controls' bases (Borland.Vcl.StdCtrls):
+// a label drawn on its parent, an edit box over a WinForms TextBox, a combo box over a WinForms ComboBox.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using WF = System.Windows.Forms;
+
+namespace Borland.Vcl
+{
+	public enum TTextLayout { tlTop, tlCenter, tlBottom }
+	public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
+
+	/// <summary>A label: Caption drawn in Font, aligned within the bounds; AutoSize fits the bounds to the text.</summary>
+	public class TCustomLabel : TGraphicControl
+	{
+		[CLSCompliant(false)]
+		public class __ne448f6d6e8b33838cca74f44 : TGraphicControl.__n1c5ec5da141d933a6ea26611
+		{
+			public static new __ne448f6d6e8b33838cca74f44 __nb235c1e93c71e7796b98d39c = new __ne448f6d6e8b33838cca74f44();
+			public __ne448f6d6e8b33838cca74f44() { FInstanceTypeHandle = typeof(TCustomLabel).TypeHandle; FClassParent = TGraphicControl.__n1c5ec5da141d933a6ea26611.__nb235c1e93c71e7796b98d39c; }
+		}
+		TAlignment FAlignment;
+		TTextLayout FLayout;
+		bool FAutoSize = true, FWordWrap, FTransparent;
+
+		public TCustomLabel(Component AOwner) : base(AOwner) { SetBounds(0, 0, 65, 17); }
+
+		public TAlignment Alignment { get { return FAlignment; } set { FAlignment = value; Invalidate(); } }
+		public TTextLayout Layout { get { return FLayout; } set { FLayout = value; Invalidate(); } }
+		public bool AutoSize { get { return FAutoSize; } set { FAutoSize = value; AdjustBounds(); } }
+		public bool WordWrap { get { return FWordWrap; } set { FWordWrap = value; AdjustBounds(); Invalidate(); } }
+		public bool Transparent { get { return FTransparent; } set { FTransparent = value; Invalidate(); } }
+		internal override void TextChanged() { AdjustBounds(); base.TextChanged(); }
+		internal override void FontWasChanged() { AdjustBounds(); }
+
+		StringFormat Format()
+		{
+			var f = new StringFormat(StringFormat.GenericTypographic);
+			f.Alignment = FAlignment == TAlignment.taCenter ? StringAlignment.Center : FAlignment == TAlignment.taRightJustify ? StringAlignment.Far : StringAlignment.Near;
+			f.LineAlignment = FLayout == TTextLayout.tlCenter ? StringAlignment.Center : FLayout == TTextLayout.tlBottom ? StringAlignment.Far : StringAlignment.Near;
+			if (!FWordWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
+			return f;
+		}
+		/// <summary>With AutoSize the label takes the text's size (only its height when it wraps); a
+		/// right-aligned label keeps its right edge.</summary>
+		void AdjustBounds()
+		{
+			if (!FAutoSize) return;
+			string s = FText.Length == 0 ? " " : FText;
+			using (var b = new Bitmap(1, 1)) using (Graphics g = Graphics.FromImage(b)) using (Font f = TCanvas.ToGdiFont(FFont)) using (StringFormat sf = Format())
+			{
+				SizeF sz = g.MeasureString(s, f, FWordWrap ? Math.Max(1, FWidth) : 100000, sf);
+				int w = FWordWrap ? FWidth : (int)Math.Ceiling(sz.Width), h = Math.Max((int)Math.Ceiling(sz.Height), (int)Math.Ceiling(f.GetHeight()));
+				SetBounds(FAlignment == TAlignment.taRightJustify ? FLeft + FWidth - w : FLeft, FTop, w, h);
+			}
+		}
+		/// <summary>Fills the bounds with Color unless Transparent, then writes Caption (grey when disabled).</summary>
+		protected internal override void Paint()
+		{
+			Graphics g = Canvas.Handle;
+			if (!FTransparent) using (var b = new SolidBrush(TCanvas.ToGdiColor(FColor))) g.FillRectangle(b, 0, 0, FWidth, FHeight);
+			using (Font f = TCanvas.ToGdiFont(FFont)) using (StringFormat sf = Format())
+			using (var b = new SolidBrush(FEnabled ? TCanvas.ToGdiColor(FFont.Color) : SystemColors.GrayText))
+				g.DrawString(FText, f, b, new RectangleF(0, 0, FWidth, FHeight), sf);
+		}
+	}
+
+	/// <summary>An edit box; its window is a WinForms TextBox.</summary>
+	public class TCustomEdit : TWinControl
+	{
+		[CLSCompliant(false)]
+		public class __n06901dfa213556ccbfac644c : TWinControlClass
+		{
+			public static new __n06901dfa213556ccbfac644c __nb235c1e93c71e7796b98d39c = new __n06901dfa213556ccbfac644c();
+			public __n06901dfa213556ccbfac644c() { FInstanceTypeHandle = typeof(TCustomEdit).TypeHandle; FClassParent = TWinControlClass.__nb235c1e93c71e7796b98d39c; }
+		}
+		int FMaxLength;
+		bool FReadOnly;
+		public TNotifyEvent OnChange;
+
+		public TCustomEdit(Component AOwner) : base(AOwner) { FParentColor = false; SetBounds(0, 0, 121, 21); }
+		protected internal override WF.Control CreateWindowHandle()
+		{
+			var t = new WF.TextBox { MaxLength = FMaxLength == 0 ? 32767 : FMaxLength, ReadOnly = FReadOnly };
+			t.TextChanged += (s, e) => { FText = t.Text; Change(); };
+			return t;
+		}
+		WF.TextBox Box { get { return (WF.TextBox)Window; } }
+		public int MaxLength { get { return FMaxLength; } set { FMaxLength = value; if (FWindow != null) Box.MaxLength = value == 0 ? 32767 : value; } }
+		public bool ReadOnly { get { return FReadOnly; } set { FReadOnly = value; if (FWindow != null) Box.ReadOnly = value; } }
+		public bool Modified { get { return FWindow != null && Box.Modified; } set { Box.Modified = value; } }
+		public int SelStart { get { return Box.SelectionStart; } set { Box.SelectionStart = value; } }
+		public int SelLength { get { return Box.SelectionLength; } set { Box.SelectionLength = value; } }
+		public string SelText { get { return Box.SelectedText; } set { Box.SelectedText = value; } }
+		public void SelectAll() { Box.SelectAll(); }
+		public void Clear() { Text = ""; }
+		/// <summary>Runs OnChange; it follows every change of Text, typed or set.</summary>
+		protected internal virtual void Change() { OnChange?.Invoke(this); }
+		internal override void TextChanged() { bool w = FWindow != null; base.TextChanged(); if (!w) Change(); }
+	}
+
+	/// <summary>A combo box; its window is a WinForms ComboBox, its list is Items.</summary>
+	public class TCustomComboBox : TWinControl
+	{
+		[CLSCompliant(false)]
+		public class __n3104e78f6207e6dcfe171d39 : TWinControlClass
+		{
+			public static new __n3104e78f6207e6dcfe171d39 __nb235c1e93c71e7796b98d39c = new __n3104e78f6207e6dcfe171d39();
+			public __n3104e78f6207e6dcfe171d39() { FInstanceTypeHandle = typeof(TCustomComboBox).TypeHandle; FClassParent = TWinControlClass.__nb235c1e93c71e7796b98d39c; }
+		}
+		readonly TStringList FItems = new TStringList();
+		TComboBoxStyle FStyle;
+		int FDropDownCount = 8, FItemIndex = -1;
+		bool FSyncing;
+		public TNotifyEvent OnChange, OnSelect, OnDropDown;
+
+		public TCustomComboBox(Component AOwner) : base(AOwner)
+		{
+			FParentColor = false;
+			FItems.OnChange = s => SyncItems();
+			SetBounds(0, 0, 145, 21);
+		}
+		protected internal override WF.Control CreateWindowHandle()
+		{
+			var c = new WF.ComboBox { MaxDropDownItems = Math.Max(1, FDropDownCount) };
+			SetStyle(c);
+			c.SelectedIndexChanged += (s, e) => { if (FSyncing) return; FItemIndex = c.SelectedIndex; FText = c.Text; Select(); };
+			c.TextChanged += (s, e) => { if (FSyncing || c.SelectedIndex >= 0) return; FText = c.Text; Change(); };
+			c.DropDown += (s, e) => DropDown();
+			return c;
+		}
+		protected internal override void CreateWnd() { base.CreateWnd(); SyncItems(); }
+		WF.ComboBox Box { get { return (WF.ComboBox)FWindow; } }
+		void SetStyle(WF.ComboBox c) { c.DropDownStyle = FStyle == TComboBoxStyle.csSimple ? WF.ComboBoxStyle.Simple : FStyle == TComboBoxStyle.csDropDown ? WF.ComboBoxStyle.DropDown : WF.ComboBoxStyle.DropDownList; }
+		/// <summary>Puts Items, ItemIndex and Text into the window.</summary>
+		void SyncItems()
+		{
+			if (FItemIndex >= FItems.Count) FItemIndex = -1;
+			if (FWindow == null) return;
+			FSyncing = true;
+			try
+			{
+				Box.Items.Clear();
+				for (int i = 0; i < FItems.Count; i++) Box.Items.Add(FItems.get_Strings(i));
+				Box.SelectedIndex = FItemIndex;
+				if (FItemIndex < 0 && FStyle != TComboBoxStyle.csDropDownList) Box.Text = FText;
+			}
+			finally { FSyncing = false; }
+		}
+
+		public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
+		public TComboBoxStyle Style { get { return FStyle; } set { FStyle = value; if (FWindow != null) { SetStyle(Box); SyncItems(); } } }
+		public int DropDownCount { get { return FDropDownCount; } set { FDropDownCount = value; if (FWindow != null) Box.MaxDropDownItems = Math.Max(1, value); } }
+		/// <summary>The selected item (-1 for none); selecting one puts its text into Text.</summary>
+		public int ItemIndex
+		{
+			get { return FItemIndex; }
+			set
+			{
+				FItemIndex = value >= -1 && value < FItems.Count ? value : -1;
+				FText = FItemIndex >= 0 ? FItems.get_Strings(FItemIndex) : FStyle == TComboBoxStyle.csDropDownList ? "" : FText;
+				SyncItems();
+			}
+		}
+		internal override string GetText() { return FText; }
+		/// <summary>Text that is one of the items selects it; a list-only combo takes no other text.</summary>
+		internal override void SetText(string Value)
+		{
+			int i = FItems.IndexOf(Value ?? "");
+			if (i < 0 && FStyle == TComboBoxStyle.csDropDownList) return;
+			FItemIndex = i; FText = Value ?? "";
+			SyncItems();
+			Change();
+		}
+		protected internal virtual void Change() { OnChange?.Invoke(this); }
+		protected internal virtual void Select() { Change(); OnSelect?.Invoke(this); }
+		protected internal virtual void DropDown() { OnDropDown?.Invoke(this); }
+	}
+}
