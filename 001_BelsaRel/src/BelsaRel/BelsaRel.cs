@@ -77,6 +77,15 @@ namespace BelsaRel
 	[Borland.Delphi.TUnitName("BelsaRel")]
 	public partial class TDTLabel : System.MarshalByRefObject, IPersistent
 	{
+		internal TTimeFormat FTimeFormat;
+		internal TDateForTime FDateForTime;
+		internal char FDateSeparator;
+		internal char FTimeSeparator;
+		internal TYearLength FYearLength;
+		internal bool FMonthName;
+		internal TDateOrder FDateOrder;
+		internal TNotifyEvent FOnChange;
+		
 		/// <summary>
 		/// Unlike most setters here, this one raises Changed even when the value is unchanged.
 		/// </summary>
@@ -260,6 +269,8 @@ namespace BelsaRel
 		[ComVisible(false)]
 		public partial class TDTLabelMetaclass : ClassReference
 		{
+			internal static TDTLabelMetaclass ca;
+			
 			public TDTLabelMetaclass() { FInstanceTypeHandle = typeof(TDTLabel).TypeHandle; }
 			
 			public virtual object CreateInstance()
@@ -388,6 +399,15 @@ namespace BelsaRel
 	[Borland.Delphi.TUnitName("BelsaRel")]
 	public partial class TCrossHair : System.MarshalByRefObject, IPersistent
 	{
+		internal double FPosX;
+		internal double FPosY;
+		internal TColor FColor;
+		internal TCrossHMode FMode;
+		internal TPenStyle FLineType;
+		internal int FLineWid;
+		internal int FLayer;
+		internal TNotifyEvent FOnChange;
+		
 		/// <summary>
 		/// Position setters always notify, even when the coordinate is unchanged.
 		/// </summary>
@@ -565,6 +585,8 @@ namespace BelsaRel
 		[ComVisible(false)]
 		public partial class TCrossHairMetaclass : ClassReference
 		{
+			internal static TCrossHairMetaclass cb;
+			
 			public TCrossHairMetaclass() { FInstanceTypeHandle = typeof(TCrossHair).TypeHandle; }
 			
 			public virtual object CreateInstance()

@@ -9,6 +9,25 @@ namespace BelsaRel
 	[Borland.Delphi.TUnitNameAttribute("BelsaRel")]
 	public partial class TCustomTextLabel : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.IPersistent
 	{
+		internal Borland.Vcl.TAlignment FAlignment;
+		internal TVerticalAlignment FVertAlign;
+		internal double FPosX;
+		internal double FPosY;
+		internal Borland.Vcl.TColor FColorBkg;
+		internal Borland.Vcl.TColor FColorBrd;
+		internal Borland.Vcl.TColor FColorShadow;
+		internal int FLayer;
+		internal bool FVisible;
+		internal bool FTransPar;
+		internal TTxtLblMode FMode;
+		internal Borland.Vcl.TFont FFont;
+		internal string FCaption;
+		internal TTxtLblAttachMode FAttachDat;
+		internal int FXShadow;
+		internal int FYShadow;
+		internal Borland.Vcl.TNotifyEvent FOnChange;
+		internal bool Disposed_;
+		
 		/// <summary>
 		/// Every setter stores the value and then raises Changed, even when the value is unchanged.
 		/// Callers relying on OnChange see one notification per assignment.
@@ -606,9 +625,9 @@ namespace BelsaRel
 			if (found)
 			{
 				bool fin = false;
-				// The loop ends only when the end tag is read. Tags the switch does not list are
-				// read and dropped.
-				while (!fin)
+				// The loop ends when the end tag is read or the file ends. Tags the switch does not
+				// list are read and dropped.
+				while (!fin && !iseof)
 				{
 					xt = ReadXMLData( ref InFile,  ref attrib,  ref contents);
 					switch (xt)
@@ -680,6 +699,8 @@ namespace BelsaRel
 							FPosY = Units.BelsaRel.ScanFPNum(Units.BelsaRel.ScanForXMLAttrib(attrib, "y"),  true, 3,  ref i);
 							break;
 					}
+					iseof = InFile.Eof();
+					Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
 				}
 				// A single notification covers the whole load. It also fires when the block ends
 				// without its closing tag and the result is false.
@@ -818,6 +839,7 @@ namespace BelsaRel
 		[CLSCompliant(false)]
 		public partial class TCustomTextLabelClass : Borland.Delphi.ClassReference
 		{
+			internal static TCustomTextLabelClass cd;
 			
 			public TCustomTextLabelClass() :
 				base()
@@ -844,6 +866,15 @@ namespace BelsaRel
 			
 		}
 		
+		/// <summary>
+		/// The same class reference under the name the descendants' metaclasses derive from.
+		/// </summary>
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public class __n317fbeafbc7478773e8be61b : TCustomTextLabelClass
+		{
+			public static TCustomTextLabelClass __nb235c1e93c71e7796b98d39c { get { return cd; } }
+		}
 		
 		static TCustomTextLabel()
 		{

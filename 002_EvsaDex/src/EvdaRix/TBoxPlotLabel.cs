@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace EvdaRix
 {
 	[Borland.Delphi.TUnitNameAttribute("EvdaRix")]
-	public class TBoxPlotLabel : BelsaRel.TCustomTextLabel
+	public partial class TBoxPlotLabel : BelsaRel.TCustomTextLabel
 	{
 		
 		internal int FLabelPos;
@@ -175,13 +175,13 @@ namespace EvdaRix
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent b = base.OnChange;
+			TNotifyEvent b = base.get_OnChange();
 			return b;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnChange(TNotifyEvent Value)
 		{
-			base.OnChange = Value;
+			base.set_OnChange(Value);
 		}
 		
 		static TBoxPlotLabel()
