@@ -1,0 +1,3 @@
+namespace sdlbasepack_rt.Design
+{
+}

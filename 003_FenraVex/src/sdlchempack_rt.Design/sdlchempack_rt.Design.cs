@@ -1,0 +1,3 @@
+namespace sdlchempack_rt.Design
+{
+}
