@@ -21,8 +21,7 @@ namespace Borland.Vcl
 		static Graphics FMeasure;
 		static readonly StringFormat Fmt = MakeFormat();
 
-		public TCanvas() { FBrush.Color = TColor.clWhite; }
-
+		
 		/// <summary>The Graphics drawn on; a canvas without one gets it from CreateHandle.</summary>
 		public Graphics Handle { get { if (FHandle == null) CreateHandle(); return FHandle; } set { FreeHandle(); FHandle = value; } }
 		public bool HandleAllocated() { return FHandle != null; }
@@ -35,57 +34,25 @@ namespace Borland.Vcl
 		public TFont Font { get { return FFont; } set { FFont.Assign(value); } }
 		public TRect ClipRect { get { RectangleF r = Handle.ClipBounds; return new TRect((int)r.Left, (int)r.Top, (int)r.Right, (int)r.Bottom); } }
 
-		internal static Color ToGdiColor(TColor c) { return TColorHelper.ToColor(c); }
-		internal static TColor FromGdiColor(Color c) { return (TColor)(c.R | (c.G << 8) | (c.B << 16)); }
+		internal static Color ToGdiColor(TColor c) { return ColorConv.ToColor(c); }
+		internal static TColor FromGdiColor(Color c) { return ColorConv.FromColor(c); }
 
-		/// <summary>The GDI+ font for a VCL font: Height in pixels when negative (the character height) or
-		/// positive (the cell height), otherwise Size points at the font's PixelsPerInch.</summary>
+		/// <summary>The GDI+ font for a VCL font, sized in pixels: Size points at the font's PixelsPerInch.</summary>
 		internal static Font ToGdiFont(TFont f)
 		{
-			float px = f.Height < 0 ? -f.Height : f.Height > 0 ? f.Height * 0.85f : f.Size * f.PixelsPerInch / 72f;
-			FontStyle st = (FontStyle)((int)f.Style & 15);
-			return new Font(string.IsNullOrEmpty(f.Name) ? "Arial" : f.Name, Math.Max(1f, px), st, GraphicsUnit.Pixel);
+			return new Font(string.IsNullOrEmpty(f.Name) ? "Arial" : f.Name, Math.Max(1f, f.Size * f.PixelsPerInch / 72f), (FontStyle)((int)f.Style & 15), GraphicsUnit.Pixel);
 		}
 		Font GdiFont()
 		{
-			string key = FFont.Name + "|" + FFont.Height + "|" + FFont.Size + "|" + FFont.PixelsPerInch + "|" + (int)FFont.Style;
+			string key = FFont.Name + "|" + FFont.Size + "|" + FFont.PixelsPerInch + "|" + (int)FFont.Style;
 			if (key != FGdiKey) { FGdiFont?.Dispose(); FGdiFont = ToGdiFont(FFont); FGdiKey = key; }
 			return FGdiFont;
 		}
 		static StringFormat MakeFormat() { var f = (StringFormat)StringFormat.GenericTypographic.Clone(); f.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap; return f; }
 		Graphics Measurer { get { if (FHandle != null) return FHandle; return FMeasure ?? (FMeasure = Graphics.FromImage(new Bitmap(1, 1))); } }
 
-		Pen GdiPen()
-		{
-			if (FPen.Style == TPenStyle.psClear) return null;
-			var p = new Pen(ToGdiColor(FPen.Color), Math.Max(1, FPen.Width));
-			switch (FPen.Style)
-			{
-				case TPenStyle.psDash: p.DashStyle = DashStyle.Dash; break;
-				case TPenStyle.psDot: p.DashStyle = DashStyle.Dot; break;
-				case TPenStyle.psDashDot: p.DashStyle = DashStyle.DashDot; break;
-				case TPenStyle.psDashDotDot: p.DashStyle = DashStyle.DashDotDot; break;
-			}
-			return p;
-		}
-		/// <summary>The brush's fill: solid, a hatch on a transparent ground, or none for bsClear.</summary>
-		Brush GdiBrush()
-		{
-			Color c = ToGdiColor(FBrush.Color);
-			switch (FBrush.Style)
-			{
-				case TBrushStyle.bsClear: return null;
-				case TBrushStyle.bsSolid: return new SolidBrush(c);
-				case TBrushStyle.bsHorizontal: return new HatchBrush(HatchStyle.Horizontal, c, Color.Transparent);
-				case TBrushStyle.bsVertical: return new HatchBrush(HatchStyle.Vertical, c, Color.Transparent);
-				case TBrushStyle.bsFDiagonal: return new HatchBrush(HatchStyle.BackwardDiagonal, c, Color.Transparent);
-				case TBrushStyle.bsBDiagonal: return new HatchBrush(HatchStyle.ForwardDiagonal, c, Color.Transparent);
-				case TBrushStyle.bsCross: return new HatchBrush(HatchStyle.Cross, c, Color.Transparent);
-				default: return new HatchBrush(HatchStyle.DiagonalCross, c, Color.Transparent);
-			}
-		}
-		void Fill(Action<Brush> f) { using (Brush b = GdiBrush()) if (b != null) f(b); }
-		void Outline(Action<Pen> f) { using (Pen p = GdiPen()) if (p != null) f(p); }
+		void Fill(Action<Brush> f) { using (Brush b = FBrush.ToBrush()) if (b != null) f(b); }
+		void Outline(Action<Pen> f) { if (FPen.Style != TPenStyle.psClear) using (Pen p = FPen.ToPen()) f(p); }
 
 		public void MoveTo(int X, int Y) { PenPos = new TPoint(X, Y); }
 		/// <summary>Draws from PenPos to X, Y without the end point (as GDI does) and moves PenPos there.</summary>

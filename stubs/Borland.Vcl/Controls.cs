@@ -111,8 +111,8 @@ namespace Borland.Vcl
 		}
 
 		public string Name { get { return TComponentHelper.GetName(this); } set { TComponentHelper.SetName(this, value); } }
-		public int Tag { get { return TComponentHelper.GetTag(this); } set { TComponentHelper.SetTag(this, value); } }
-		public Component Owner { get { return TComponentHelper.GetOwner(this); } }
+		public int Tag { get { return Convert.ToInt32(TComponentHelper.GetTag(this) ?? 0); } set { TComponentHelper.SetTag(this, value); } }
+		public Component Owner { get { return TComponentHelper.get_Owner(this); } }
 		public void Free() { TObjectHelper.Free(this); }
 
 		/// <summary>Tears the control down once: its window, its place in the parent and in the owner.</summary>
@@ -630,7 +630,7 @@ namespace Borland.Vcl
 		}
 		internal void WMMouseDown(WF.MouseEventArgs e)
 		{
-			TControl t = MouseTarget(e.X, e.Y);
+			TControl t = ControlAtPos(new TPoint(e.X, e.Y), false) ?? this;
 			FCaptureControl = t;
 			TShiftState s = ShiftOf(WF.Control.ModifierKeys, e.Button);
 			t.DoMouseDown(ButtonOf(e.Button), s, e.X - Dx(t), e.Y - Dy(t), e.Clicks);
@@ -782,7 +782,7 @@ namespace Borland.Vcl
 		/// <summary>Draws the control; at design time this one marks its bounds with a dashed frame.</summary>
 		protected internal virtual void Paint()
 		{
-			if (((int)TComponentHelper.get_ComponentState(this) & 16) == 0) return;
+			if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) return;
 			Canvas.Pen.Style = TPenStyle.psDash; Canvas.Brush.Style = TBrushStyle.bsClear;
 			Canvas.Rectangle(0, 0, FWidth, FHeight);
 		}

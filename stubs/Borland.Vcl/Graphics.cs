@@ -186,9 +186,4 @@ namespace Borland.Vcl
 			}
 		}
 	}
-
-	/// <summary>A drawing surface; the controls' part of the stand-in gives it its drawing members.</summary>
-	public partial class TCanvas
-	{
-	}
 }

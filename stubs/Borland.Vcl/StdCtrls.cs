@@ -61,7 +61,7 @@ namespace Borland.Vcl
 			if (!FTransparent) using (var b = new SolidBrush(TCanvas.ToGdiColor(FColor))) g.FillRectangle(b, 0, 0, FWidth, FHeight);
 			using (Font f = TCanvas.ToGdiFont(FFont)) using (StringFormat sf = Format())
 			using (var b = new SolidBrush(FEnabled ? TCanvas.ToGdiColor(FFont.Color) : SystemColors.GrayText))
-				g.DrawString(FText, f, b, new RectangleF(0, 0, FWidth, FHeight), sf);
+				g.DrawString(FText, f, b, new RectangleF(0, 0, FWidth, Math.Max(FHeight, f.GetHeight())), sf);
 		}
 	}
 
@@ -117,7 +117,6 @@ namespace Borland.Vcl
 		public TCustomComboBox(Component AOwner) : base(AOwner)
 		{
 			FParentColor = false;
-			FItems.OnChange = s => SyncItems();
 			SetBounds(0, 0, 145, 21);
 		}
 		protected internal override WF.Control CreateWindowHandle()
@@ -126,13 +125,14 @@ namespace Borland.Vcl
 			SetStyle(c);
 			c.SelectedIndexChanged += (s, e) => { if (FSyncing) return; FItemIndex = c.SelectedIndex; FText = c.Text; Select(); };
 			c.TextChanged += (s, e) => { if (FSyncing || c.SelectedIndex >= 0) return; FText = c.Text; Change(); };
-			c.DropDown += (s, e) => DropDown();
+			c.DropDown += (s, e) => { SyncItems(); DropDown(); };
 			return c;
 		}
 		protected internal override void CreateWnd() { base.CreateWnd(); SyncItems(); }
 		WF.ComboBox Box { get { return (WF.ComboBox)FWindow; } }
 		void SetStyle(WF.ComboBox c) { c.DropDownStyle = FStyle == TComboBoxStyle.csSimple ? WF.ComboBoxStyle.Simple : FStyle == TComboBoxStyle.csDropDown ? WF.ComboBoxStyle.DropDown : WF.ComboBoxStyle.DropDownList; }
-		/// <summary>Puts Items, ItemIndex and Text into the window.</summary>
+		/// <summary>Puts Items (when they changed), ItemIndex and Text into the window; this runs when the
+		/// window is made, when the list drops down and when ItemIndex or Text is set.</summary>
 		void SyncItems()
 		{
 			if (FItemIndex >= FItems.Count) FItemIndex = -1;
@@ -140,15 +140,16 @@ namespace Borland.Vcl
 			FSyncing = true;
 			try
 			{
-				Box.Items.Clear();
-				for (int i = 0; i < FItems.Count; i++) Box.Items.Add(FItems.get_Strings(i));
+				bool same = Box.Items.Count == FItems.Count;
+				for (int i = 0; same && i < FItems.Count; i++) same = (string)Box.Items[i] == FItems[i];
+				if (!same) { Box.Items.Clear(); Box.Items.AddRange(FItems.ToArray()); }
 				Box.SelectedIndex = FItemIndex;
 				if (FItemIndex < 0 && FStyle != TComboBoxStyle.csDropDownList) Box.Text = FText;
 			}
 			finally { FSyncing = false; }
 		}
 
-		public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
+		public TStringList Items { get { return FItems; } set { FItems.Clear(); FItems.AddRange(value); } }
 		public TComboBoxStyle Style { get { return FStyle; } set { FStyle = value; if (FWindow != null) { SetStyle(Box); SyncItems(); } } }
 		public int DropDownCount { get { return FDropDownCount; } set { FDropDownCount = value; if (FWindow != null) Box.MaxDropDownItems = Math.Max(1, value); } }
 		/// <summary>The selected item (-1 for none); selecting one puts its text into Text.</summary>
@@ -158,7 +159,7 @@ namespace Borland.Vcl
 			set
 			{
 				FItemIndex = value >= -1 && value < FItems.Count ? value : -1;
-				FText = FItemIndex >= 0 ? FItems.get_Strings(FItemIndex) : FStyle == TComboBoxStyle.csDropDownList ? "" : FText;
+				FText = FItemIndex >= 0 ? FItems[FItemIndex] : FStyle == TComboBoxStyle.csDropDownList ? "" : FText;
 				SyncItems();
 			}
 		}
@@ -170,10 +171,10 @@ namespace Borland.Vcl
 			if (i < 0 && FStyle == TComboBoxStyle.csDropDownList) return;
 			FItemIndex = i; FText = Value ?? "";
 			SyncItems();
-			Change();
 		}
 		protected internal virtual void Change() { OnChange?.Invoke(this); }
-		protected internal virtual void Select() { Change(); OnSelect?.Invoke(this); }
+		/// <summary>An item was picked from the list: Click, then OnSelect, or OnChange when there is no OnSelect.</summary>
+		protected internal virtual void Select() { Click(); if (OnSelect != null) OnSelect(this); else Change(); }
 		protected internal virtual void DropDown() { OnDropDown?.Invoke(this); }
 	}
 }

@@ -14,6 +14,8 @@ namespace BelvoRo
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class EBelvoRoErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
         {
+            public static EBelvoRoErrorClass Instance;
+
             /// <summary>
             /// Links the metaclass to this unit's error type and to its parent error metaclass.
             /// </summary>
@@ -52,6 +54,21 @@ namespace BelvoRo
                 return result;
             }
         }
+
+        public EBelvoRoError()
+            : base()
+        {
+        }
+
+        public EBelvoRoError(string message)
+            : base(message)
+        {
+        }
+
+        public EBelvoRoError(string message, System.Exception innerException)
+            : base(message, innerException)
+        {
+        }
     }
 
     [Borland.Delphi.TUnitName("BelvoRo")]
@@ -59,6 +76,8 @@ namespace BelvoRo
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TNTabEdClass : TCustomGrid.__n3f72c0076b3c2d4af8a16424
         {
+            public static TNTabEdClass Instance;
+
             /// <summary>
             /// Records the created type and the parent grid metaclass.
             /// </summary>
@@ -83,6 +102,11 @@ namespace BelvoRo
                 object result = new TNTabEd(AOwner);
                 return result;
             }
+        }
+
+        public TNTabEd(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

@@ -14,6 +14,8 @@ namespace FennoLia
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TRotLabClass : TCustomLabel.__ne448f6d6e8b33838cca74f44
         {
+            public static TRotLabClass Instance;
+
             /// <summary>
             /// Records the created type and the parent label metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace FennoLia
                 object result = new TRotLab(AOwner);
                 return result;
             }
+        }
+
+        public TRotLab(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

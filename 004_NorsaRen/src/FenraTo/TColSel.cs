@@ -14,6 +14,8 @@ namespace FenraTo
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TColSelClass : TCustomComboBox.__n3104e78f6207e6dcfe171d39
         {
+            public static TColSelClass Instance;
+
             /// <summary>
             /// Records the created type and the parent combo box metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace FenraTo
                 object result = new TColSel(AOwner);
                 return result;
             }
+        }
+
+        public TColSel(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

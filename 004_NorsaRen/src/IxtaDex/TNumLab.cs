@@ -14,6 +14,8 @@ namespace IxtaDex
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TNumLabClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TNumLabClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace IxtaDex
                 object result = new TNumLab(AOwner);
                 return result;
             }
+        }
+
+        public TNumLab(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

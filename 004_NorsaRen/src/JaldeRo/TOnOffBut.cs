@@ -14,6 +14,8 @@ namespace JaldeRo
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TOnOffButClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TOnOffButClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace JaldeRo
                 object result = new TOnOffBut(AOwner);
                 return result;
             }
+        }
+
+        public TOnOffBut(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

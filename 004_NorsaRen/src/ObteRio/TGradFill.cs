@@ -14,6 +14,8 @@ namespace ObteRio
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TGradFillClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TGradFillClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace ObteRio
                 object result = new TGradFill(AOwner);
                 return result;
             }
+        }
+
+        public TGradFill(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

@@ -14,6 +14,8 @@ namespace QuabeDex
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TSevenSegClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TSevenSegClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace QuabeDex
                 object result = new TSevenSeg(AOwner);
                 return result;
             }
+        }
+
+        public TSevenSeg(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

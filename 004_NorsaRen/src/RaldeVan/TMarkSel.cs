@@ -14,6 +14,8 @@ namespace RaldeVan
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TMarkSelClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TMarkSelClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace RaldeVan
                 object result = new TMarkSel(AOwner);
                 return result;
             }
+        }
+
+        public TMarkSel(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

@@ -14,6 +14,8 @@ namespace ValroLia
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TMeterClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TMeterClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace ValroLia
                 object result = new TMeter(AOwner);
                 return result;
             }
+        }
+
+        public TMeter(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

@@ -12,6 +12,20 @@ namespace ValroLia
     [Borland.Delphi.TUnitName("ValroLia")]
     public partial class TNeedleLayout : System.MarshalByRefObject, IDisposable, __n55dcf512b8b3d981086a5e3e
     {
+        internal int FSize1;
+        internal int FBackShift1;
+        internal int FThickness;
+        internal int FAngle1;
+        internal TColor FColorFill;
+        internal TColor FColorLine;
+        internal int FPctNeedleLeng;
+        internal int FShadowDx;
+        internal int FShadowDy;
+        internal TColor FShadowColor;
+        internal bool FVisible;
+        internal TNotifyEvent FOnChange;
+        private bool Disposed_;
+
         internal void SetArrowSize1(int Value)
         {
             // Every setter stores the value and calls Changed only when the value really differs.

@@ -14,6 +14,8 @@ namespace ValvoVio
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TThumbnailsClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TThumbnailsClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace ValvoVio
                 object result = new TThumbnails(AOwner);
                 return result;
             }
+        }
+
+        public TThumbnails(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

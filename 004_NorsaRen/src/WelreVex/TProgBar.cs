@@ -14,6 +14,8 @@ namespace WelreVex
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TProgBarClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TProgBarClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -41,6 +43,11 @@ namespace WelreVex
                 object result = new TProgBar(AOwner);
                 return result;
             }
+        }
+
+        public TProgBar(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

@@ -14,6 +14,8 @@ namespace ZaldeVia
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TNumIOClass : TCustomEdit.__n06901dfa213556ccbfac644c
         {
+            public static TNumIOClass Instance;
+
             /// <summary>
             /// Records the created type and the parent metaclass. Parent lookups through the
             /// class-reference helpers rely on both.
@@ -45,6 +47,11 @@ namespace ZaldeVia
                 return result;
             }
         }
+
+        public TNumIO(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
+        }
     }
 
     [Borland.Delphi.TUnitName("ZaldeVia")]
@@ -52,6 +59,8 @@ namespace ZaldeVia
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class EZaldeVia2ErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
         {
+            public static EZaldeVia2ErrorClass Instance;
+
             /// <summary>
             /// Links the metaclass to the exception type and to the parent error metaclass.
             /// </summary>
@@ -90,6 +99,21 @@ namespace ZaldeVia
                 return result;
             }
         }
+
+        public EZaldeVia2Error()
+            : base()
+        {
+        }
+
+        public EZaldeVia2Error(string message)
+            : base(message)
+        {
+        }
+
+        public EZaldeVia2Error(string message, System.Exception innerException)
+            : base(message, innerException)
+        {
+        }
     }
 
     [Borland.Delphi.TUnitName("ZaldeVia")]
@@ -97,6 +121,8 @@ namespace ZaldeVia
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TNumIO2Class : TCustomControl.__ne1bc425ae503256f31391d25
         {
+            public static TNumIO2Class Instance;
+
             /// <summary>
             /// Records the created type and the parent control metaclass.
             /// </summary>
@@ -121,6 +147,11 @@ namespace ZaldeVia
                 object result = new TNumIO2(AOwner);
                 return result;
             }
+        }
+
+        public TNumIO2(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

@@ -14,6 +14,8 @@ namespace ZenvaNia
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class EZenvaNiaErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
         {
+            public static EZenvaNiaErrorClass Instance;
+
             /// <summary>
             /// Links the metaclass to this unit's error type and to its parent error metaclass.
             /// </summary>
@@ -51,6 +53,21 @@ namespace ZenvaNia
                 return result;
             }
         }
+
+        public EZenvaNiaError()
+            : base()
+        {
+        }
+
+        public EZenvaNiaError(string message)
+            : base(message)
+        {
+        }
+
+        public EZenvaNiaError(string message, System.Exception innerException)
+            : base(message, innerException)
+        {
+        }
     }
 
     [Borland.Delphi.TUnitName("ZenvaNia")]
@@ -58,6 +75,8 @@ namespace ZenvaNia
     {
         [CLSCompliant(false)][ComVisible(false)]public partial class TRasterLabClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
+            public static TRasterLabClass Instance;
+
             /// <summary>
             /// Records the created type and the parent graphic control metaclass.
             /// </summary>
@@ -82,6 +101,11 @@ namespace ZenvaNia
                 object result = new TRasterLab(AOwner);
                 return result;
             }
+        }
+
+        public TRasterLab(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
         }
     }
 }

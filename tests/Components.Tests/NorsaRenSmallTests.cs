@@ -1,0 +1,69 @@
+using System;
+using BelsaRel;
+using Borland.Delphi;
+using Borland.Vcl;
+using ValroLia;
+using Xunit;
+
+public class NorsaRenSmallTests
+{
+	[Fact]
+	public void ComponentsAndErrorsAreCreatedThroughTheirClassReferences()
+	{
+		var owner = new TForm(null);
+		var gc = TGraphicControl.__n1c5ec5da141d933a6ea26611.__nb235c1e93c71e7796b98d39c;
+		var metas = new (TControl.TControlClass meta, object parent)[]
+		{
+			(ObteRio.TGradFill.TGradFillClass.Instance, gc), (JaldeRo.TOnOffBut.TOnOffButClass.Instance, gc),
+			(ValroLia.TMeter.TMeterClass.Instance, gc), (ValvoVio.TThumbnails.TThumbnailsClass.Instance, gc),
+			(QuabeDex.TSevenSeg.TSevenSegClass.Instance, gc), (RaldeVan.TMarkSel.TMarkSelClass.Instance, gc),
+			(WelreVex.TProgBar.TProgBarClass.Instance, gc), (IxtaDex.TNumLab.TNumLabClass.Instance, gc),
+			(ZenvaNia.TRasterLab.TRasterLabClass.Instance, gc),
+			(FennoLia.TRotLab.TRotLabClass.Instance, TCustomLabel.__ne448f6d6e8b33838cca74f44.__nb235c1e93c71e7796b98d39c),
+			(FenraTo.TColSel.TColSelClass.Instance, TCustomComboBox.__n3104e78f6207e6dcfe171d39.__nb235c1e93c71e7796b98d39c),
+			(ZaldeVia.TNumIO.TNumIOClass.Instance, TCustomEdit.__n06901dfa213556ccbfac644c.__nb235c1e93c71e7796b98d39c),
+			(ZaldeVia.TNumIO2.TNumIO2Class.Instance, TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c),
+		};
+		foreach (var (meta, parent) in metas)
+		{
+			object o = meta.__n44d8890f883820620ec58307(owner);
+			Assert.IsType(meta.InstanceType(), o);
+			Assert.Same(meta, TObjectHelper.ClassType(o));
+			Assert.Same(o, TComponentHelper.get_Components(owner, TComponentHelper.get_ComponentCount(owner) - 1));
+			Assert.Equal(meta.InstanceType().Name, TObjectHelper.ClassName(meta));
+			Assert.Same(parent, TObjectHelper.ClassParent(meta));
+			Assert.True(TObjectHelper.InheritsFrom(meta, TControl.TControlClass.__nb235c1e93c71e7796b98d39c));
+		}
+		var inner = new Exception("inner");
+		var errs = new (dynamic meta, Type t)[]
+		{
+			(ZaldeVia.EZaldeVia2Error.EZaldeVia2ErrorClass.Instance, typeof(ZaldeVia.EZaldeVia2Error)),
+			(ZenvaNia.EZenvaNiaError.EZenvaNiaErrorClass.Instance, typeof(ZenvaNia.EZenvaNiaError)),
+		};
+		foreach (var (meta, t) in errs)
+		{
+			ESDLError e0 = meta.__n44d8890f883820620ec58307(), e1 = meta.__n44d8890f883820620ec58307("m"), e2 = meta.__n44d8890f883820620ec58307("m2", inner);
+			Assert.All(new[] { e0, e1, e2 }, e => Assert.IsType(t, e));
+			Assert.Equal(("m", "m2", inner), (e1.Message, e2.Message, e2.InnerException));
+			Assert.Same(ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c, TObjectHelper.ClassParent(meta));
+		}
+	}
+
+	[Fact]
+	public void NeedleLayoutStoresItsSettingsClampsAndNotifiesRealChangesOnly()
+	{
+		var n = new TNeedleLayout();
+		int calls = 0, replaced = 0;
+		n.OnChange += s => replaced++;
+		n.OnChange += s => { Assert.Same(n, s); calls++; };
+		n.HeadSize = 5; n.HeadMidLeng = 6; n.Thickness = 7; n.ColorBody = TColor.clRed; n.ColorOutline = TColor.clBlue;
+		n.ShadowDx = -2; n.ShadowDy = 3; n.ShadowColor = TColor.clGray; n.Visible = true; n.HeadAngle = 200; n.PercentNeedleLength = 150;
+		Assert.Equal(new object[] { 5, 6, 7, TColor.clRed, TColor.clBlue, -2, 3, TColor.clGray, true, 180, 100 },
+			new object[] { n.HeadSize, n.HeadMidLeng, n.Thickness, n.ColorBody, n.ColorOutline, n.ShadowDx, n.ShadowDy, n.ShadowColor, n.Visible, n.HeadAngle, n.PercentNeedleLength });
+		Assert.Equal((11, 0), (calls, replaced));
+		n.HeadAngle = 300; n.PercentNeedleLength = 100; n.HeadSize = 5; n.Visible = true;
+		Assert.Equal(11, calls);
+		n.HeadAngle = -5; n.PercentNeedleLength = -10;
+		Assert.Equal((0, 0, 13), (n.HeadAngle, n.PercentNeedleLength, calls));
+	}
+}
