@@ -141,6 +141,13 @@ namespace EvsaDex
 			Isometric = true;
 			SuppressPaint = false;
 		}
+		internal void  SetRangeHighY(double value)
+		{
+			FSuppressPaint = true;
+			Scale1Y.RangeHigh = value;
+			Isometric = true;
+			SuppressPaint = false;
+		}
 
 		/// <summary>
 		/// Painting stays suppressed until the window handle exists. After that the flag is cleared
@@ -1391,6 +1398,10 @@ namespace EvsaDex
 
 				result = GetRangeHighY();
 				return result;
+			}
+			set
+			{
+				SetRangeHighY(value);
 			}
 		}
 

@@ -1,0 +1,87 @@
+// Stand-in for the Borland VCL.NET runtime: the printer (Borland.Vcl.Printers). There is no
+// spooler here: each page of a print job is a white A4 bitmap at 300 dpi, drawn through the
+// printer's canvas; the caller gets the pages of the last job back from Pages.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+namespace Borland.Vcl
+{
+	public class TPrinter
+	{
+		internal Bitmap FPage;
+		private TCanvas FCanvas;
+		private GCHandle FHandle;
+		private bool FPrinting;
+		/// <summary>The pages of the current or last print job, in order.</summary>
+		public readonly List<Bitmap> Pages = new List<Bitmap>();
+
+		public TPrinter()
+		{
+			FHandle = GCHandle.Alloc(this);
+			FPage = NewBitmap();
+			FCanvas = new TCanvas(Graphics.FromImage(FPage));
+		}
+
+		private static Bitmap NewBitmap()
+		{
+			var b = new Bitmap(2480, 3508, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+			b.SetResolution(300, 300);
+			using (var g = Graphics.FromImage(b))
+				g.Clear(Color.White);
+			return b;
+		}
+
+		public TCanvas Canvas { get { return FCanvas; } }
+		public IntPtr Handle { get { return GCHandle.ToIntPtr(FHandle); } }
+		public bool Printing { get { return FPrinting; } }
+		public int PageWidth { get { return FPage.Width; } }
+		public int PageHeight { get { return FPage.Height; } }
+
+		public void BeginDoc()
+		{
+			if (FPrinting)
+				throw new InvalidOperationException("Printing in progress");
+			Pages.Clear();
+			FPrinting = true;
+			NextPage();
+		}
+
+		private void NextPage()
+		{
+			FPage = NewBitmap();
+			Pages.Add(FPage);
+			FCanvas.SetGraphics(Graphics.FromImage(FPage));
+		}
+
+		public void NewPage()
+		{
+			if (!FPrinting)
+				throw new InvalidOperationException("Printer is not currently printing");
+			NextPage();
+		}
+
+		public void EndDoc()
+		{
+			if (!FPrinting)
+				throw new InvalidOperationException("Printer is not currently printing");
+			FPrinting = false;
+		}
+	}
+}
+
+namespace Borland.Vcl.Units
+{
+	public static class Printers
+	{
+		private static Borland.Vcl.TPrinter FPrinter;
+
+		public static Borland.Vcl.TPrinter Printer()
+		{
+			if (FPrinter == null)
+				FPrinter = new Borland.Vcl.TPrinter();
+			return FPrinter;
+		}
+	}
+}
