@@ -1,7 +1,8 @@
 // Stand-in for the Borland VCL.NET runtime: the clipboard (Borland.Vcl.Clipbrd) over WinForms'
-// clipboard. A bitmap goes on it as an image, a metafile as its placeable WMF bytes under the
-// metafile format.
+// clipboard. A bitmap goes on it as an image and as PNG bytes (Mono's X11 clipboard keeps only
+// the latter), a metafile as its placeable WMF bytes under the metafile format.
 using System.IO;
+using System.Windows.Forms;
 
 namespace Borland.Vcl
 {
@@ -9,15 +10,22 @@ namespace Borland.Vcl
 	{
 		public void Assign(TGraphic Source)
 		{
+			var data = new DataObject();
+			var ms = new MemoryStream();
 			if (Source is TMetafile)
 			{
-				var ms = new MemoryStream();
 				((TMetafile) Source).SaveToStream(ms);
-				ms.Position = 0;
-				System.Windows.Forms.Clipboard.SetData(System.Windows.Forms.DataFormats.MetafilePict, ms);
+				data.SetData(DataFormats.MetafilePict, ms);
 			}
 			else
-				System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(((TBitmap) Source).Bitmap));
+			{
+				var bmp = new System.Drawing.Bitmap(((TBitmap) Source).Bitmap);
+				bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+				data.SetData(DataFormats.Bitmap, bmp);
+				data.SetData("PNG", ms);
+			}
+			ms.Position = 0;
+			Clipboard.SetDataObject(data, true);
 		}
 	}
 }

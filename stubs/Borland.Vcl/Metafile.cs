@@ -104,7 +104,7 @@ namespace Borland.Vcl
 
 		private static int Ref(TColor c)
 		{
-			Color k = Graphics.ToColor(c);
+			Color k = ColorConv.ToColor(c);
 			return k.R | k.G << 8 | k.B << 16;
 		}
 
