@@ -54,9 +54,9 @@ namespace Borland.Vcl
 		void Fill(Action<Brush> f) { using (Brush b = FBrush.ToBrush()) if (b != null) f(b); }
 		void Outline(Action<Pen> f) { if (FPen.Style != TPenStyle.psClear) using (Pen p = FPen.ToPen()) f(p); }
 
-		public void MoveTo(int X, int Y) { PenPos = new TPoint(X, Y); }
+		public virtual void MoveTo(int X, int Y) { PenPos = new TPoint(X, Y); }
 		/// <summary>Draws from PenPos to X, Y without the end point (as GDI does) and moves PenPos there.</summary>
-		public void LineTo(int X, int Y)
+		public virtual void LineTo(int X, int Y)
 		{
 			int x0 = PenPos.X, y0 = PenPos.Y;
 			Outline(p =>
@@ -67,21 +67,21 @@ namespace Borland.Vcl
 			});
 			PenPos = new TPoint(X, Y);
 		}
-		public void Polyline(TPoint[] Points) { Outline(p => Handle.DrawLines(p, Pts(Points))); }
-		public void Polygon(TPoint[] Points) { Point[] pts = Pts(Points); Fill(b => Handle.FillPolygon(b, pts)); Outline(p => Handle.DrawPolygon(p, pts)); }
+		public virtual void Polyline(TPoint[] Points) { Outline(p => Handle.DrawLines(p, Pts(Points))); }
+		public virtual void Polygon(TPoint[] Points) { Point[] pts = Pts(Points); Fill(b => Handle.FillPolygon(b, pts)); Outline(p => Handle.DrawPolygon(p, pts)); }
 		static Point[] Pts(TPoint[] a) { var r = new Point[a.Length]; for (int i = 0; i < a.Length; i++) r[i] = new Point(a[i].X, a[i].Y); return r; }
 
 		/// <summary>Fills X1,Y1 .. X2-1,Y2-1 with the brush and frames it with the pen.</summary>
-		public void Rectangle(int X1, int Y1, int X2, int Y2)
+		public virtual void Rectangle(int X1, int Y1, int X2, int Y2)
 		{
 			Norm(ref X1, ref X2); Norm(ref Y1, ref Y2);
 			Fill(b => Handle.FillRectangle(b, X1, Y1, X2 - X1, Y2 - Y1));
 			Outline(p => Handle.DrawRectangle(p, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1));
 		}
 		public void Rectangle(TRect R) { Rectangle(R.Left, R.Top, R.Right, R.Bottom); }
-		public void FillRect(TRect R) { Fill(b => Handle.FillRectangle(b, R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top)); }
+		public virtual void FillRect(TRect R) { Fill(b => Handle.FillRectangle(b, R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top)); }
 		public void FrameRect(TRect R) { using (var p = new Pen(ToGdiColor(FBrush.Color))) Handle.DrawRectangle(p, R.Left, R.Top, R.Right - R.Left - 1, R.Bottom - R.Top - 1); }
-		public void Ellipse(int X1, int Y1, int X2, int Y2)
+		public virtual void Ellipse(int X1, int Y1, int X2, int Y2)
 		{
 			Norm(ref X1, ref X2); Norm(ref Y1, ref Y2);
 			Fill(b => Handle.FillEllipse(b, X1, Y1, X2 - X1, Y2 - Y1));
@@ -92,7 +92,7 @@ namespace Borland.Vcl
 
 		/// <summary>Draws the part of the ellipse in X1,Y1,X2,Y2 that runs counter-clockwise from the ray
 		/// through X3,Y3 to the ray through X4,Y4 (the whole ellipse when both rays are the same).</summary>
-		public void Arc(int X1, int Y1, int X2, int Y2, int X3, int Y3, int X4, int Y4)
+		public virtual void Arc(int X1, int Y1, int X2, int Y2, int X3, int Y3, int X4, int Y4)
 		{
 			Norm(ref X1, ref X2); Norm(ref Y1, ref Y2);
 			float cx = (X1 + X2) / 2f, cy = (Y1 + Y2) / 2f;
@@ -105,7 +105,7 @@ namespace Borland.Vcl
 		public int TextWidth(string Text) { return string.IsNullOrEmpty(Text) ? 0 : (int)Math.Round(Measurer.MeasureString(Text, GdiFont(), PointF.Empty, Fmt).Width); }
 		public int TextHeight(string Text) { return (int)Math.Ceiling(GdiFont().GetHeight()); }
 		/// <summary>Writes Text with its cell's top left at X, Y, on the brush colour unless the brush is bsClear; PenPos moves to the end.</summary>
-		public void TextOut(int X, int Y, string Text)
+		public virtual void TextOut(int X, int Y, string Text)
 		{
 			int w = TextWidth(Text);
 			if (FBrush.Style == TBrushStyle.bsSolid) using (var b = new SolidBrush(ToGdiColor(FBrush.Color))) Handle.FillRectangle(b, X, Y, w, TextHeight(Text));
@@ -113,7 +113,7 @@ namespace Borland.Vcl
 			PenPos = new TPoint(X + w, Y);
 		}
 		/// <summary>Writes Text at X, Y clipped to R; R is filled with the brush first unless it is bsClear.</summary>
-		public void TextRect(TRect R, int X, int Y, string Text)
+		public virtual void TextRect(TRect R, int X, int Y, string Text)
 		{
 			var st = Handle.Save();
 			try
@@ -130,8 +130,8 @@ namespace Borland.Vcl
 			using (var b = new SolidBrush(ToGdiColor(FFont.Color))) Handle.DrawString(s, GdiFont(), b, x, y, Fmt);
 		}
 
-		public void Draw(int X, int Y, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, new TRect(X, Y, X + Graphic.Width, Y + Graphic.Height)); }
-		public void StretchDraw(TRect Rect, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, Rect); }
+		public virtual void Draw(int X, int Y, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, new TRect(X, Y, X + Graphic.Width, Y + Graphic.Height)); }
+		public virtual void StretchDraw(TRect Rect, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, Rect); }
 		/// <summary>Copies the Source area of a bitmap canvas into Dest, stretching it to fit.</summary>
 		public void CopyRect(TRect Dest, TCanvas Canvas, TRect Source)
 		{
@@ -145,7 +145,7 @@ namespace Borland.Vcl
 			Bitmap b = (this as TBitmapCanvas)?.FOwner.FBmp;
 			return b != null && X >= 0 && Y >= 0 && X < b.Width && Y < b.Height ? FromGdiColor(b.GetPixel(X, Y)) : (TColor)0x1FFFFFFF;
 		}
-		public void set_Pixels(int X, int Y, TColor Value) { using (var b = new SolidBrush(ToGdiColor(Value))) Handle.FillRectangle(b, X, Y, 1, 1); }
+		public virtual void set_Pixels(int X, int Y, TColor Value) { using (var b = new SolidBrush(ToGdiColor(Value))) Handle.FillRectangle(b, X, Y, 1, 1); }
 	}
 
 	/// <summary>The canvas of a control: it draws on the control's window (graphic controls on their

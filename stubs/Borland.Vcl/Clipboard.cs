@@ -8,7 +8,7 @@ namespace Borland.Vcl
 {
 	public class TClipboard
 	{
-		public void Assign(TGraphic Source)
+		public void Assign(object Source)
 		{
 			var data = new DataObject();
 			var ms = new MemoryStream();
@@ -19,7 +19,7 @@ namespace Borland.Vcl
 			}
 			else
 			{
-				var bmp = new System.Drawing.Bitmap(((TBitmap) Source).Bitmap);
+				var bmp = new System.Drawing.Bitmap(((TBitmap) Source).Bmp);
 				bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
 				data.SetData(DataFormats.Bitmap, bmp);
 				data.SetData("PNG", ms);

@@ -1,6 +1,6 @@
 // Stand-in for the Borland VCL.NET runtime: TMetafile and TMetafileCanvas (Borland.Vcl.Graphics).
 // The platform cannot record metafiles, so the canvas writes the records of a placeable Windows
-// metafile (WMF) itself for each drawing call; the canvas it derives from keeps measuring text.
+// metafile (WMF) itself for each drawing call; the canvas it derives from measures the text.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,14 +11,14 @@ using System.Text;
 namespace Borland.Vcl
 {
 	/// <summary>A Windows metafile: its records, the size of its picture and its units per inch.</summary>
-	public class TMetafile : TGraphic
+	public class TMetafile
 	{
 		internal MemoryStream FRecords = new MemoryStream();
 		internal int FMaxRecord = 3, FObjects;
 		internal int FWidth, FHeight, FInch = Borland.Vcl.Units.Forms.Screen.PixelsPerInch;
 
-		public override int Width { get { return FWidth; } set { FWidth = value; } }
-		public override int Height { get { return FHeight; } set { FHeight = value; } }
+		public int Width { get { return FWidth; } set { FWidth = value; } }
+		public int Height { get { return FHeight; } set { FHeight = value; } }
 		public int Inch { get { return FInch; } set { FInch = value; } }
 
 		/// <summary>Appends one record: its size in words, its function number and its words.</summary>
@@ -81,9 +81,9 @@ namespace Borland.Vcl
 	/// <summary>
 	/// Draws into a TMetafile: each drawing call becomes WMF records; pen, brush, font and text
 	/// settings are written as objects and modes when they differ from those last written. The
-	/// records replace the metafile's former picture.
+	/// records replace the metafile's former picture. Free deletes the objects still selected.
 	/// </summary>
-	public class TMetafileCanvas : TCanvas
+	public class TMetafileCanvas : TCanvas, IDisposable
 	{
 		private TMetafile FMetafile;
 		private int[] FSlot = { -1, -1, -1 };
@@ -91,7 +91,6 @@ namespace Borland.Vcl
 		private List<bool> FUsed = new List<bool>();
 
 		public TMetafileCanvas(TMetafile AMetafile, IntPtr ReferenceDevice)
-			: base(Graphics.FromImage(new Bitmap(1, 1)))
 		{
 			FMetafile = AMetafile;
 			FMetafile.FRecords.SetLength(0);
@@ -100,6 +99,21 @@ namespace Borland.Vcl
 			FMetafile.Rec(0x0103, 8);
 			FMetafile.Rec(0x020B, 0, 0);
 			FMetafile.Rec(0x020C, AMetafile.Height, AMetafile.Width);
+		}
+
+		/// <summary>A drawing surface of the metafile's size, for what reads the canvas's device.</summary>
+		protected internal override void CreateHandle()
+		{
+			SetHandle(Graphics.FromImage(new Bitmap(Math.Max(1, FMetafile.Width), Math.Max(1, FMetafile.Height))), true);
+		}
+
+		public void Dispose()
+		{
+			for (int kind = 0; kind < 3; kind++)
+				if (FSlot[kind] >= 0)
+					FMetafile.Rec(0x01F0, FSlot[kind]);
+			FSlot = new[] { -1, -1, -1 };
+			FreeHandle();
 		}
 
 		private static int Ref(TColor c)
@@ -178,11 +192,13 @@ namespace Borland.Vcl
 
 		public override void MoveTo(int X, int Y)
 		{
+			PenPos = new TPoint(X, Y);
 			FMetafile.Rec(0x0214, Y, X);
 		}
 
 		public override void LineTo(int X, int Y)
 		{
+			PenPos = new TPoint(X, Y);
 			UsePen(false);
 			FMetafile.Rec(0x0213, Y, X);
 		}
@@ -259,6 +275,12 @@ namespace Borland.Vcl
 			FMetafile.Rec(0x0A32, s, Y, X, s.Length, opt, Rect.Left, Rect.Top, Rect.Right, Rect.Bottom);
 		}
 
+		public override void set_Pixels(int X, int Y, TColor Value)
+		{
+			int c = Ref(Value);
+			FMetafile.Rec(0x041F, c & 0xFFFF, c >> 16, Y, X);
+		}
+
 		public override void Draw(int X, int Y, TGraphic Graphic)
 		{
 			StretchDraw(new TRect(X, Y, X + Graphic.Width, Y + Graphic.Height), Graphic);
@@ -267,7 +289,7 @@ namespace Borland.Vcl
 		/// <summary>A bitmap goes in as a 24-bit device-independent bitmap (StretchDIB, SRCCOPY).</summary>
 		public override void StretchDraw(TRect Rect, TGraphic Graphic)
 		{
-			var bmp = ((TBitmap) Graphic).Bitmap;
+			var bmp = ((TBitmap) Graphic).Bmp;
 			int w = bmp.Width, h = bmp.Height, stride = (w * 3 + 3) & ~3;
 			var ms = new MemoryStream();
 			var bw = new BinaryWriter(ms);

@@ -21,7 +21,8 @@ namespace Borland.Vcl
 		{
 			FHandle = GCHandle.Alloc(this);
 			FPage = NewBitmap();
-			FCanvas = new TCanvas(Graphics.FromImage(FPage));
+			FCanvas = new TCanvas();
+			FCanvas.SetHandle(Graphics.FromImage(FPage), true);
 		}
 
 		private static Bitmap NewBitmap()
@@ -52,7 +53,7 @@ namespace Borland.Vcl
 		{
 			FPage = NewBitmap();
 			Pages.Add(FPage);
-			FCanvas.SetGraphics(Graphics.FromImage(FPage));
+			FCanvas.SetHandle(Graphics.FromImage(FPage), true);
 		}
 
 		public void NewPage()

@@ -1,9 +1,0 @@
-namespace CyvaLia
-{
-	public partial class TScaleGauge
-	{
-		public TScaleGauge(System.ComponentModel.Component AOwner) : base(AOwner)
-		{
-		}
-	}
-}

@@ -1,9 +1,0 @@
-namespace DorbeRix
-{
-	public partial class TColorScale
-	{
-		public TColorScale(System.ComponentModel.Component AOwner) : base(AOwner)
-		{
-		}
-	}
-}

@@ -1,9 +1,0 @@
-namespace EvsaDex
-{
-	public partial class TContourPlot
-	{
-		public TContourPlot(System.ComponentModel.Component AOwner) : base(AOwner)
-		{
-		}
-	}
-}

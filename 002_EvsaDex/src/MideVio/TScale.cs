@@ -1,9 +1,0 @@
-namespace MideVio
-{
-	public partial class TScale
-	{
-		public TScale(System.ComponentModel.Component AOwner) : base(AOwner)
-		{
-		}
-	}
-}
