@@ -38,9 +38,7 @@ namespace Borland.Vcl.Units
 
 		public static Borland.Vcl.TClipboard Clipboard()
 		{
-			if (FClipboard == null)
-				FClipboard = new Borland.Vcl.TClipboard();
-			return FClipboard;
+			return FClipboard ?? (FClipboard = new Borland.Vcl.TClipboard());
 		}
 	}
 }

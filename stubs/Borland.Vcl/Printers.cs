@@ -80,9 +80,7 @@ namespace Borland.Vcl.Units
 
 		public static Borland.Vcl.TPrinter Printer()
 		{
-			if (FPrinter == null)
-				FPrinter = new Borland.Vcl.TPrinter();
-			return FPrinter;
+			return FPrinter ?? (FPrinter = new Borland.Vcl.TPrinter());
 		}
 	}
 }
