@@ -41,7 +41,7 @@ namespace EvraNix
       // is not lowercased.
       do
       {
-        i = Pos("\\#", regexp);
+        i = (regexp ?? "").IndexOf("\\#", i, StringComparison.Ordinal) + 1;
         if (i > 0)
           if (i <= 1 || regexp[i - 1 - 1] != '\\')
             {
@@ -71,6 +71,7 @@ namespace EvraNix
       while (LenRegExp <= (regexp?.Length ?? 0) && (FError == 0 && PrevCRPhase != ParseState.phEnd))
       {
         CurToken = regexp[LenRegExp - 1];
+        if (CurToken == '\\' && LenRegExp == regexp.Length) regexp += "\\"; // a trailing \ stands for itself
         // Token encoding: Action gives the kind. For literals, Params[1..NumChars] holds the
         // characters. For sets, NumChars is -1 and Params[0..0xff] holds '*' for members and ' '
         // otherwise. For repetition and optional tokens, NumChars -1 means a set, 0 means any
@@ -1550,10 +1551,14 @@ namespace EvraNix
       Int32 k = default(Int32), CRLen = default(Int32);
       Boolean CMtch = default(Boolean);
       
-      // This first step checks only the token itself at StartPos. taAnyByte and taOpti have no
-      // case here, so Result stays true for them at any StartPos, even past the end of the string.
+      // This first step checks only the token itself at StartPos. taOpti has no case here, so
+      // Result stays true for it at any StartPos, even past the end of the string.
       switch (Self.FregExp[RegPoi - 1].Action)
       {
+        case TGrepTokenAct.taAnyByte:
+          if (StartPos > (Input.Instring?.Length ?? 0))
+              Result = false;
+          break;
         // End of line matches only once StartPos has moved past the last character, and only as
         // the final token. For a 5-character string that means StartPos 6.
         case TGrepTokenAct.taEol:
@@ -1566,17 +1571,17 @@ namespace EvraNix
           if (StartPos != 1)
               Result = false;
           break;
-        // Zero repetitions are allowed, so the only check here is that StartPos is still inside
-        // the string.
+        // Zero repetitions are allowed, so the only check here is that StartPos is at most just
+        // past the end of the string.
         case TGrepTokenAct.taMult0:
-          if (StartPos > (Input.Instring?.Length ?? 0))
+          if (StartPos > (Input.Instring?.Length ?? 0) + 1)
               Result = false;
           break;
         // One or more: the first repetition is checked here. With NumChars 0 (any character) any
-        // non-empty string passes. The recursive part below therefore starts by stepping over one
+        // position inside the string passes. The recursive part below therefore starts by stepping over one
         // repetition.
         case TGrepTokenAct.taMult1:
-          if ((Input.Instring?.Length ?? 0) == 0)
+          if (StartPos > (Input.Instring?.Length ?? 0))
               Result = false;
           else if (Self.FregExp[RegPoi - 1].NumChars != 0)
             {
@@ -1589,7 +1594,7 @@ namespace EvraNix
                 }
               else
                 {
-                  if (StartPos > (Input.Instring?.Length ?? 0))
+                  if (StartPos + Self.FregExp[RegPoi - 1].NumChars - 1 > (Input.Instring?.Length ?? 0))
                       Result = false;
                   else
                     {
@@ -1662,9 +1667,9 @@ namespace EvraNix
                       while (true)
                         {
                           StartPos++;
-                          if (Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] != '*')
+                          if (StartPos <= (Input.Instring?.Length ?? 0) && Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] != '*')
                               CMtch = false;
-                          if (!(StartPos < (Input.Instring?.Length ?? 0) && CMtch != false))
+                          if (!(StartPos <= (Input.Instring?.Length ?? 0) && CMtch != false))
                               break;
                         };
                       Self.FMatchEndPos = StartPos - 1;
@@ -1681,13 +1686,13 @@ namespace EvraNix
                           k = StartPos;
                           while (true)
                             {
-                              if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
                                   CMtch = false;
                               CRLen++;
                               k++;
                               if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
-                              if (!(k <= (Input.Instring?.Length ?? 0) && CMtch != false))
+                              if (!(CMtch != false))
                                   break;
                             };
                           if (CMtch)
@@ -1709,7 +1714,7 @@ namespace EvraNix
                           StartPos++;
                           if (StartPos <= (Input.Instring?.Length ?? 0) && Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] != '*')
                               CMtch = false;
-                          if (!(StartPos < (Input.Instring?.Length ?? 0) && CMtch != false))
+                          if (!(StartPos <= (Input.Instring?.Length ?? 0) && CMtch != false))
                               break;
                         };
                       Self.FMatchEndPos = StartPos - 1;
@@ -1726,13 +1731,13 @@ namespace EvraNix
                           k = StartPos;
                           while (true)
                             {
-                              if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
                                   CMtch = false;
                               CRLen++;
                               k++;
                               if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
-                              if (!(k <= (Input.Instring?.Length ?? 0) && CMtch != false))
+                              if (!(CMtch != false))
                                   break;
                             };
                           if (CMtch)
@@ -1754,13 +1759,13 @@ namespace EvraNix
                     }
                   else if (Self.FregExp[RegPoi - 1 - 1].NumChars < 0)
                     {
-                      if ((StartPos < (Input.Instring?.Length ?? 0)) && Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] == '*')
+                      if ((StartPos <= (Input.Instring?.Length ?? 0)) && Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] == '*')
                           StartPos++;
                       Self.FMatchEndPos = StartPos - 1;
                     }
                   else
                     {
-                      if ((StartPos < (Input.Instring?.Length ?? 0) - Self.FregExp[RegPoi - 1 - 1].NumChars))
+                      if ((StartPos + Self.FregExp[RegPoi - 1 - 1].NumChars - 1 <= (Input.Instring?.Length ?? 0)))
                         {
                           CMtch = true;
                           CRLen = 1;
@@ -1821,7 +1826,7 @@ namespace EvraNix
                           Result = MatchToken(ref Input,Self,StartPos,RegPoi);
                           if (Result)
                               break;
-                        } while (StartPos < (Input.Instring?.Length ?? 0));
+                        } while (StartPos <= (Input.Instring?.Length ?? 0));
                     }
                   else if (Self.FregExp[RegPoi - 1 - 1].NumChars < 0)
                     {
@@ -1833,9 +1838,9 @@ namespace EvraNix
                         {
                           StartPos++;
                           Result = MatchToken(ref Input,Self,StartPos,RegPoi);
-                          if (Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] != '*')
+                          if (StartPos <= (Input.Instring?.Length ?? 0) && Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] != '*')
                               CMtch = false;
-                        } while (StartPos < (Input.Instring?.Length ?? 0) && CMtch != false && !(Result));
+                        } while (StartPos <= (Input.Instring?.Length ?? 0) && CMtch != false && !(Result));
                     }
                   else
                     {
@@ -1849,13 +1854,13 @@ namespace EvraNix
                           while (true)
                             {
                               Result = MatchToken(ref Input,Self,StartPos,RegPoi);
-                              if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
                                   CMtch = false;
                               CRLen++;
                               k++;
                               if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
-                              if (!(k <= (Input.Instring?.Length ?? 0) && CMtch != false && !(Result)))
+                              if (!(CMtch != false && !(Result)))
                                   break;
                             };
                           if (CMtch)
@@ -1876,7 +1881,7 @@ namespace EvraNix
                           Result = MatchToken(ref Input,Self,StartPos,RegPoi);
                           if (Result)
                               break;
-                        } while (StartPos < (Input.Instring?.Length ?? 0));
+                        } while (StartPos <= (Input.Instring?.Length ?? 0));
                     }
                   else if (Self.FregExp[RegPoi - 1 - 1].NumChars < 0)
                     {
@@ -1889,7 +1894,7 @@ namespace EvraNix
                           Result = MatchToken(ref Input,Self,StartPos,RegPoi);
                           if (StartPos <= (Input.Instring?.Length ?? 0) && Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] != '*')
                               CMtch = false;
-                        } while (StartPos < (Input.Instring?.Length ?? 0) && CMtch != false && !(Result));
+                        } while (StartPos <= (Input.Instring?.Length ?? 0) && CMtch != false && !(Result));
                     }
                   else
                     {
@@ -1904,13 +1909,13 @@ namespace EvraNix
                           while (true)
                             {
                               Result = MatchToken(ref Input,Self,StartPos,RegPoi);
-                              if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
                                   CMtch = false;
                               CRLen++;
                               k++;
                               if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
-                              if (!(k <= (Input.Instring?.Length ?? 0) && CMtch != false && !(Result)))
+                              if (!(CMtch != false && !(Result)))
                                   break;
                             };
                           if (CMtch)
@@ -1929,7 +1934,7 @@ namespace EvraNix
                       Result = MatchToken(ref Input,Self,StartPos,RegPoi);
                       if (!(Result))
                         {
-                          if (StartPos < (Input.Instring?.Length ?? 0))
+                          if (StartPos <= (Input.Instring?.Length ?? 0))
                             {
                               StartPos++;
                               Result = MatchToken(ref Input,Self,StartPos,RegPoi);
@@ -1941,7 +1946,7 @@ namespace EvraNix
                       Result = MatchToken(ref Input,Self,StartPos,RegPoi);
                       if (!(Result))
                         {
-                          if ((StartPos < (Input.Instring?.Length ?? 0)) && Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] == '*')
+                          if ((StartPos <= (Input.Instring?.Length ?? 0)) && Self.FregExp[RegPoi - 1 - 1].Params[Input.Instring[StartPos - 1]] == '*')
                             {
                               StartPos++;
                               Result = MatchToken(ref Input,Self,StartPos,RegPoi);
@@ -1953,7 +1958,7 @@ namespace EvraNix
                       Result = MatchToken(ref Input,Self,StartPos,RegPoi);
                       if (!(Result))
                         {
-                          if ((StartPos < (Input.Instring?.Length ?? 0) - Self.FregExp[RegPoi - 1 - 1].NumChars))
+                          if ((StartPos + Self.FregExp[RegPoi - 1 - 1].NumChars - 1 <= (Input.Instring?.Length ?? 0)))
                             {
                               CMtch = true;
                               CRLen = 1;
