@@ -474,7 +474,7 @@ namespace Borland.Vcl
 
 		internal void HookWindow(WF.Control w)
 		{
-			w.Paint += (s, e) => WMPaint(e.Graphics);
+			if (w is VclWindow || w is WF.Form) w.Paint += (s, e) => WMPaint(e.Graphics); // a native control paints itself (PaintWindow copies it)
 			w.MouseDown += (s, e) => WMMouseDown(e);
 			w.MouseMove += (s, e) => WMMouseMove(e);
 			w.MouseUp += (s, e) => WMMouseUp(e);
