@@ -84,6 +84,8 @@ namespace Borland.Vcl
 	{
 		public TNotifyEvent OnChange;
 		protected void Changed() { OnChange?.Invoke(this); }
+		/// <summary>Drops the owner's change handler; the settings object holds nothing else to release.</summary>
+		public void Free() { OnChange = null; }
 	}
 
 	public class TFont : TGraphicsObject

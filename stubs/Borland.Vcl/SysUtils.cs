@@ -18,6 +18,9 @@ namespace Borland.Vcl.Units
 
 		public static string IntToStr(int value) { return value.ToString(CultureInfo.InvariantCulture); }
 
+		/// <summary>The part of a path after its last '\', '/' or ':'.</summary>
+		public static string ExtractFileName(string FileName) { string f = FileName ?? ""; return f.Substring(f.LastIndexOfAny(new[] { '\\', '/', ':' }) + 1); }
+
 		/// <summary>Delphi's FormatDateTime: d/dd/ddd/dddd/ddddd/dddddd, m/mm/mmm/mmmm (minutes right
 		/// after h or hh), yy/yyyy, h/hh, n/nn, s/ss, z/zzz, t/tt, c, am/pm, a/p, ampm, / and :, quoted
 		/// text; letters in either case, anything else as written.</summary>

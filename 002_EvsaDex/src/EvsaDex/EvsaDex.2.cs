@@ -32,7 +32,7 @@ namespace EvsaDex
 			int result = 0;
 			// Horizontal scales (top or bottom) keep their position in FScalePosY, vertical ones
 			// in FScalePosX. SetScalePos must use the same split.
-			if (FScaleType == BelsaRel.TScaleType.sctTopHor || FScaleType == BelsaRel.TScaleType.sctBottomHor)
+			if (FScaleType == BelsaRel.TScaleType.sctXT || FScaleType == BelsaRel.TScaleType.sctXB)
 				result = FScalePosY;
 			else
 				result = FScalePosX;
@@ -129,13 +129,13 @@ namespace EvsaDex
 		///<remarks> <para>Internal - Not user accessible.</para></remarks>
 		internal void SetLabelType(BelsaRel.TFigType lt)
 		{
-			// Date/time labels force logarithmic mode off, and ftDecVar resets the decimal places
+			// Date/time labels force logarithmic mode off, and ftNum resets the decimal places
 			// to 4 without going through SetDecPlaces. Both apply after FLabelType is stored, so
 			// SetLogAx sees the new type.
 			FLabelType = lt;
 			if (FLabelType == BelsaRel.TFigType.ftDateTime)
 				FLogAx = false;
-			if (FLabelType == BelsaRel.TFigType.ftDecVar)
+			if (FLabelType == BelsaRel.TFigType.ftNum)
 				FDecPlaces = 4;
 			Changed();
 		}
@@ -172,7 +172,7 @@ namespace EvsaDex
 		{
 			// Same split as GetScalePos: horizontal types write FScalePosY, all others write
 			// FScalePosX. Changing ScaleType afterwards makes ScalePos read the other field.
-			if (FScaleType == BelsaRel.TScaleType.sctTopHor || FScaleType == BelsaRel.TScaleType.sctBottomHor)
+			if (FScaleType == BelsaRel.TScaleType.sctXT || FScaleType == BelsaRel.TScaleType.sctXB)
 				FScalePosY = p;
 			else
 				FScalePosX = p;
@@ -299,14 +299,14 @@ namespace EvsaDex
 			// Default date/time label settings. The TDTLabel's own OnChange is left null, so edits
 			// made directly on DateFormat do not call Changed.
 			BelsaRel.TDTLabel tempWithVar0 = FDTFormat;
-			tempWithVar0.TimeFormat = BelsaRel.TTimeFormat.FourHrt;
+			tempWithVar0.TimeFormat = BelsaRel.TTimeFormat.tfHHMMSS;
 			tempWithVar0.DateSeparator = '-';
 			tempWithVar0.TimeSeparator = ':';
-			tempWithVar0.YearLength = BelsaRel.TYearLength.YTwoDig;
+			tempWithVar0.YearLength = BelsaRel.TYearLength.ylYY;
 			tempWithVar0.MonthName = true;
-			tempWithVar0.DateForTime = BelsaRel.TDateForTime.Second;
-			tempWithVar0.DateOrder = BelsaRel.TDateOrder.DOYea;
-			tempWithVar0.OnChange = null;
+			tempWithVar0.DateForTime = BelsaRel.TDateForTime.dtOnePerChart;
+			tempWithVar0.DateOrder = BelsaRel.TDateOrder.doYYMMDD;
+			tempWithVar0.set_OnChange(null);
 			FRangeLow = 0;
 			FRangeHigh = 1;
 			FVisible = false;
@@ -321,12 +321,12 @@ namespace EvsaDex
 			// value above SmallPosNum.
 			FMinRngDiff = 0.0000000001;
 			FLogAx = false;
-			FLabelType = BelsaRel.TFigType.ftGeneral;
+			FLabelType = BelsaRel.TFigType.ftNum;
 			FShortTicks = true;
 			FMinTicks = 3;
 			FScaleInscript = "";
 			FUserTickText = "";
-			FScaleType = BelsaRel.TScaleType.sctBottomHor;
+			FScaleType = BelsaRel.TScaleType.sctXB;
 			FScalePosX = 0;
 			FScalePosY = 0;
 			FOnChange = null;
@@ -862,9 +862,8 @@ namespace EvsaDex
 	{
 		public TScalePropsVert()
 		{
-			// Only FScaleLoc is set here. ScaleType keeps the base default sctBottomHor until
-			// SetScaleLoc is called.
 			FScaleLoc = TScaleLocationVert.slLeft;
+			FScaleType = BelsaRel.TScaleType.sctYL;
 		}
 
 		/// <summary>
@@ -877,10 +876,10 @@ namespace EvsaDex
 			switch (FScaleLoc)
 			{
 				case TScaleLocationVert.slLeft:
-					FScaleType = BelsaRel.TScaleType.sctLeftVert;
+					FScaleType = BelsaRel.TScaleType.sctYL;
 					break;
 				case TScaleLocationVert.slRight:
-					FScaleType = BelsaRel.TScaleType.sctRightVert;
+					FScaleType = BelsaRel.TScaleType.sctYR;
 					break;
 			}
 			Changed();
@@ -1101,12 +1100,12 @@ namespace EvsaDex
 	public partial class TTextLabel : BelsaRel.TCustomTextLabel
 	{
 		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
-		public partial class MetaTTextLabel : BelsaRel.TCustomTextLabel.__n317fbeafbc7478773e8be61b
+		public partial class MetaTTextLabel : BelsaRel.TCustomTextLabel.TCustomTextLabelClass
 		{
 			public MetaTTextLabel()
 			{
 				FInstanceTypeHandle = typeof(TTextLabel).TypeHandle;
-				FClassParent = BelsaRel.TCustomTextLabel.__n317fbeafbc7478773e8be61b.__nb235c1e93c71e7796b98d39c;
+				FClassParent = BelsaRel.TCustomTextLabel.TCustomTextLabelClass.cd;
 			}
 
 			static MetaTTextLabel()
@@ -1219,12 +1218,12 @@ namespace EvdaRix
 	public partial class TBoxPlotLabel : BelsaRel.TCustomTextLabel
 	{
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-		public partial class MetaTBoxPlotLabel : BelsaRel.TCustomTextLabel.__n317fbeafbc7478773e8be61b
+		public partial class MetaTBoxPlotLabel : BelsaRel.TCustomTextLabel.TCustomTextLabelClass
 		{
 			public MetaTBoxPlotLabel()
 			{
 				FInstanceTypeHandle = typeof(TBoxPlotLabel).TypeHandle;
-				FClassParent = BelsaRel.TCustomTextLabel.__n317fbeafbc7478773e8be61b.__nb235c1e93c71e7796b98d39c;
+				FClassParent = BelsaRel.TCustomTextLabel.TCustomTextLabelClass.cd;
 			}
 
 			static MetaTBoxPlotLabel()

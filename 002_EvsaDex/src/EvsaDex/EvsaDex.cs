@@ -106,7 +106,7 @@ namespace EvsaDex
 			TPersistentHelper.Create(this);
 			FName = System.String.Empty;
 			FIncldPath = false;
-			FFillMode = TBkgFill.bfStrech;
+			FFillMode = TBkgFill.bfStretch;
 			FBGAreaMode = TBGAreaMode.bamNone;
 			// Packs the red, green and blue bytes as red + green*256 + blue*65536; 221 in each
 			// channel gives 14540253.
@@ -849,10 +849,10 @@ namespace EvsaDex
             switch (FScaleLoc)  
             {
                 case TScaleLocationHoriz.slTop : 
-                    FScaleType = TScaleType.stTop;
+                    FScaleType = TScaleType.sctXT;
                     break;
                 case TScaleLocationHoriz.slBottom : 
-                    FScaleType = TScaleType.stBottom;
+                    FScaleType = TScaleType.sctXB;
                     break;
             }
             Changed();
@@ -879,7 +879,7 @@ namespace EvsaDex
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TScalePropsHorizMeta : TScaleProps.an
+        public class TScalePropsHorizMeta : TScaleProps.MetaTScaleProps
         {
             public static TScalePropsHorizMeta Instance;
 
@@ -888,7 +888,7 @@ namespace EvsaDex
             public TScalePropsHorizMeta()
             {
                 FInstanceTypeHandle = typeof(TScalePropsHoriz).TypeHandle;
-                FClassParent = TScaleProps.an.dh;
+                FClassParent = TScaleProps.MetaTScaleProps.Instance;
             }
 
             static TScalePropsHorizMeta()

@@ -666,7 +666,6 @@ namespace EvsaDex
 				InitGraf(pb.Canvas, 0, 0);
 				ConstructDataBmp(pb.Canvas, 0, 0, BlkWhite, 0);
 				cv.Draw(PosX + RcLRim, PosY + RcTRim, pb);
-				pb.Free();
 				DrawOverlay(cv, PosX, PosY);
 			}
 			finally
@@ -1084,9 +1083,9 @@ namespace EvsaDex
 				return;
 			double st; int dec;
 			List<int> gx = new List<int>(), gy = new List<int>();
-			foreach (double v in RcGridDx > 0 ? Multiples(sx, RcGridDx) : TickValues(sx, out st, out dec))
+			foreach (double v in RcGridDx > 0 ? Multiples(sx, RcGridDx) : new List<double>(TickValues(sx, out st, out dec)))
 				gx.Add(PosX + Pix(sx, v, pw - 1, false));
-			foreach (double v in RcGridDy > 0 ? Multiples(sy, RcGridDy) : TickValues(sy, out st, out dec))
+			foreach (double v in RcGridDy > 0 ? Multiples(sy, RcGridDy) : new List<double>(TickValues(sy, out st, out dec)))
 				gy.Add(PosY + Pix(sy, v, ph - 1, true));
 			GridStyleType g = RcGridStyle;
 			bool dots = g == GridStyleType.gsHorizDotLines || g == GridStyleType.gsVertDotLines || g == GridStyleType.gsDotLines;
@@ -1455,7 +1454,7 @@ namespace EvsaDex
 		protected internal void set_ScalePropsX(int sclix, TScalePropsHoriz x)
 		{
 			TScalePropsHoriz s = FScalePropsX[LayIx(sclix)];
-			s.FScaleLoc = x.ScaleLocation;
+			s.SetScaleLoc(x.ScaleLocation);
 			s.FScaleType = x.FScaleType;
 			s.FScalePosX = x.FScalePosX; s.FScalePosY = x.FScalePosY;
 			s.AssignProps(x);

@@ -1,0 +1,9 @@
+namespace CyvaLia
+{
+	public partial class TScaleGauge
+	{
+		public TScaleGauge(System.ComponentModel.Component AOwner) : base(AOwner)
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace DorbeRix
+{
+	public partial class TColorScale
+	{
+		public TColorScale(System.ComponentModel.Component AOwner) : base(AOwner)
+		{
+		}
+	}
+}

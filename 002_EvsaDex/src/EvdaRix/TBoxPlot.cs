@@ -1,0 +1,9 @@
+namespace EvdaRix
+{
+	public partial class TBoxPlot
+	{
+		public TBoxPlot(System.ComponentModel.Component AOwner) : base(AOwner)
+		{
+		}
+	}
+}

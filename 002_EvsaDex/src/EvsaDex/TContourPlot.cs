@@ -1,0 +1,9 @@
+namespace EvsaDex
+{
+	public partial class TContourPlot
+	{
+		public TContourPlot(System.ComponentModel.Component AOwner) : base(AOwner)
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace TalleRel
+{
+	public partial class TPlot3D
+	{
+		public TPlot3D(System.ComponentModel.Component AOwner) : base(AOwner)
+		{
+		}
+	}
+}
