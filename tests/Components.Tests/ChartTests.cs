@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Borland.Vcl;
 using BelsaRel;
@@ -7,12 +8,13 @@ using WF = System.Windows.Forms;
 
 public class ChartTests
 {
-	static TCustomRChart NewChart(int w = 300, int h = 200)
+	// A 300 x 200 chart on a shown form; its plot area spans (50,16)..(289,167).
+	static TCustomRChart NewChart()
 	{
 		var form = new TForm(null);
-		form.SetBounds(0, 0, w + 20, h + 40);
+		form.SetBounds(0, 0, 320, 240);
 		var c = new TCustomRChart(form) { Parent = form };
-		c.SetBounds(0, 0, w, h);
+		c.SetBounds(0, 0, 300, 200);
 		form.Show();
 		WF.Application.DoEvents();
 		c.SuppressPaint = false;
@@ -23,22 +25,196 @@ public class ChartTests
 	{
 		var bmp = new TBitmap(c.Width, c.Height);
 		c.PaintTo(bmp.Canvas, 0, 0);
-		bmp.Bmp.Save("/tmp/ct/" + png + ".png");
+		bmp.Bmp.Save("/tmp/" + png + ".png");
 		return bmp;
 	}
 
+	static TColor Px(TBitmap b, int x, int y) { return b.Canvas.get_Pixels(x, y); }
+
+	// The pixels of a rectangle that differ from its background bk.
+	static int Ink(TBitmap b, int x1, int y1, int x2, int y2, TColor bk)
+	{
+		int n = 0;
+		for (int x = x1; x < x2; x++)
+			for (int y = y1; y < y2; y++)
+				if (Px(b, x, y) != bk) n++;
+		return n;
+	}
+
+	static int[] Pix(TCustomRChart c, int layer, double x, double y) { int px = 0, py = 0; c.R2M(layer, x, y, ref px, ref py); return new[] { px, py }; }
+
+	static readonly TColor BtnFace = ColorConv.FromColor(ColorConv.ToColor(TColor.clBtnFace));
+
 	[Fact]
-	public void ChartOnAFormPaintsFrameScalesGridAndCaption()
+	public void ChartOnAFormPaintsFrameChartAreaScalesTickLabelsGridAndCaption()
 	{
 		var c = NewChart();
 		c.Caption = "Title";
 		c.GridStyle = GridStyleType.gsLines;
 		c.GridColor = TColor.clGreen;
 		c.SetRange(1, 0, 0, 10, 5);
+		var b = Shot(c, "chart-frame");
+		int[] p = Pix(c, 1, 2, 1);
+		Assert.Equal(new[] { 98, 137 }, p);
+		Assert.Equal(BtnFace, Px(b, 5, 5));
+		Assert.Equal(TColor.clBlack, Px(b, 49, 100));
+		Assert.Equal(TColor.clBlack, Px(b, 120, 168));
+		Assert.Equal(TColor.clWhite, Px(b, p[0] + 5, p[1] + 5));
+		Assert.Equal(TColor.clGreen, Px(b, p[0], 60));
+		Assert.Equal(TColor.clGreen, Px(b, 150, p[1]));
+		Assert.Equal(TColor.clBlack, Px(b, p[0], 172));
+		Assert.Equal(BtnFace, Px(b, p[0] + 3, 172));
+		Assert.Equal(new double[] { 6, 6, 10, 5 }, new[] { c.TickNumX, c.TickNumY, c.get_TickPosX(6), c.get_TickPosY(6) });
+		Assert.True(Ink(b, p[0] - 6, 176, p[0] + 6, 192, BtnFace) > 5);
+		Assert.True(Ink(b, 20, p[1] - 8, 42, p[1] + 8, BtnFace) > 5);
+		Assert.True(Ink(b, 50, 0, 80, 15, BtnFace) > 10);
+		Assert.Equal(0, Ink(b, 100, 0, 200, 15, BtnFace));
+	}
+
+	[Fact]
+	public void ItemsOnLayersLandOnTheirPixelsInTheirColoursAndClearGrafEmptiesTheChart()
+	{
+		var c = NewChart();
+		c.SetRange(1, 0, 0, 10, 10);
+		c.SetRange(2, 0, 0, 100, 100);
 		c.DataColor = TColor.clRed;
-		c.Line(0, 0, 10, 5);
-		c.MarkAt(5, 2.5, 4);
+		c.LineWidth = 3;
+		c.Line(0, 5, 10, 5);
+		c.ActiveLayer = 2;
+		c.DataColor = TColor.clBlue;
+		c.FillColor = TColor.clYellow;
+		c.Rectangle(10, 10, 30, 30);
+		c.ActiveLayer = 1;
+		c.LineWidth = 1;
+		c.DataColor = TColor.clFuchsia;
+		c.MoveTo(6, 0);
+		c.DrawTo(6, 4);
+		c.DrawToRelPix(20, 0);
+		c.Text(8, 9, 12, "W");
 		c.ShowGraf();
-		var b = Shot(c, "chart1");
+		var b = Shot(c, "chart-items");
+		int[] line = Pix(c, 1, 7, 5), rect = Pix(c, 2, 20, 20), rectEdge = Pix(c, 2, 10, 20), v = Pix(c, 1, 6, 2), rel = Pix(c, 1, 6, 4), txt = Pix(c, 1, 8, 9);
+		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clYellow, TColor.clBlue, TColor.clFuchsia, TColor.clFuchsia },
+			new[] { Px(b, line[0], line[1]), Px(b, line[0], line[1] + 1), Px(b, rect[0], rect[1]), Px(b, rectEdge[0], rectEdge[1]), Px(b, v[0], v[1]), Px(b, rel[0] + 10, rel[1]) });
+		Assert.Equal(Pix(c, 1, 2, 2), rect);
+		Assert.True(Ink(b, txt[0], txt[1], txt[0] + 14, txt[1] + 16, TColor.clWhite) > 5);
+		c.ClearGraf();
+		b = Shot(c, "chart-cleared");
+		Assert.Equal(new[] { TColor.clWhite, TColor.clWhite, TColor.clWhite }, new[] { Px(b, line[0], line[1]), Px(b, rect[0], rect[1]), Px(b, v[0], v[1]) });
+	}
+
+	[Fact]
+	public void RangesFollowSetRangeAutoRangeEqualRangeIsometricAndJoinedLayers()
+	{
+		var c = NewChart();
+		c.Line(1, 2, 5, 8);
+		c.MarkAt(3, -1, 1);
+		double x0 = 0, y0 = 0, x1 = 0, y1 = 0;
+		c.FindMinMax(1, -100, -100, 100, 100, ref x0, ref y0, ref x1, ref y1);
+		Assert.Equal(new double[] { 1, -1, 5, 8 }, new[] { x0, y0, x1, y1 });
+		c.FindMinMax(1, 2, -100, 100, 100, ref x0, ref y0, ref x1, ref y1);
+		Assert.Equal(new double[] { 3, -1, 5, 8 }, new[] { x0, y0, x1, y1 });
+		c.AutoRange(1, 10);
+		Assert.Equal(new[] { 0.6, 5.4, -1.9, 8.9 }, new[] { c.Scale1X.RangeLow, c.Scale1X.RangeHigh, c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
+		c.AutoRangeXOnly(1, 0, 20);
+		Assert.Equal(new[] { -7.0, 13, -1.9, 8.9 }, new[] { c.Scale1X.RangeLow, c.Scale1X.RangeHigh, c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
+		Assert.Equal(TLayerSet.Layer1, c.FindUsedLayers());
+		c.SetEqualRange(TLayerSet.Layer1 | TLayerSet.Layer2);
+		Assert.Equal(new[] { -7.0, 13, -1.9, 8.9 }, new[] { c.Scale2X.RangeLow, c.Scale2X.RangeHigh, c.Scale2Y.RangeLow, c.Scale2Y.RangeHigh }, new Tol());
+		int[] p = Pix(c, 1, 3, 4);
+		double rx = 0, ry = 0;
+		c.M2R(1, p[0], p[1], ref rx, ref ry);
+		Assert.Equal(new[] { 3.0, 4 }, new[] { rx, ry }, new Tol(0.07));
+		c.SetRange(1, 0, 0, 10, 10);
+		c.Isometric = true;
+		Assert.Equal((c.Scale1X.RangeHigh - c.Scale1X.RangeLow) / 239, (c.Scale1Y.RangeHigh - c.Scale1Y.RangeLow) / 151, 9);
+		Assert.Equal(new[] { 0.0, 10 }, new[] { c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
+		c.Isometric = false;
+		c.JointLayers.L02xControlledBy = 1;
+		c.SetRange(1, 0, 0, 50, 50);
+		c.SetRange(2, 7, 7, 9, 9);
+		Assert.Equal(new[] { 0.0, 50, 7, 9 }, new[] { c.Scale2X.RangeLow, c.Scale2X.RangeHigh, c.Scale2Y.RangeLow, c.Scale2Y.RangeHigh }, new Tol());
+		Assert.Throws<EEvsaDexError>(() => c.JointLayers.L01xControlledBy = 2);
+	}
+
+	class Tol : IEqualityComparer<double>
+	{
+		readonly double d;
+		public Tol(double d = 1e-9) { this.d = d; }
+		public bool Equals(double a, double b) { return Math.Abs(a - b) <= d; }
+		public int GetHashCode(double a) { return 0; }
+	}
+
+	[Fact]
+	public void AxisSettingsPlaceTheScaleAndRuleItsRangeAndLabels()
+	{
+		var c = NewChart();
+		var sx = c.Scale1X;
+		double step; int dec;
+		TCustomRChart.TickValues(sx, out step, out dec);
+		Assert.Equal("0.2", TCustomRChart.TickLabel(sx, 0.2, step, dec, 1, 0));
+		sx.DecPlaces = 3;
+		TCustomRChart.TickValues(sx, out step, out dec);
+		Assert.Equal("0.200", TCustomRChart.TickLabel(sx, 0.2, step, dec, 1, 0));
+		c.Scale1X.ScaleLocation = TScaleLocationHoriz.slTop;
+		var b = Shot(c, "chart-top");
+		int x = Pix(c, 1, 0.2, 0)[0];
+		Assert.Equal(new[] { TColor.clBlack, BtnFace }, new[] { Px(b, x, 12), Px(b, x, 172) });
+		Assert.Equal(TScaleType.sctXT, c.Scale1X.ScaleType);
+		c.Scale1Y.MinRange = 10;
+		c.SetRange(1, 0, 0, 10, 1);
+		Assert.Equal(new[] { -4.5, 5.5 }, new[] { c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
+		c.Scale1Y.Logarithmic = true;
+		Assert.False(c.Scale1Y.Logarithmic);
+		c.Scale1Y.MinRange = 1e-10;
+		c.SetRange(1, 0, 1, 10, 1000);
+		c.Scale1Y.Logarithmic = true;
+		c.Scale1Y.RangeLow = -5;
+		Assert.True(c.Scale1Y.Logarithmic);
+		Assert.Equal(1, c.Scale1Y.RangeLow);
+		Shot(c, "chart-log");
+		Assert.Equal(new double[] { 4, 1000 }, new[] { c.TickNumY, c.get_TickPosY(4) });
+		Assert.Equal(Pix(c, 1, 0, 1)[1] - 50, Pix(c, 1, 0, 10)[1]);
+		sx.LabelType = TFigType.ftDateTime;
+		sx.DateFormat.DateOrder = TDateOrder.doDDMMYY;
+		sx.DateFormat.YearLength = TYearLength.ylYYYY;
+		sx.DateFormat.MonthName = false;
+		sx.DateFormat.DateSeparator = '.';
+		sx.DateFormat.DateForTime = TDateForTime.dtOnePerDay;
+		double day = new DateTime(2026, 12, 14).ToOADate();
+		c.SetRange(1, day, 1, day + 0.5, 1000);
+		double[] t = TCustomRChart.TickValues(sx, out step, out dec);
+		Assert.Equal(3.0 / 24, step, 9);
+		Assert.Equal(new[] { "00:00\n14.12.2026", "03:00" }, new[] { TCustomRChart.TickLabel(sx, t[0], step, dec, 0, 0), TCustomRChart.TickLabel(sx, t[1], step, dec, 1, t[0]) });
+		Shot(c, "chart-dates");
+	}
+
+	[Fact]
+	public void StandardLayoutBackgroundImageAndAreaShadowAndRenderEvents()
+	{
+		var c = NewChart();
+		c.StandardLayout = TrcLayout.rcl_X1Bottom_Y2Both;
+		Assert.Equal(new[] { 50, 50, 24, 40 }, new[] { c.MarginLeft, c.MarginRight, c.MarginTop, c.MarginBottom });
+		Assert.True(c.Scale2Y.Visible && c.Scale2Y.ScaleType == TScaleType.sctYR && c.stored_StandardLayout());
+		var img = new TBitmap(4, 4);
+		img.Canvas.Brush.Color = TColor.clRed;
+		img.Canvas.FillRect(new TRect(0, 0, 4, 4));
+		img.SaveToFile("/tmp/chart-bg.bmp");
+		c.BackGroundImg.IncludePath = true;
+		c.BackGroundImg.Name = "/tmp/chart-bg.bmp";
+		c.BackGroundImg.AreaMode = TBGAreaMode.bamRect;
+		c.BackGroundImg.AreaColor = TColor.clYellow;
+		c.SetRange(1, -2, -2, 2, 2);
+		c.ShadowWidth = 6;
+		c.ShadowColor = TColor.clNavy;
+		var log = new List<string>();
+		c.OnScaleTickDrawn += (object s, ref TCanvas cv, TScaleType st, double v, int px, int py) => { if (log.Count == 0) log.Add("tick"); };
+		c.OnScalesRendered += (object s, ref TCanvas cv, int top, int left) => log.Add("scales");
+		c.OnBeforeRenderData += (object s, ref TCanvas cv, int top, int left) => log.Add("before " + top + "," + left);
+		c.OnDataRendered += (object s, ref TCanvas cv, int top, int left) => log.Add("data");
+		var b = Shot(c, "chart-layout");
+		Assert.Equal(new[] { "tick", "scales", "before 0,0", "data" }, log);
+		int[] inner = Pix(c, 1, 0, 0), outer = Pix(c, 1, 1.5, 1.5);
+		Assert.Equal(new[] { TColor.clYellow, TColor.clRed, TColor.clNavy, BtnFace }, new[] { Px(b, inner[0], inner[1]), Px(b, outer[0], outer[1]), Px(b, 253, 163), Px(b, 280, 192) });
 	}
 }

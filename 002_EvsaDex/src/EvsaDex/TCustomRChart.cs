@@ -392,6 +392,11 @@ namespace EvsaDex
 		/// </summary>
 		protected internal void FindMinMax(int Layer, double RangeLoX, double RangeLoY, double RangeHiX, double RangeHiY, ref double MinX, ref double MinY, ref double MaxX, ref double MaxY)
 		{
+			MinMax(Layer, RangeLoX, RangeLoY, RangeHiX, RangeHiY, ref MinX, ref MinY, ref MaxX, ref MaxY);
+		}
+
+		internal bool MinMax(int Layer, double RangeLoX, double RangeLoY, double RangeHiX, double RangeHiY, ref double MinX, ref double MinY, ref double MaxX, ref double MaxY)
+		{
 			LayIx(Layer);
 			bool any = false;
 			double x0 = double.MaxValue, y0 = double.MaxValue, x1 = -double.MaxValue, y1 = -double.MaxValue;
@@ -413,6 +418,7 @@ namespace EvsaDex
 			{
 				MinX = x0; MinY = y0; MaxX = x1; MaxY = y1;
 			}
+			return any;
 		}
 
 		readonly double[] pts = new double[4];
@@ -461,8 +467,7 @@ namespace EvsaDex
 			TScaleProps sx = FScalePropsX[l], sy = FScalePropsY[l];
 			double x0 = 0, y0 = 0, x1 = 0, y1 = 0;
 			// a logarithmic axis looks only at positive data
-			FindMinMax(Layer, sx.FLogAx ? Units.EvsaDex.SmallPosNum : -double.MaxValue, sy.FLogAx ? Units.EvsaDex.SmallPosNum : -double.MaxValue, double.MaxValue, double.MaxValue, ref x0, ref y0, ref x1, ref y1);
-			if (x0 == 0 && x1 == 0 && y0 == 0 && y1 == 0 && FindUsedLayers() == 0)
+			if (!MinMax(Layer, sx.FLogAx ? Units.EvsaDex.SmallPosNum : -double.MaxValue, sy.FLogAx ? Units.EvsaDex.SmallPosNum : -double.MaxValue, double.MaxValue, double.MaxValue, ref x0, ref y0, ref x1, ref y1))
 				return;
 			double xl = sx.FRangeLow, xh = sx.FRangeHigh, yl = sy.FRangeLow, yh = sy.FRangeHigh;
 			if (DoX)
