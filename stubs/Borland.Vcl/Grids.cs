@@ -154,12 +154,14 @@ namespace Borland.Vcl
 		}
 		public int FixedCols { get { return FFixedCols; } set { SetFixed(false, value); } }
 		public int FixedRows { get { return FFixedRows; } set { SetFixed(true, value); } }
+		/// <summary>A new fixed count puts the top-left, current and anchor cells at the first scrolling cell.</summary>
 		void SetFixed(bool v, int value)
 		{
 			if (value < 0) throw new ArgumentOutOfRangeException("value");
 			if (value >= Count(v)) throw new InvalidOperationException(v ? "Fixed row count must be less than row count" : "Fixed column count must be less than column count");
-			if (v) { FFixedRows = value; FTopLeft.Y = Math.Max(FTopLeft.Y, value); FCurrent.Y = Math.Max(FCurrent.Y, value); FAnchor.Y = Math.Max(FAnchor.Y, value); }
-			else { FFixedCols = value; FTopLeft.X = Math.Max(FTopLeft.X, value); FCurrent.X = Math.Max(FCurrent.X, value); FAnchor.X = Math.Max(FAnchor.X, value); }
+			if (value == Fixed(v)) return;
+			if (v) FFixedRows = value; else FFixedCols = value;
+			FTopLeft = FCurrent = FAnchor = new TGridCoord { X = FFixedCols, Y = FFixedRows };
 			SizeChanged();
 		}
 		public int get_ColWidths(int Index) { return Ext(false, Index); }
@@ -237,13 +239,8 @@ namespace Borland.Vcl
 			if (x < 0 || y < 0) return new TRect();
 			return new TRect { Left = x, Top = y, Right = Math.Min(x + Ext(false, ACol), ClientExt(false)), Bottom = Math.Min(y + Ext(true, ARow), ClientExt(true)) };
 		}
-		/// <summary>The cell under the point; -1 for a coordinate outside the drawn cells.</summary>
-		public TGridCoord MouseCoord(int X, int Y)
-		{
-			var c = new TGridCoord { X = CoordAt(false, X), Y = CoordAt(true, Y) };
-			if (c.X < 0 || c.Y < 0) c.X = c.Y = -1;
-			return c;
-		}
+		/// <summary>The cell under the point; X (Y) is -1 when the point lies left or right of (above or below) the drawn cells.</summary>
+		public TGridCoord MouseCoord(int X, int Y) { return new TGridCoord { X = CoordAt(false, X), Y = CoordAt(true, Y) }; }
 		public void InvalidateGrid() { Invalidate(); }
 
 		void SizeChanged()
@@ -471,22 +468,22 @@ namespace Borland.Vcl
 			if (x == FCurrent.X && y == FCurrent.Y) return;
 			if (shift) ExtendTo(x, y); else MoveCurrent(x, y, true);
 		}
-		/// <summary>With goEditing, Enter shows or hides (writing back) the editor and a typed character
-		/// starts editing with that character; Key becomes #0 when the grid used it.</summary>
+		/// <summary>With goEditing, Enter shows or hides (writing back) the editor and becomes #0; a typed
+		/// character opens the editor with that character (the editor takes it, as a WM_CHAR would go to it).</summary>
 		protected internal override void KeyPress(ref char Key)
 		{
 			base.KeyPress(ref Key);
 			if (!CanEditModify()) return;
+			bool shown = FInplaceEdit != null && FInplaceEdit.Visible;
 			if (Key == '\r')
 			{
-				if (FInplaceEdit != null && FInplaceEdit.Visible) HideEditor(); else ShowEditor();
+				if (shown) HideEditor(); else ShowEditor();
 				Key = '\0';
 			}
-			else if (Key >= ' ' && (FInplaceEdit == null || !FInplaceEdit.Visible))
+			else if (Key >= ' ' && !shown)
 			{
 				ShowEditor();
 				if (FInplaceEdit != null && FInplaceEdit.Visible) { FInplaceEdit.Text = Key.ToString(); FInplaceEdit.SelStart = 1; }
-				Key = '\0';
 			}
 		}
 
@@ -666,7 +663,7 @@ namespace Borland.Vcl
 		{
 			FGrid.KeyPress(ref Key);
 			if (Key == '\r' || Key == '\t' || Key == (char) 27) Key = '\0';
-			base.KeyPress(ref Key);
+			if (Key != '\0') base.KeyPress(ref Key);
 		}
 	}
 }
