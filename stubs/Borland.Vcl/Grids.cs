@@ -46,6 +46,8 @@ namespace Borland.Vcl
 		WF.VScrollBar FVBar;
 		bool FHBarOn, FVBarOn;
 
+		public virtual void Assign(MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
+		protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
 		public TCustomGrid(Component AOwner) : base(AOwner)
 		{
 			FParentColor = false;
@@ -154,14 +156,14 @@ namespace Borland.Vcl
 		}
 		public int FixedCols { get { return FFixedCols; } set { SetFixed(false, value); } }
 		public int FixedRows { get { return FFixedRows; } set { SetFixed(true, value); } }
-		/// <summary>A new fixed count puts the top-left, current and anchor cells at the first scrolling cell.</summary>
 		void SetFixed(bool v, int value)
 		{
 			if (value < 0) throw new ArgumentOutOfRangeException("value");
 			if (value >= Count(v)) throw new InvalidOperationException(v ? "Fixed row count must be less than row count" : "Fixed column count must be less than column count");
 			if (value == Fixed(v)) return;
-			if (v) FFixedRows = value; else FFixedCols = value;
-			FTopLeft = FCurrent = FAnchor = new TGridCoord { X = FFixedCols, Y = FFixedRows };
+			// As VCL: a new fixed count puts the scrolling part and the current cell back at its start.
+			if (v) { FFixedRows = value; FTopLeft.Y = FCurrent.Y = FAnchor.Y = value; }
+			else { FFixedCols = value; FTopLeft.X = FCurrent.X = FAnchor.X = value; }
 			SizeChanged();
 		}
 		public int get_ColWidths(int Index) { return Ext(false, Index); }
