@@ -38,7 +38,7 @@ namespace Borland.Vcl
 		TScrollStyle FScrollBars = TScrollStyle.ssBoth;
 		TBorderStyle FBorderStyle = TBorderStyle.bsSingle;
 		internal TGridCoord FTopLeft = new TGridCoord { X = 1, Y = 1 }, FCurrent = new TGridCoord { X = 1, Y = 1 }, FAnchor = new TGridCoord { X = 1, Y = 1 };
-		int FSizingCol = -1, FSizingLeft;
+		int FSizingCol = -1, FSizingLeft, FMovingRow = -1;
 		bool FSelecting;
 		internal TInplaceEdit FInplaceEdit;
 		internal string FEditText;
@@ -273,6 +273,24 @@ namespace Borland.Vcl
 			Canvas.LineTo(ARect.Right - 1, ARect.Bottom - 1);
 			Canvas.LineTo(ARect.Left, ARect.Bottom - 1);
 		}
+		/// <summary>A row dragged by its fixed cell (goRowMoving) goes to the row it is dropped on, with its height;
+		/// the rows between shift by one. RowMoved tells the descendants, which move their data.</summary>
+		void MoveRow(int FromIndex, int ToIndex)
+		{
+			HideEditor();
+			SetExt(true, FromIndex, Ext(true, FromIndex));
+			var h = new System.Collections.Generic.List<int>(FRowHeights);
+			int moved = h[FromIndex];
+			h.RemoveAt(FromIndex);
+			h.Insert(ToIndex, moved);
+			FRowHeights = h.ToArray();
+			RowMoved(FromIndex, ToIndex);
+			SizeChanged();
+		}
+		protected internal virtual void RowMoved(int FromIndex, int ToIndex) { if (FCurrent.Y == FromIndex) FCurrent.Y = FAnchor.Y = ToIndex; }
+		/// <summary>The edit mask for the cell (Delphi's mask: 0 9 # digits, L l letters, A a letters or digits,
+		/// C c any character, other characters literal; what follows ';' is ignored); none by default.</summary>
+		protected internal virtual string GetEditMask(int ACol, int ARow) { return ""; }
 		/// <summary>Called after TopRow or LeftCol moved; the editor follows its cell.</summary>
 		protected internal virtual void TopLeftChanged()
 		{
@@ -513,6 +531,7 @@ namespace Borland.Vcl
 				bool scrolling = c.X >= FFixedCols && c.Y >= FFixedRows;
 				if ((Shift & TShiftState.ssDouble) != 0) { if (scrolling && c.X == FCurrent.X && c.Y == FCurrent.Y) ShowEditor(); }
 				else if ((FSizingCol = SizingColAt(X, Y)) >= 0) FSizingLeft = CellPos(false, FSizingCol);
+				else if (Has(TGridOption.goRowMoving) && c.X >= 0 && c.X < FFixedCols && c.Y >= FFixedRows) FMovingRow = c.Y;
 				else if (scrolling)
 				{
 					if (c.X == FCurrent.X && c.Y == FCurrent.Y && CanEditShow()) ShowEditor();
@@ -538,6 +557,9 @@ namespace Borland.Vcl
 		{
 			FSizingCol = -1;
 			FSelecting = false;
+			int to = CoordAt(true, Y);
+			if (FMovingRow >= 0 && to >= FFixedRows && to != FMovingRow) MoveRow(FMovingRow, to);
+			FMovingRow = -1;
 			base.MouseUp(Button, Shift, X, Y);
 		}
 
@@ -554,6 +576,7 @@ namespace Borland.Vcl
 				FEditText = GetEditText(FCurrent.X, FCurrent.Y);
 				FInplaceEdit.FCol = FCurrent.X;
 				FInplaceEdit.FRow = FCurrent.Y;
+				FInplaceEdit.FMask = GetEditMask(FCurrent.X, FCurrent.Y) ?? "";
 				FInplaceEdit.Text = FEditText;
 			}
 			PlaceEditor();
@@ -624,6 +647,17 @@ namespace Borland.Vcl
 			base.TopLeftChanged();
 			OnTopLeftChanged?.Invoke(this);
 		}
+		protected internal override void RowMoved(int FromIndex, int ToIndex)
+		{
+			base.RowMoved(FromIndex, ToIndex);
+			OnRowMoved?.Invoke(this, FromIndex, ToIndex);
+		}
+		protected internal override string GetEditMask(int ACol, int ARow)
+		{
+			string mask = base.GetEditMask(ACol, ARow);
+			OnGetEditMask?.Invoke(this, ACol, ARow, ref mask);
+			return mask;
+		}
 
 		[CLSCompliant(false)][System.Runtime.InteropServices.ComVisible(false)]
 		public class __nd639c3933e48f09e4af7cb90 : TCustomGrid.__n3f72c0076b3c2d4af8a16424
@@ -643,6 +677,7 @@ namespace Borland.Vcl
 	{
 		internal TCustomGrid FGrid;
 		internal int FCol, FRow;
+		internal string FMask = "";
 		public TInplaceEdit(TCustomGrid AGrid) : base(AGrid)
 		{
 			FGrid = AGrid;
@@ -664,8 +699,25 @@ namespace Borland.Vcl
 		protected internal override void KeyPress(ref char Key)
 		{
 			FGrid.KeyPress(ref Key);
-			if (Key == '\r' || Key == '\t' || Key == (char) 27) Key = '\0';
+			if (Key == '\r' || Key == '\t' || Key == (char) 27 || (Key >= ' ' && !FitsMask(Key))) Key = '\0';
 			if (Key != '\0') base.KeyPress(ref Key);
+		}
+		/// <summary>Whether the edit mask (if any) lets c stand where it is typed.</summary>
+		bool FitsMask(char c)
+		{
+			string m = FMask.Split(';')[0].Replace("!", "").Replace(">", "").Replace("<", "");
+			if (m.Length == 0) return true;
+			int p = SelStart;
+			if (p >= m.Length) return false;
+			switch (m[p])
+			{
+				case '0': case '9': return char.IsDigit(c);
+				case '#': return char.IsDigit(c) || c == '+' || c == '-';
+				case 'L': case 'l': return char.IsLetter(c);
+				case 'A': case 'a': return char.IsLetterOrDigit(c);
+				case 'C': case 'c': return true;
+				default: return c == m[p];
+			}
 		}
 	}
 }
