@@ -98,31 +98,34 @@ namespace Borland.Vcl
 			for (int i = 0; i < Fixed(v); i++) s += Ext(v, i) + LineW;
 			return s;
 		}
-		/// <summary>Where cell i starts on its axis, or -1 when it is scrolled out or beyond the client area.</summary>
+		/// <summary>The cells shown on an axis with where each starts: the fixed ones, then from the first
+		/// scrolling one on, as long as they start within the client area.</summary>
+		System.Collections.Generic.List<(int I, int P)> Shown(bool v)
+		{
+			var l = new System.Collections.Generic.List<(int I, int P)>();
+			for (int i = 0, p = 0, ce = ClientExt(v); i < Count(v) && p < ce; p += Ext(v, i) + LineW, i++)
+			{
+				if (i == Fixed(v) && i < First(v)) i = First(v);
+				if (i < Count(v)) l.Add((i, p));
+			}
+			return l;
+		}
+		/// <summary>Where cell i starts on its axis, or -1 when it is not shown.</summary>
 		int CellPos(bool v, int i)
 		{
-			if (i < 0 || i >= Count(v) || (i >= Fixed(v) && i < First(v))) return -1;
-			int p = i < Fixed(v) ? SumExt(v, 0, i) : FixedExt(v) + SumExt(v, First(v), i);
-			return p < ClientExt(v) ? p : -1;
-		}
-		int SumExt(bool v, int from, int to)
-		{
-			int s = 0;
-			for (int k = from; k < to; k++) s += Ext(v, k) + LineW;
-			return s;
+			foreach (var c in Shown(v)) if (c.I == i) return c.P;
+			return -1;
 		}
 		/// <summary>The end of the drawn cells (their last line included), at most the client extent.</summary>
-		int Boundary(bool v) { return Math.Min(ClientExt(v), FixedExt(v) + SumExt(v, First(v), Count(v))); }
+		int Boundary(bool v)
+		{
+			var l = Shown(v);
+			return l.Count == 0 ? 0 : Math.Min(ClientExt(v), l[l.Count - 1].P + Ext(v, l[l.Count - 1].I) + LineW);
+		}
 		int CoordAt(bool v, int p)
 		{
 			if (p < 0 || p >= Boundary(v)) return -1;
-			int s = 0;
-			for (int i = 0; i < Count(v); i++)
-			{
-				if (i == Fixed(v) && i < First(v)) i = First(v);
-				s += Ext(v, i) + LineW;
-				if (p < s) return i;
-			}
+			foreach (var c in Shown(v)) if (p < c.P + Ext(v, c.I) + LineW) return c.I;
 			return -1;
 		}
 		/// <summary>How many scrolling cells from the first visible one fit wholly into the client area.</summary>
@@ -303,31 +306,28 @@ namespace Borland.Vcl
 			TCanvas cv = Canvas;
 			int cw = ClientExt(false), ch = ClientExt(true), gw = GridWidth, gh = GridHeight;
 			TRect sel = Selection;
+			var rows = Shown(true);
+			var cols = Shown(false);
+			cv.Brush.Style = TBrushStyle.bsSolid;
 			// lines: one pixel after each cell, in the fixed part when goFixed*Line, in the rest when go*Line
 			for (int pass = 0; pass < 2; pass++)
 			{
 				bool v = pass == 1;
-				for (int i = 0; i < Count(v); i++)
+				int fe = FixedExt(!v), end = v ? gw : gh;
+				TGridOption fl = v ? TGridOption.goFixedHorzLine : TGridOption.goFixedVertLine, sl = v ? TGridOption.goHorzLine : TGridOption.goVertLine;
+				foreach (var c in v ? rows : cols)
 				{
-					int p = CellPos(v, i);
-					if (p < 0) continue;
-					bool isFixed = i < Fixed(v);
-					int at = p + Ext(v, i), fe = FixedExt(!v), end = v ? gw : gh;
-					TGridOption fl = v ? TGridOption.goFixedHorzLine : TGridOption.goFixedVertLine, sl = v ? TGridOption.goHorzLine : TGridOption.goVertLine;
-					// the line crosses the fixed part of the other axis and the scrolling part
+					bool isFixed = c.I < Fixed(v);
+					int at = c.P + Ext(v, c.I);
+					// the line crosses the fixed part of the other axis, then the scrolling part
 					if (Has(fl) && fe > 0) DrawLine(cv, v, at, 0, isFixed ? end : fe, TColor.clBlack);
 					if (isFixed ? Has(fl) : Has(sl)) DrawLine(cv, v, at, fe, end, isFixed ? TColor.clBlack : TColor.clSilver);
 				}
 			}
-			for (int r = 0; r < FRowCount; r++)
-			{
-				int y = CellPos(true, r);
-				if (y < 0) continue;
-				for (int c = 0; c < FColCount; c++)
+			foreach (var (r, y) in rows)
+				foreach (var (c, x) in cols)
 				{
-					int x = CellPos(false, c);
-					if (x < 0) continue;
-					var rect = new TRect { Left = x, Top = y, Right = x + Ext(false, c), Bottom = y + Ext(true, r) };
+					var rect = new TRect(x, y, x + Ext(false, c), y + Ext(true, r));
 					TGridDrawState st = 0;
 					bool focusCell = c == FCurrent.X && r == FCurrent.Y;
 					if (c < FFixedCols || r < FFixedRows) st = TGridDrawState.gdFixed;
@@ -349,11 +349,10 @@ namespace Borland.Vcl
 					}
 					DrawCell(c, r, rect, st);
 				}
-			}
 			// the area right of and below the cells gets the control's colour
 			cv.Brush.Color = Color;
-			if (gw < cw) cv.FillRect(new TRect { Left = gw, Top = 0, Right = cw, Bottom = ch });
-			if (gh < ch) cv.FillRect(new TRect { Left = 0, Top = gh, Right = gw, Bottom = ch });
+			if (gw < cw) cv.FillRect(new TRect(gw, 0, cw, ch));
+			if (gh < ch) cv.FillRect(new TRect(0, gh, gw, ch));
 		}
 		static void DrawLine(TCanvas cv, bool horz, int at, int from, int to, TColor color)
 		{
