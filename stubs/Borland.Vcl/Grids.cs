@@ -66,7 +66,7 @@ namespace Borland.Vcl
 			FWindow.Controls.Add(FHBar);
 			UpdateScrollBars();
 		}
-		protected internal override void Resize() { UpdateScrollBars(); base.Resize(); }
+		protected internal override void Resize() { SizeChanged(); base.Resize(); }
 		class GridWindow : VclWindow
 		{
 			public GridWindow(TCustomGrid g) : base(g) { }
@@ -248,11 +248,12 @@ namespace Borland.Vcl
 		public TGridCoord MouseCoord(int X, int Y) { return new TGridCoord { X = CoordAt(false, X), Y = CoordAt(true, Y) }; }
 		public void InvalidateGrid() { Invalidate(); }
 
+		/// <summary>After a change of counts, extents or size: the scroll bars follow and the top-left cell
+		/// moves back as far as the last cells leave room for.</summary>
 		void SizeChanged()
 		{
-			FTopLeft.X = Math.Max(FFixedCols, Math.Min(FTopLeft.X, FColCount - 1));
-			FTopLeft.Y = Math.Max(FFixedRows, Math.Min(FTopLeft.Y, FRowCount - 1));
 			UpdateScrollBars();
+			MoveTopLeft(FTopLeft.X, FTopLeft.Y);
 			if (FInplaceEdit != null && FInplaceEdit.Visible) PlaceEditor();
 			Invalidate();
 		}
@@ -413,8 +414,8 @@ namespace Borland.Vcl
 		}
 		void MoveTopLeft(int ALeft, int ATop)
 		{
-			ALeft = Math.Max(FFixedCols, Math.Min(ALeft, FColCount - 1));
-			ATop = Math.Max(FFixedRows, Math.Min(ATop, FRowCount - 1));
+			ALeft = Math.Max(FFixedCols, Math.Min(ALeft, TopFor(false, FColCount - 1)));
+			ATop = Math.Max(FFixedRows, Math.Min(ATop, TopFor(true, FRowCount - 1)));
 			if (ALeft == FTopLeft.X && ATop == FTopLeft.Y) return;
 			FTopLeft = new TGridCoord { X = ALeft, Y = ATop };
 			UpdateScrollBars();
