@@ -38,7 +38,7 @@ namespace Borland.Vcl
 		TScrollStyle FScrollBars = TScrollStyle.ssBoth;
 		TBorderStyle FBorderStyle = TBorderStyle.bsSingle;
 		internal TGridCoord FTopLeft = new TGridCoord { X = 1, Y = 1 }, FCurrent = new TGridCoord { X = 1, Y = 1 }, FAnchor = new TGridCoord { X = 1, Y = 1 };
-		int FSizingCol = -1, FSizingLeft;
+		int FSizingCol = -1, FSizingLeft, FMovingRow = -1;
 		bool FSelecting;
 		internal TInplaceEdit FInplaceEdit;
 		internal string FEditText;
@@ -46,6 +46,8 @@ namespace Borland.Vcl
 		WF.VScrollBar FVBar;
 		bool FHBarOn, FVBarOn;
 
+		public virtual void Assign(MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
+		protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
 		public TCustomGrid(Component AOwner) : base(AOwner)
 		{
 			FParentColor = false;
@@ -64,7 +66,7 @@ namespace Borland.Vcl
 			FWindow.Controls.Add(FHBar);
 			UpdateScrollBars();
 		}
-		protected internal override void Resize() { UpdateScrollBars(); base.Resize(); }
+		protected internal override void Resize() { SizeChanged(); base.Resize(); }
 		class GridWindow : VclWindow
 		{
 			public GridWindow(TCustomGrid g) : base(g) { }
@@ -96,31 +98,34 @@ namespace Borland.Vcl
 			for (int i = 0; i < Fixed(v); i++) s += Ext(v, i) + LineW;
 			return s;
 		}
-		/// <summary>Where cell i starts on its axis, or -1 when it is scrolled out or beyond the client area.</summary>
+		/// <summary>The cells shown on an axis with where each starts: the fixed ones, then from the first
+		/// scrolling one on, as long as they start within the client area.</summary>
+		System.Collections.Generic.List<(int I, int P)> Shown(bool v)
+		{
+			var l = new System.Collections.Generic.List<(int I, int P)>();
+			for (int i = 0, p = 0, ce = ClientExt(v); i < Count(v) && p < ce; p += Ext(v, i) + LineW, i++)
+			{
+				if (i == Fixed(v) && i < First(v)) i = First(v);
+				if (i < Count(v)) l.Add((i, p));
+			}
+			return l;
+		}
+		/// <summary>Where cell i starts on its axis, or -1 when it is not shown.</summary>
 		int CellPos(bool v, int i)
 		{
-			if (i < 0 || i >= Count(v) || (i >= Fixed(v) && i < First(v))) return -1;
-			int p = i < Fixed(v) ? SumExt(v, 0, i) : FixedExt(v) + SumExt(v, First(v), i);
-			return p < ClientExt(v) ? p : -1;
-		}
-		int SumExt(bool v, int from, int to)
-		{
-			int s = 0;
-			for (int k = from; k < to; k++) s += Ext(v, k) + LineW;
-			return s;
+			foreach (var c in Shown(v)) if (c.I == i) return c.P;
+			return -1;
 		}
 		/// <summary>The end of the drawn cells (their last line included), at most the client extent.</summary>
-		int Boundary(bool v) { return Math.Min(ClientExt(v), FixedExt(v) + SumExt(v, First(v), Count(v))); }
+		int Boundary(bool v)
+		{
+			var l = Shown(v);
+			return l.Count == 0 ? 0 : Math.Min(ClientExt(v), l[l.Count - 1].P + Ext(v, l[l.Count - 1].I) + LineW);
+		}
 		int CoordAt(bool v, int p)
 		{
 			if (p < 0 || p >= Boundary(v)) return -1;
-			int s = 0;
-			for (int i = 0; i < Count(v); i++)
-			{
-				if (i == Fixed(v) && i < First(v)) i = First(v);
-				s += Ext(v, i) + LineW;
-				if (p < s) return i;
-			}
+			foreach (var c in Shown(v)) if (p < c.P + Ext(v, c.I) + LineW) return c.I;
 			return -1;
 		}
 		/// <summary>How many scrolling cells from the first visible one fit wholly into the client area.</summary>
@@ -158,8 +163,10 @@ namespace Borland.Vcl
 		{
 			if (value < 0) throw new ArgumentOutOfRangeException("value");
 			if (value >= Count(v)) throw new InvalidOperationException(v ? "Fixed row count must be less than row count" : "Fixed column count must be less than column count");
-			if (v) { FFixedRows = value; FTopLeft.Y = Math.Max(FTopLeft.Y, value); FCurrent.Y = Math.Max(FCurrent.Y, value); FAnchor.Y = Math.Max(FAnchor.Y, value); }
-			else { FFixedCols = value; FTopLeft.X = Math.Max(FTopLeft.X, value); FCurrent.X = Math.Max(FCurrent.X, value); FAnchor.X = Math.Max(FAnchor.X, value); }
+			if (value == Fixed(v)) return;
+			// As VCL: a new fixed count puts the scrolling part and the current cell back at its start.
+			if (v) { FFixedRows = value; FTopLeft.Y = FCurrent.Y = FAnchor.Y = value; }
+			else { FFixedCols = value; FTopLeft.X = FCurrent.X = FAnchor.X = value; }
 			SizeChanged();
 		}
 		public int get_ColWidths(int Index) { return Ext(false, Index); }
@@ -237,20 +244,16 @@ namespace Borland.Vcl
 			if (x < 0 || y < 0) return new TRect();
 			return new TRect { Left = x, Top = y, Right = Math.Min(x + Ext(false, ACol), ClientExt(false)), Bottom = Math.Min(y + Ext(true, ARow), ClientExt(true)) };
 		}
-		/// <summary>The cell under the point; -1 for a coordinate outside the drawn cells.</summary>
-		public TGridCoord MouseCoord(int X, int Y)
-		{
-			var c = new TGridCoord { X = CoordAt(false, X), Y = CoordAt(true, Y) };
-			if (c.X < 0 || c.Y < 0) c.X = c.Y = -1;
-			return c;
-		}
+		/// <summary>The cell under the point; X (Y) is -1 when the point lies left or right of (above or below) the drawn cells.</summary>
+		public TGridCoord MouseCoord(int X, int Y) { return new TGridCoord { X = CoordAt(false, X), Y = CoordAt(true, Y) }; }
 		public void InvalidateGrid() { Invalidate(); }
 
+		/// <summary>After a change of counts, extents or size: the scroll bars follow and the top-left cell
+		/// moves back as far as the last cells leave room for.</summary>
 		void SizeChanged()
 		{
-			FTopLeft.X = Math.Max(FFixedCols, Math.Min(FTopLeft.X, FColCount - 1));
-			FTopLeft.Y = Math.Max(FFixedRows, Math.Min(FTopLeft.Y, FRowCount - 1));
 			UpdateScrollBars();
+			MoveTopLeft(FTopLeft.X, FTopLeft.Y);
 			if (FInplaceEdit != null && FInplaceEdit.Visible) PlaceEditor();
 			Invalidate();
 		}
@@ -274,6 +277,24 @@ namespace Borland.Vcl
 			Canvas.LineTo(ARect.Right - 1, ARect.Bottom - 1);
 			Canvas.LineTo(ARect.Left, ARect.Bottom - 1);
 		}
+		/// <summary>A row dragged by its fixed cell (goRowMoving) goes to the row it is dropped on, with its height;
+		/// the rows between shift by one. RowMoved tells the descendants, which move their data.</summary>
+		void MoveRow(int FromIndex, int ToIndex)
+		{
+			HideEditor();
+			SetExt(true, FromIndex, Ext(true, FromIndex));
+			var h = new System.Collections.Generic.List<int>(FRowHeights);
+			int moved = h[FromIndex];
+			h.RemoveAt(FromIndex);
+			h.Insert(ToIndex, moved);
+			FRowHeights = h.ToArray();
+			RowMoved(FromIndex, ToIndex);
+			SizeChanged();
+		}
+		protected internal virtual void RowMoved(int FromIndex, int ToIndex) { if (FCurrent.Y == FromIndex) FCurrent.Y = FAnchor.Y = ToIndex; }
+		/// <summary>The edit mask for the cell (Delphi's mask: 0 9 # digits, L l letters, A a letters or digits,
+		/// C c any character, other characters literal; what follows ';' is ignored); none by default.</summary>
+		protected internal virtual string GetEditMask(int ACol, int ARow) { return ""; }
 		/// <summary>Called after TopRow or LeftCol moved; the editor follows its cell.</summary>
 		protected internal virtual void TopLeftChanged()
 		{
@@ -286,31 +307,28 @@ namespace Borland.Vcl
 			TCanvas cv = Canvas;
 			int cw = ClientExt(false), ch = ClientExt(true), gw = GridWidth, gh = GridHeight;
 			TRect sel = Selection;
+			var rows = Shown(true);
+			var cols = Shown(false);
+			cv.Brush.Style = TBrushStyle.bsSolid;
 			// lines: one pixel after each cell, in the fixed part when goFixed*Line, in the rest when go*Line
 			for (int pass = 0; pass < 2; pass++)
 			{
 				bool v = pass == 1;
-				for (int i = 0; i < Count(v); i++)
+				int fe = FixedExt(!v), end = v ? gw : gh;
+				TGridOption fl = v ? TGridOption.goFixedHorzLine : TGridOption.goFixedVertLine, sl = v ? TGridOption.goHorzLine : TGridOption.goVertLine;
+				foreach (var c in v ? rows : cols)
 				{
-					int p = CellPos(v, i);
-					if (p < 0) continue;
-					bool isFixed = i < Fixed(v);
-					int at = p + Ext(v, i), fe = FixedExt(!v), end = v ? gw : gh;
-					TGridOption fl = v ? TGridOption.goFixedHorzLine : TGridOption.goFixedVertLine, sl = v ? TGridOption.goHorzLine : TGridOption.goVertLine;
-					// the line crosses the fixed part of the other axis and the scrolling part
+					bool isFixed = c.I < Fixed(v);
+					int at = c.P + Ext(v, c.I);
+					// the line crosses the fixed part of the other axis, then the scrolling part
 					if (Has(fl) && fe > 0) DrawLine(cv, v, at, 0, isFixed ? end : fe, TColor.clBlack);
 					if (isFixed ? Has(fl) : Has(sl)) DrawLine(cv, v, at, fe, end, isFixed ? TColor.clBlack : TColor.clSilver);
 				}
 			}
-			for (int r = 0; r < FRowCount; r++)
-			{
-				int y = CellPos(true, r);
-				if (y < 0) continue;
-				for (int c = 0; c < FColCount; c++)
+			foreach (var (r, y) in rows)
+				foreach (var (c, x) in cols)
 				{
-					int x = CellPos(false, c);
-					if (x < 0) continue;
-					var rect = new TRect { Left = x, Top = y, Right = x + Ext(false, c), Bottom = y + Ext(true, r) };
+					var rect = new TRect(x, y, x + Ext(false, c), y + Ext(true, r));
 					TGridDrawState st = 0;
 					bool focusCell = c == FCurrent.X && r == FCurrent.Y;
 					if (c < FFixedCols || r < FFixedRows) st = TGridDrawState.gdFixed;
@@ -332,11 +350,10 @@ namespace Borland.Vcl
 					}
 					DrawCell(c, r, rect, st);
 				}
-			}
 			// the area right of and below the cells gets the control's colour
 			cv.Brush.Color = Color;
-			if (gw < cw) cv.FillRect(new TRect { Left = gw, Top = 0, Right = cw, Bottom = ch });
-			if (gh < ch) cv.FillRect(new TRect { Left = 0, Top = gh, Right = gw, Bottom = ch });
+			if (gw < cw) cv.FillRect(new TRect(gw, 0, cw, ch));
+			if (gh < ch) cv.FillRect(new TRect(0, gh, gw, ch));
 		}
 		static void DrawLine(TCanvas cv, bool horz, int at, int from, int to, TColor color)
 		{
@@ -397,8 +414,8 @@ namespace Borland.Vcl
 		}
 		void MoveTopLeft(int ALeft, int ATop)
 		{
-			ALeft = Math.Max(FFixedCols, Math.Min(ALeft, FColCount - 1));
-			ATop = Math.Max(FFixedRows, Math.Min(ATop, FRowCount - 1));
+			ALeft = Math.Max(FFixedCols, Math.Min(ALeft, TopFor(false, FColCount - 1)));
+			ATop = Math.Max(FFixedRows, Math.Min(ATop, TopFor(true, FRowCount - 1)));
 			if (ALeft == FTopLeft.X && ATop == FTopLeft.Y) return;
 			FTopLeft = new TGridCoord { X = ALeft, Y = ATop };
 			UpdateScrollBars();
@@ -471,22 +488,22 @@ namespace Borland.Vcl
 			if (x == FCurrent.X && y == FCurrent.Y) return;
 			if (shift) ExtendTo(x, y); else MoveCurrent(x, y, true);
 		}
-		/// <summary>With goEditing, Enter shows or hides (writing back) the editor and a typed character
-		/// starts editing with that character; Key becomes #0 when the grid used it.</summary>
+		/// <summary>With goEditing, Enter shows or hides (writing back) the editor and becomes #0; a typed
+		/// character opens the editor with that character (the editor takes it, as a WM_CHAR would go to it).</summary>
 		protected internal override void KeyPress(ref char Key)
 		{
 			base.KeyPress(ref Key);
 			if (!CanEditModify()) return;
+			bool shown = FInplaceEdit != null && FInplaceEdit.Visible;
 			if (Key == '\r')
 			{
-				if (FInplaceEdit != null && FInplaceEdit.Visible) HideEditor(); else ShowEditor();
+				if (shown) HideEditor(); else ShowEditor();
 				Key = '\0';
 			}
-			else if (Key >= ' ' && (FInplaceEdit == null || !FInplaceEdit.Visible))
+			else if (Key >= ' ' && !shown)
 			{
 				ShowEditor();
 				if (FInplaceEdit != null && FInplaceEdit.Visible) { FInplaceEdit.Text = Key.ToString(); FInplaceEdit.SelStart = 1; }
-				Key = '\0';
 			}
 		}
 
@@ -514,6 +531,7 @@ namespace Borland.Vcl
 				bool scrolling = c.X >= FFixedCols && c.Y >= FFixedRows;
 				if ((Shift & TShiftState.ssDouble) != 0) { if (scrolling && c.X == FCurrent.X && c.Y == FCurrent.Y) ShowEditor(); }
 				else if ((FSizingCol = SizingColAt(X, Y)) >= 0) FSizingLeft = CellPos(false, FSizingCol);
+				else if (Has(TGridOption.goRowMoving) && c.X >= 0 && c.X < FFixedCols && c.Y >= FFixedRows) FMovingRow = c.Y;
 				else if (scrolling)
 				{
 					if (c.X == FCurrent.X && c.Y == FCurrent.Y && CanEditShow()) ShowEditor();
@@ -539,6 +557,9 @@ namespace Borland.Vcl
 		{
 			FSizingCol = -1;
 			FSelecting = false;
+			int to = CoordAt(true, Y);
+			if (FMovingRow >= 0 && to >= FFixedRows && to != FMovingRow) MoveRow(FMovingRow, to);
+			FMovingRow = -1;
 			base.MouseUp(Button, Shift, X, Y);
 		}
 
@@ -555,6 +576,7 @@ namespace Borland.Vcl
 				FEditText = GetEditText(FCurrent.X, FCurrent.Y);
 				FInplaceEdit.FCol = FCurrent.X;
 				FInplaceEdit.FRow = FCurrent.Y;
+				FInplaceEdit.FMask = GetEditMask(FCurrent.X, FCurrent.Y) ?? "";
 				FInplaceEdit.Text = FEditText;
 			}
 			PlaceEditor();
@@ -625,6 +647,17 @@ namespace Borland.Vcl
 			base.TopLeftChanged();
 			OnTopLeftChanged?.Invoke(this);
 		}
+		protected internal override void RowMoved(int FromIndex, int ToIndex)
+		{
+			base.RowMoved(FromIndex, ToIndex);
+			OnRowMoved?.Invoke(this, FromIndex, ToIndex);
+		}
+		protected internal override string GetEditMask(int ACol, int ARow)
+		{
+			string mask = base.GetEditMask(ACol, ARow);
+			OnGetEditMask?.Invoke(this, ACol, ARow, ref mask);
+			return mask;
+		}
 
 		[CLSCompliant(false)][System.Runtime.InteropServices.ComVisible(false)]
 		public class __nd639c3933e48f09e4af7cb90 : TCustomGrid.__n3f72c0076b3c2d4af8a16424
@@ -644,6 +677,7 @@ namespace Borland.Vcl
 	{
 		internal TCustomGrid FGrid;
 		internal int FCol, FRow;
+		internal string FMask = "";
 		public TInplaceEdit(TCustomGrid AGrid) : base(AGrid)
 		{
 			FGrid = AGrid;
@@ -665,8 +699,25 @@ namespace Borland.Vcl
 		protected internal override void KeyPress(ref char Key)
 		{
 			FGrid.KeyPress(ref Key);
-			if (Key == '\r' || Key == '\t' || Key == (char) 27) Key = '\0';
-			base.KeyPress(ref Key);
+			if (Key == '\r' || Key == '\t' || Key == (char) 27 || (Key >= ' ' && !FitsMask(Key))) Key = '\0';
+			if (Key != '\0') base.KeyPress(ref Key);
+		}
+		/// <summary>Whether the edit mask (if any) lets c stand where it is typed.</summary>
+		bool FitsMask(char c)
+		{
+			string m = FMask.Split(';')[0].Replace("!", "").Replace(">", "").Replace("<", "");
+			if (m.Length == 0) return true;
+			int p = SelStart;
+			if (p >= m.Length) return false;
+			switch (m[p])
+			{
+				case '0': case '9': return char.IsDigit(c);
+				case '#': return char.IsDigit(c) || c == '+' || c == '-';
+				case 'L': case 'l': return char.IsLetter(c);
+				case 'A': case 'a': return char.IsLetterOrDigit(c);
+				case 'C': case 'c': return true;
+				default: return c == m[p];
+			}
 		}
 	}
 }
