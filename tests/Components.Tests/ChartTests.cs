@@ -217,4 +217,139 @@ public class ChartTests
 		int[] inner = Pix(c, 1, 0, 0), outer = Pix(c, 1, 1.5, 1.5);
 		Assert.Equal(new[] { TColor.clYellow, TColor.clRed, TColor.clNavy, BtnFace }, new[] { Px(b, inner[0], inner[1]), Px(b, outer[0], outer[1]), Px(b, 253, 163), Px(b, 280, 192) });
 	}
+
+	static WF.MouseEventArgs M(int x, int y, WF.MouseButtons b = WF.MouseButtons.Left) { return new WF.MouseEventArgs(b, 1, x, y, 0); }
+
+	// press at p, move half-way and on to q, release there
+	static void Drag(TCustomRChart c, int[] p, int[] q)
+	{
+		c.WMMouseDown(M(p[0], p[1]));
+		c.WMMouseMove(M((p[0] + q[0]) / 2, (p[1] + q[1]) / 2));
+		c.WMMouseMove(M(q[0], q[1]));
+		c.WMMouseUp(M(q[0], q[1]));
+	}
+
+	static double[] Rng(TCustomRChart c, int l) { return new[] { c.get_ScalePropsX(l).RangeLow, c.get_ScalePropsX(l).RangeHigh, c.get_ScalePropsY(l).RangeLow, c.get_ScalePropsY(l).RangeHigh }; }
+
+	[Fact]
+	public void MouseZoomsByWindowPansUndoesThroughHistoryAndStaysConfined()
+	{
+		var c = NewChart();
+		c.SetRange(1, 0, 0, 10, 10);
+		c.SetRange(2, 0, 0, 100, 100);
+		c.set_MouseAffectsLayer(2, false);
+		int zooms = 0;
+		c.OnZoomPan += s => zooms++;
+		c.MouseAction = TMouseActMode.maZoomWind;
+		Drag(c, Pix(c, 1, 2, 8), Pix(c, 1, 6, 4));
+		Assert.Equal(new double[] { 2, 6, 4, 8 }, Rng(c, 1), new Tol(0.05));
+		Assert.Equal(new double[] { 0, 100, 0, 100 }, Rng(c, 2));
+		c.MouseAction = TMouseActMode.maPanHoriz;
+		Drag(c, new[] { 100, 100 }, new[] { 160, 130 });
+		Assert.Equal(new double[] { 1, 5, 4, 8 }, Rng(c, 1), new Tol(0.05));
+		Assert.Equal(new double[] { 2, 6, 4, 8 }, new[] { c.get_ZoomStack(1, 1).LoX, c.get_ZoomStack(1, 1).HiX, c.get_ZoomStack(1, 1).LoY, c.get_ZoomStack(1, 1).HiY }, new Tol(0.05));
+		c.ZoomHistory(2);
+		Assert.Equal(new double[] { 0, 10, 0, 10 }, Rng(c, 1), new Tol(1e-9));
+		Assert.Equal(3, zooms);
+		Assert.Throws<EEvsaDexError>(() => c.get_ZoomStack(1, 1));
+		c.ConfineZoomRange(-1, -1, 11, 11);
+		c.MouseAction = TMouseActMode.maPan;
+		Drag(c, new[] { 100, 100 }, new[] { 250, 20 });
+		Assert.Equal(new double[] { -1, 9, -1, 9 }, Rng(c, 1), new Tol(1e-9));
+		c.MouseAction = TMouseActMode.maZoom;
+		c.WMMouseDown(M(150, 100, WF.MouseButtons.Right));
+		Assert.Equal(new double[] { -1, 11, -1, 11 }, Rng(c, 1), new Tol(1e-9));
+		Assert.Equal(new double[] { 0, 100, 0, 100 }, Rng(c, 2));
+	}
+
+	[Fact]
+	public void RubberBandReportsItsRectangleAndMouseBoxGivesTheDrawnBox()
+	{
+		var c = NewChart();
+		c.SetRange(1, 0, 0, 10, 10);
+		c.SetRange(2, 0, 0, 100, 100);
+		var bands = new List<double[]>();
+		c.OnRubberBand += (s, l, lx, ly, hx, hy) => bands.Add(new[] { l, lx, ly, hx, hy });
+		c.MouseAction = TMouseActMode.maRubberBand;
+		Drag(c, Pix(c, 1, 2, 8), Pix(c, 1, 6, 4));
+		Assert.Equal(2, bands.Count);
+		Assert.Equal(new double[] { 1, 2, 4, 6, 8 }, bands[0], new Tol(0.05));
+		Assert.Equal(new double[] { 2, 20, 40, 60, 80 }, bands[1], new Tol(0.5));
+		Assert.Equal(new double[] { 0, 10, 0, 10 }, Rng(c, 1));
+		double xl = 0, yl = 0, xh = 0, yh = 0;
+		Assert.False(c.MouseBox(ref xl, ref yl, ref xh, ref yh));
+		c.WMMouseDown(M(100, 100));
+		c.WMMouseMove(M(140, 70));
+		Assert.True(Ink(Shot(c, "chart-mousebox"), 100, 70, 141, 71, TColor.clWhite) > 10);
+		c.WMMouseUp(M(140, 70));
+		Assert.True(c.MouseBox(ref xl, ref yl, ref xh, ref yh));
+		double[] lo = new double[2], hi = new double[2];
+		c.M2R(1, 100, 100, ref lo[0], ref lo[1]);
+		c.M2R(1, 140, 70, ref hi[0], ref hi[1]);
+		Assert.Equal(new[] { lo[0], lo[1], hi[0], hi[1] }, new[] { xl, yl, xh, yh });
+		Assert.Equal(new double[] { 0, 10, 0, 10 }, Rng(c, 1));
+		Assert.Single(bands.FindAll(b => b[0] == 1));
+	}
+
+	[Fact]
+	public void CrossHairsAreSetUpDrawnDraggedAndReportTheirMoves()
+	{
+		var c = NewChart();
+		c.SetRange(1, 0, 0, 10, 10);
+		c.CrossHairSetup(1, TColor.clRed, TCrossHMode.chBoth, TPenStyle.psSolid, 1);
+		c.CrossHairSetPos(1, 5, 5);
+		var ch = new TCrossHair { Mode = TCrossHMode.chVert, Color = TColor.clBlue, PosX = 2, Layer = 1, LineWid = 1 };
+		c.CrossHair2 = ch;
+		Assert.NotSame(ch, c.CrossHair2);
+		var b = Shot(c, "chart-crosshair");
+		int[] v = Pix(c, 1, 5, 1), h = Pix(c, 1, 8, 5), v2 = Pix(c, 1, 2, 8);
+		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clBlue }, new[] { Px(b, v[0], v[1]), Px(b, h[0], h[1]), Px(b, v2[0], v2[1]) });
+		var moved = new List<TCrossHair>();
+		c.OnCrossHairMove += (s, x) => moved.Add(x);
+		c.MouseAction = TMouseActMode.maDragCrossH;
+		Drag(c, Pix(c, 1, 5, 5), Pix(c, 1, 7, 3));
+		Assert.Equal(new[] { 7.0, 3 }, new[] { c.get_CrossHairPosX(1), c.get_CrossHairPosY(1) }, new Tol(0.05));
+		Assert.Equal(new[] { c.CrossHair1, c.CrossHair1 }, moved);
+		b = Shot(c, "chart-crosshair-moved");
+		int[] nv = Pix(c, 1, 7, 1);
+		Assert.Equal(new[] { TColor.clRed, TColor.clWhite }, new[] { Px(b, nv[0], nv[1]), Px(b, v[0], v[1]) });
+	}
+
+	[Fact]
+	public void TextLabelsAreDrawnInTheirModesCopiedFromATemplateDraggedAndSwitchedOff()
+	{
+		var c = NewChart();
+		c.SetRange(1, 0, 0, 10, 10);
+		Assert.Equal(1, c.AddTextLabel(100, 50, TColor.clBlue, "Box", 0));
+		TTextLabel l1 = c.get_TextLabels(1);
+		l1.Mode = TTxtLblMode.tlShadow;
+		l1.ColorBkg = TColor.clYellow;
+		l1.ShadowDx = l1.ShadowDy = 4;
+		l1.ColorShadow = TColor.clNavy;
+		Assert.Equal(2, c.AddTextLabel(5, 2, TColor.clRed, "Copy", 1));
+		TTextLabel l2 = c.get_TextLabels(2);
+		Assert.Equal(new object[] { TTxtLblMode.tlShadow, TColor.clYellow, TColor.clRed, "Copy" }, new object[] { l2.Mode, l2.ColorBkg, l2.Font.Color, l2.Caption });
+		l2.AttachToData = TTxtLblAttachMode.tlamBoth;
+		l2.Mode = TTxtLblMode.tlUnderline;
+		l2.Transparent = true;
+		l2.ColorBorder = TColor.clGreen;
+		var b = Shot(c, "chart-labels");
+		TRect r1 = c.FLabelRects[0], r2 = c.FLabelRects[1];
+		int[] p2 = Pix(c, 1, 5, 2);
+		Assert.Equal(new double[] { p2[0], p2[1] }, new double[] { (r2.Left + r2.Right) / 2, r2.Bottom }, new Tol(1));
+		Assert.Equal(new[] { TColor.clYellow, TColor.clBlack, TColor.clNavy, TColor.clGreen, TColor.clWhite },
+			new[] { Px(b, r1.Left + 1, r1.Top + 1), Px(b, r1.Left, r1.Top), Px(b, r1.Right + 2, r1.Bottom + 2), Px(b, r2.Left + 1, r2.Bottom - 1), Px(b, r2.Left + 1, r2.Top) });
+		Assert.True(Ink(b, r1.Left + 2, r1.Top + 2, r1.Right - 2, r1.Bottom - 2, TColor.clYellow) > 5);
+		var moved = new List<TTextLabel>();
+		c.OnTextLabelMove += (s, l) => moved.Add(l);
+		c.MouseAction = TMouseActMode.maDragLabel;
+		Drag(c, new[] { r1.Left + 2, r1.Top + 2 }, new[] { r1.Left + 32, r1.Top + 12 });
+		Assert.Equal(new[] { 130.0, 60 }, new[] { l1.PosX, l1.PosY });
+		Assert.Equal(new[] { l1, l1 }, moved);
+		Drag(c, new[] { (r2.Left + r2.Right) / 2, r2.Top + 2 }, new[] { Pix(c, 1, 6, 3)[0], r2.Top + 2 + Pix(c, 1, 6, 3)[1] - p2[1] });
+		Assert.Equal(new[] { 6.0, 3 }, new[] { l2.PosX, l2.PosY }, new Tol(0.05));
+		c.AllTextLabelsOff();
+		b = Shot(c, "chart-labels-off");
+		Assert.Equal(0, Ink(b, 60, 17, 288, 166, TColor.clWhite));
+	}
 }

@@ -624,6 +624,201 @@ namespace EvsaDex
 
 		internal TCustomRChart ItemSource { get { return FUseDataOf != null ? FUseDataOf : this; } }
 
+		// ----------------------------------------------------------------- the item list (items numbered from 1)
+
+		[Browsable(false)] protected internal int NumItems { get { return FNumItems; } }
+		[Browsable(false)] protected internal TrcItem TypeOfFirstItem { get { return FNumItems > 0 ? FItems[0].Element : TrcItem.tkNone; } }
+		[Browsable(false)] protected internal TrcItem TypeOfLastItem { get { return FNumItems > 0 ? FItems[FNumItems - 1].Element : TrcItem.tkNone; } }
+
+		/// <summary>Whether an item is of the kind (tkEverything: any, tkNotMoveTo: any but the pen moves) and of the class.</summary>
+		internal static bool Matches(ref TrcChartItem it, TrcItem kind, byte cls)
+		{
+			bool k = kind == TrcItem.tkEverything || kind == it.Element || kind == TrcItem.tkNotMoveTo && it.Element != TrcItem.tkMoveTo && it.Element != TrcItem.tkMoveRelPix;
+			return k && it.ItemClass == cls;
+		}
+
+		internal int ItemIx(int Item)
+		{
+			if (Item < 1 || Item > FNumItems)
+				throw new EEvsaDexError("Item " + Item + " is out of range");
+			return Item - 1;
+		}
+
+		/// <summary>The number of items of one kind (tkEverything: all, tkNotMoveTo: all but the pen moves).</summary>
+		protected internal int get_ItemCount(TrcItem it)
+		{
+			int n = 0;
+			for (int i = 0; i < FNumItems; i++)
+				if (it == TrcItem.tkEverything || FItems[i].Element == it || it == TrcItem.tkNotMoveTo && FItems[i].Element != TrcItem.tkMoveTo && FItems[i].Element != TrcItem.tkMoveRelPix)
+					n++;
+			return n;
+		}
+
+		protected internal TrcChartItem GetItemParams(int Item) { return FItems[ItemIx(Item)]; }
+
+		protected internal void SetItemParams(int Item, TrcChartItem ItParams)
+		{
+			FItems[ItemIx(Item)] = ItParams;
+			Redraw();
+		}
+
+		protected internal void RemoveItem(int Index)
+		{
+			int i = ItemIx(Index);
+			Array.Copy(FItems, i + 1, FItems, i, FNumItems - i - 1);
+			FNumItems--;
+			Redraw();
+		}
+
+		protected internal void RemoveFirstItem() { if (FNumItems > 0) RemoveItem(1); }
+		protected internal void RemoveLastItem() { if (FNumItems > 0) RemoveItem(FNumItems); }
+
+		/// <summary>Removes the items of a class and gives how many went.</summary>
+		protected internal int RemoveItemsByClass(byte ClassNumber)
+		{
+			int n = 0;
+			for (int i = 0; i < FNumItems; i++)
+				if (FItems[i].ItemClass != ClassNumber)
+					FItems[n++] = FItems[i];
+			int removed = FNumItems - n;
+			FNumItems = n;
+			Redraw();
+			return removed;
+		}
+
+		/// <summary>
+		/// The item (of the kind and class) nearest to (mx, my) in the coordinates of its layer, or
+		/// 0 when none; Dist gets the distance in data units (to a line, a rectangle's area, or a
+		/// point).
+		/// </summary>
+		protected internal int FindNearestItemReal(double mx, double my, TrcItem ItemID, byte ClassNumber, ref double Dist) { return Nearest(mx, my, ItemID, ClassNumber, false, ref Dist); }
+
+		/// <summary>As FindNearestItemReal, the distance measured in pixels.</summary>
+		protected internal int FindNearestItemScreen(double mx, double my, TrcItem ItemID, byte ClassNumber, ref double Dist) { return Nearest(mx, my, ItemID, ClassNumber, true, ref Dist); }
+
+		internal int Nearest(double mx, double my, TrcItem ItemID, byte ClassNumber, bool screen, ref double Dist)
+		{
+			int best = 0;
+			double bd = double.MaxValue;
+			for (int i = 0; i < FNumItems; i++)
+			{
+				if (!Matches(ref FItems[i], ItemID, ClassNumber))
+					continue;
+				int n = ItemPoints(ref FItems[i], pts);
+				if (n == 0)
+					continue;
+				double px = mx, py = my;
+				if (screen)
+				{
+					// all in pixels of the item's layer
+					int a = 0, b = 0;
+					for (int k = 0; k < n; k += 2)
+					{
+						R2M(FItems[i].Layer, pts[k], pts[k + 1], ref a, ref b);
+						pts[k] = a; pts[k + 1] = b;
+					}
+					R2M(FItems[i].Layer, mx, my, ref a, ref b);
+					px = a; py = b;
+				}
+				double d;
+				TrcItem e = FItems[i].Element;
+				if (n == 2)
+					d = Hypot(px - pts[0], py - pts[1]);
+				else if (e == TrcItem.tkLine || e == TrcItem.tkArrow)
+					d = SegDist(px, py, pts[0], pts[1], pts[2], pts[3]);
+				else
+					d = Hypot(Math.Max(0, Math.Max(Math.Min(pts[0], pts[2]) - px, px - Math.Max(pts[0], pts[2]))), Math.Max(0, Math.Max(Math.Min(pts[1], pts[3]) - py, py - Math.Max(pts[1], pts[3]))));
+				if (d < bd)
+				{
+					bd = d;
+					best = i + 1;
+				}
+			}
+			if (best > 0)
+				Dist = bd;
+			return best;
+		}
+
+		static double Hypot(double a, double b) { return Math.Sqrt(a * a + b * b); }
+
+		static double SegDist(double px, double py, double x1, double y1, double x2, double y2)
+		{
+			double dx = x2 - x1, dy = y2 - y1, l = dx * dx + dy * dy;
+			double t = l == 0 ? 0 : Math.Max(0, Math.Min(1, ((px - x1) * dx + (py - y1) * dy) / l));
+			return Hypot(px - x1 - t * dx, py - y1 - t * dy);
+		}
+
+		/// <summary>Marks the items (of the kind and class) whose points all lie in the window, unmarks the others of them; gives the number marked.</summary>
+		protected internal int MarkItemsInWindow(double xLo, double YLo, double XHi, double YHi, TrcItem ItemID, byte ClassNumber)
+		{
+			int m = 0;
+			for (int i = 0; i < FNumItems; i++)
+			{
+				if (!Matches(ref FItems[i], ItemID, ClassNumber))
+					continue;
+				int n = ItemPoints(ref FItems[i], pts);
+				bool inside = n > 0;
+				for (int k = 0; k < n; k += 2)
+					inside &= pts[k] >= xLo && pts[k] <= XHi && pts[k + 1] >= YLo && pts[k + 1] <= YHi;
+				FItems[i].Marked = inside;
+				if (inside)
+					m++;
+			}
+			return m;
+		}
+
+		protected internal void MarkAllItems(TrcItem ItemID, byte ClassNumber)
+		{
+			for (int i = 0; i < FNumItems; i++)
+				if (Matches(ref FItems[i], ItemID, ClassNumber))
+					FItems[i].Marked = true;
+		}
+
+		/// <summary>Moves an item's data points to x * kx + dx, y * ky + dy (an ellipse's axis lengths only scale).</summary>
+		protected internal void ScaleItem(int Item, double kx, double dx, double ky, double dy)
+		{
+			Scale(ref FItems[ItemIx(Item)], kx, dx, ky, dy);
+			Redraw();
+		}
+
+		internal static void Scale(ref TrcChartItem it, double kx, double dx, double ky, double dy)
+		{
+			it.x = it.x * kx + dx;
+			it.y = it.y * ky + dy;
+			bool axes = it.Element == TrcItem.tkEllipse;
+			it.x2 = axes ? it.x2 * Math.Abs(kx) : it.x2 * kx + dx;
+			it.y2 = axes ? it.y2 * Math.Abs(ky) : it.y2 * ky + dy;
+		}
+
+		protected internal void ScaleAllItems(double kx, double dx, double ky, double dy)
+		{
+			for (int i = 0; i < FNumItems; i++)
+				Scale(ref FItems[i], kx, dx, ky, dy);
+			Redraw();
+		}
+
+		/// <summary>Rescales the marked items of a class.</summary>
+		protected internal void ScaleSelectedItems(double kx, double dx, double ky, double dy, byte ClassNumber)
+		{
+			for (int i = 0; i < FNumItems; i++)
+				if (FItems[i].Marked && FItems[i].ItemClass == ClassNumber)
+					Scale(ref FItems[i], kx, dx, ky, dy);
+			Redraw();
+		}
+
+		protected internal void NewColorOfClassItems(TColor Newcol, byte ClassNumber)
+		{
+			for (int i = 0; i < FNumItems; i++)
+				if (FItems[i].ItemClass == ClassNumber)
+					FItems[i].Color = Newcol;
+			Redraw();
+		}
+
+		protected internal bool get_ClassVisible(byte cnum) { return FClassVisible[cnum]; }
+		protected internal void set_ClassVisible(byte cnum, bool value) { FClassVisible[cnum] = value; Redraw(); }
+		protected internal bool get_LayerVisible(int Layer) { return FLayerVisible[LayIx(Layer)]; }
+		protected internal void set_LayerVisible(int Layer, bool value) { FLayerVisible[LayIx(Layer)] = value; Redraw(); }
+
 		// ----------------------------------------------------------------- paint pipeline
 
 		internal bool CanPaint
