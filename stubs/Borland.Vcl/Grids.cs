@@ -80,6 +80,7 @@ namespace Borland.Vcl
 				}
 			}
 			internal void StyleChanged() { UpdateStyles(); }
+			protected override bool IsInputKey(WF.Keys k) { return base.IsInputKey(k) || ((k & WF.Keys.KeyCode) == WF.Keys.Tab && ((TCustomGrid) VclControl).Has(TGridOption.goTabs)); }
 		}
 
 		// ---- the two axes: v = true for rows, false for columns ----
@@ -204,7 +205,7 @@ namespace Borland.Vcl
 			}
 		}
 		internal bool Has(TGridOption o) { return ((int) FOptions & (1 << (int) o)) != 0; }
-		public TScrollStyle ScrollBars { get { return FScrollBars; } set { FScrollBars = value; UpdateScrollBars(); } }
+		public TScrollStyle ScrollBars { get { return FScrollBars; } set { FScrollBars = value; SizeChanged(); } }
 		public TBorderStyle BorderStyle
 		{
 			get { return FBorderStyle; }
@@ -349,6 +350,8 @@ namespace Borland.Vcl
 						cv.FillRect(rect);
 					}
 					DrawCell(c, r, rect, st);
+					if (FDefaultDrawing && focusCell && Focused() && !Has(TGridOption.goRowSelect) && (st & TGridDrawState.gdFixed) == 0)
+						WF.ControlPaint.DrawFocusRectangle(cv.Handle, rect.ToRectangle());
 				}
 			// the area right of and below the cells gets the control's colour
 			cv.Brush.Color = Color;

@@ -20,11 +20,11 @@ namespace Borland.Vcl.Units
 
 		/// <summary>Delphi's FormatDateTime: d/dd/ddd/dddd/ddddd/dddddd, m/mm/mmm/mmmm (minutes right
 		/// after h or hh), yy/yyyy, h/hh, n/nn, s/ss, z/zzz, t/tt, c, am/pm, a/p, ampm, / and :, quoted
-		/// text; letters in either case, anything else as written.</summary>
+		/// text; letters in either case (am/pm and a/p keep theirs), anything else as written; '' is c.</summary>
 		public static string FormatDateTime(string Format, DateTime DateTime)
 		{
 			var fi = CultureInfo.CurrentCulture.DateTimeFormat;
-			string f = Format ?? "", lf = f.ToLowerInvariant();
+			string f = string.IsNullOrEmpty(Format) ? "c" : Format, lf = f.ToLowerInvariant();
 			var sb = new System.Text.StringBuilder();
 			bool twelve = lf.Contains("am/pm") || lf.Contains("a/p") || lf.Contains("ampm"), afterHour = false;
 			int hour = twelve ? (DateTime.Hour + 11) % 12 + 1 : DateTime.Hour;
@@ -41,8 +41,8 @@ namespace Borland.Vcl.Units
 					i = e + 1;
 					continue;
 				}
-				if (lf.Substring(i).StartsWith("am/pm")) { sb.Append(DateTime.Hour < 12 ? "am" : "pm"); i += 5; continue; }
-				if (lf.Substring(i).StartsWith("a/p")) { sb.Append(DateTime.Hour < 12 ? "a" : "p"); i += 3; continue; }
+				if (lf.Substring(i).StartsWith("am/pm")) { sb.Append(f, DateTime.Hour < 12 ? i : i + 3, 2); i += 5; continue; }
+				if (lf.Substring(i).StartsWith("a/p")) { sb.Append(f[DateTime.Hour < 12 ? i : i + 2]); i += 3; continue; }
 				if (lf.Substring(i).StartsWith("ampm")) { sb.Append(DateTime.Hour < 12 ? fi.AMDesignator : fi.PMDesignator); i += 4; continue; }
 				string s;
 				switch (c)
