@@ -259,6 +259,10 @@ public class ChartTests
 		c.MouseAction = TMouseActMode.maZoom;
 		c.WMMouseDown(M(150, 100, WF.MouseButtons.Right));
 		Assert.Equal(new double[] { -1, 11, -1, 11 }, Rng(c, 1), new Tol(1e-9));
+		c.ConfineZoomRange(0, 0, 0, 0);
+		int[] w = Pix(c, 1, 5, 5);
+		c.WMMouseWheel(new WF.MouseEventArgs(WF.MouseButtons.None, 0, w[0], w[1], 120));
+		Assert.Equal(new double[] { 0.2, 9.8, 0.2, 9.8 }, Rng(c, 1), new Tol(0.03));
 		Assert.Equal(new double[] { 0, 100, 0, 100 }, Rng(c, 2));
 	}
 
@@ -351,5 +355,56 @@ public class ChartTests
 		c.AllTextLabelsOff();
 		b = Shot(c, "chart-labels-off");
 		Assert.Equal(0, Ink(b, 60, 17, 288, 166, TColor.clWhite));
+	}
+
+	[Fact]
+	public void ItemsAreCountedReadChangedRemovedFoundMarkedRescaledRecolouredHiddenAndShared()
+	{
+		var c = NewChart();
+		c.SetRange(1, 0, 0, 10, 10);
+		c.MoveTo(1, 1);
+		c.DrawTo(2, 2);
+		c.ClassDefault = 3;
+		c.MarkAt(5, 5, 7);
+		c.MarkAt(8, 8, 7);
+		c.ClassDefault = 0;
+		c.Line(0, 9, 4, 9);
+		Assert.Equal(new object[] { 5, 2, 4, TrcItem.tkMoveTo, TrcItem.tkLine }, new object[] { c.NumItems, c.get_ItemCount(TrcItem.tkMarkAt), c.get_ItemCount(TrcItem.tkNotMoveTo), c.TypeOfFirstItem, c.TypeOfLastItem });
+		TrcChartItem it = c.GetItemParams(3);
+		Assert.Equal(new object[] { TrcItem.tkMarkAt, 5.0, (byte)3, (byte)1 }, new object[] { it.Element, it.x, it.ItemClass, it.Layer });
+		it.y = 6;
+		c.SetItemParams(3, it);
+		double d = 0;
+		Assert.Equal(3, c.FindNearestItemReal(5, 7, TrcItem.tkMarkAt, 3, ref d));
+		Assert.Equal(1, d, 9);
+		Assert.Equal(5, c.FindNearestItemScreen(2, 9.1, TrcItem.tkEverything, 0, ref d));
+		Assert.Equal(Pix(c, 1, 0, 9)[1] - Pix(c, 1, 0, 9.1)[1], d, 9);
+		Assert.Equal(0, c.FindNearestItemReal(5, 7, TrcItem.tkText, 3, ref d));
+		Assert.Equal(1, c.MarkItemsInWindow(4, 4, 7, 7, TrcItem.tkMarkAt, 3));
+		c.ScaleSelectedItems(1, 1, 1, -1, 3);
+		c.ScaleItem(4, 0.5, 0, 0.5, 0);
+		Assert.Equal(new[] { 6.0, 5, 4, 4 }, new[] { c.GetItemParams(3).x, c.GetItemParams(3).y, c.GetItemParams(4).x, c.GetItemParams(4).y });
+		c.DataColor = TColor.clBlack;
+		c.NewColorOfClassItems(TColor.clRed, 3);
+		c.ShowGraf();
+		var b = Shot(c, "chart-itemlist");
+		int[] m1 = Pix(c, 1, 6, 5), m2 = Pix(c, 1, 4, 4), ln = Pix(c, 1, 3, 9);
+		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clBlack }, new[] { Px(b, m1[0], m1[1]), Px(b, m2[0], m2[1]), Px(b, ln[0], ln[1]) });
+		c.set_ClassVisible(3, false);
+		c.set_LayerVisible(1, true);
+		var other = NewChart();
+		other.SetRange(1, 0, 0, 10, 10);
+		other.UseDataOf = c;
+		b = Shot(c, "chart-hidden");
+		var ob = Shot(other, "chart-usedataof");
+		Assert.Equal(new[] { TColor.clWhite, TColor.clBlack, TColor.clRed, TColor.clBlack }, new[] { Px(b, m1[0], m1[1]), Px(b, ln[0], ln[1]), Px(ob, m1[0], m1[1]), Px(ob, ln[0], ln[1]) });
+		c.set_LayerVisible(1, false);
+		Assert.Equal(TColor.clWhite, Px(Shot(c, "chart-layerhidden"), ln[0], ln[1]));
+		Assert.Equal(2, c.RemoveItemsByClass(3));
+		c.RemoveFirstItem();
+		c.RemoveLastItem();
+		c.RemoveItem(1);
+		Assert.Equal(0, c.NumItems);
+		Assert.Throws<EEvsaDexError>(() => c.RemoveItem(1));
 	}
 }

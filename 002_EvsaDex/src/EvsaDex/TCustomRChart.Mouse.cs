@@ -581,6 +581,39 @@ namespace EvsaDex
 				FOnZoomPan(this);
 		}
 
+		/// <summary>
+		/// A wheel turn that the handlers (OnMouseWheel, OnMouseWheelUp/Down) leave unhandled over
+		/// the plot area zooms the layers the mouse affects about the mouse by 1.25 per notch (in by
+		/// turning up) in the zoom modes, and pans them by a tenth per notch in the pan modes.
+		/// </summary>
+		protected internal override bool DoMouseWheel(TShiftState Shift, int WheelDelta, TPoint MousePos)
+		{
+			if (base.DoMouseWheel(Shift, WheelDelta, MousePos))
+				return true;
+			TPoint p = ScreenToClient(MousePos);
+			double n = WheelDelta / 120.0, fx = FracX(p.X), fy = FracY(p.Y), k = Math.Pow(1.25, -n);
+			if (!InPlot(p.X, p.Y))
+				return false;
+			SaveStartRanges();
+			switch (FMouseAction)
+			{
+				case TMouseActMode.maZoom: case TMouseActMode.maZoomWind: case TMouseActMode.maZoomWindPos: case TMouseActMode.maZoomDrag:
+					MouseRange(fx - k * fx, fy - k * fy, fx + k * (1 - fx), fy + k * (1 - fy), true, true, true);
+					break;
+				case TMouseActMode.maPan: case TMouseActMode.maPanVert:
+					MouseRange(0, 0.1 * n, 1, 1 + 0.1 * n, false, true, true);
+					break;
+				case TMouseActMode.maPanHoriz:
+					MouseRange(0.1 * n, 0, 1 + 0.1 * n, 1, true, false, true);
+					break;
+				default:
+					return false;
+			}
+			if (FOnZoomPan != null)
+				FOnZoomPan(this);
+			return true;
+		}
+
 		/// <summary>The number of the cross-hair whose line passes within 4 pixels of (x, y), or 0.</summary>
 		internal int HitCrossHair(int x, int y)
 		{
