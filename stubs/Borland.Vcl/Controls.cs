@@ -14,6 +14,7 @@ namespace Borland.Vcl
 	public enum TAlign { alNone, alTop, alBottom, alLeft, alRight, alClient, alCustom }
 	[Flags] public enum TAnchors { akLeft = 1, akTop = 2, akRight = 4, akBottom = 8 }
 	public enum TCursor : short { }
+	public enum TTabOrder : short { }
 	public enum TDragMode { dmManual, dmAutomatic }
 	public enum TDragKind { dkDrag, dkDock }
 	public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
@@ -188,7 +189,7 @@ namespace Borland.Vcl
 		}
 		protected internal virtual void Resize() { OnResize?.Invoke(this); }
 
-		public TAlign Align { get { return FAlign; } set { FAlign = value; FParent?.AlignControls(); } }
+		public TAlign Align { get { return FAlign; } set { FAlign = value; FAnchors = AnchorAlign(value); FParent?.AlignControls(); } }
 		public TAnchors Anchors { get { return FAnchors; } set { FAnchors = value; FParent?.RealignChild(this); } }
 		public TSizeConstraints Constraints { get { return FConstraints; } set { FConstraints.Assign(value); } }
 		public bool stored_Anchors() { return FAnchors != AnchorAlign(FAlign); }
@@ -417,7 +418,7 @@ namespace Borland.Vcl
 		internal TControlCanvas FCanvas;
 		bool FSettingBounds, FCtl3D = true, FParentCtl3D = true, FDoubleBuffered, FAligning;
 		TControl FMouseControl, FCaptureControl;
-		short FTabOrder = -1;
+		TTabOrder FTabOrder = (TTabOrder)(-1);
 		static readonly WF.ToolTip Tips = new WF.ToolTip();
 		public TKeyEvent OnKeyDown, OnKeyUp;
 		public TKeyPressEvent OnKeyPress;
@@ -441,7 +442,7 @@ namespace Borland.Vcl
 			FWindow = w;
 			HookWindow(w);
 			BoundsChanged(); TextChanged(); ColorFontToWindow(); EnabledChanged(); UpdateHint(); UpdateBiDi(); UpdateCursor();
-			if (FTabOrder >= 0) w.TabIndex = FTabOrder;
+			if (FTabOrder >= 0) w.TabIndex = (int)FTabOrder;
 			if (w is VclWindow vw) vw.Buffered = FDoubleBuffered;
 			w.Visible = FVisible && !(this is TForm);
 			if (FParent != null) { FParent.HandleNeeded(); w.Parent = FParent.FWindow; FParent.RestackWindows(); }
@@ -589,7 +590,7 @@ namespace Borland.Vcl
 		public bool ParentCtl3D { get { return FParentCtl3D; } set { FParentCtl3D = value; if (value) ParentChanged(); } }
 		public bool stored_Ctl3D() { return !FParentCtl3D; }
 		public bool DoubleBuffered { get { return FDoubleBuffered; } set { FDoubleBuffered = value; if (FWindow is VclWindow w) w.Buffered = value; } }
-		public short TabOrder { get { return FTabOrder; } set { FTabOrder = value; if (FWindow != null) FWindow.TabIndex = value; } }
+		public TTabOrder TabOrder { get { return FTabOrder; } set { FTabOrder = value; if (FWindow != null && value >= 0) FWindow.TabIndex = (int)value; } }
 		public bool TabStop { get { return Window.TabStop; } set { Window.TabStop = value; } }
 
 		public override void Invalidate() { FWindow?.Invalidate(); }

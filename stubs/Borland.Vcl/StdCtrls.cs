@@ -7,6 +7,7 @@ using WF = System.Windows.Forms;
 
 namespace Borland.Vcl
 {
+	public enum TScrollStyle { ssNone, ssHorizontal, ssVertical, ssBoth }
 	public enum TTextLayout { tlTop, tlCenter, tlBottom }
 	public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
 
@@ -82,7 +83,7 @@ namespace Borland.Vcl
 		protected internal override WF.Control CreateWindowHandle()
 		{
 			var t = new WF.TextBox { MaxLength = FMaxLength == 0 ? 32767 : FMaxLength, ReadOnly = FReadOnly };
-			t.TextChanged += (s, e) => { FText = t.Text; Change(); };
+			t.TextChanged += (s, e) => { if (t.Text == FText) return; FText = t.Text; Change(); };
 			return t;
 		}
 		WF.TextBox Box { get { return (WF.TextBox)Window; } }
@@ -96,7 +97,7 @@ namespace Borland.Vcl
 		public void Clear() { Text = ""; }
 		/// <summary>Runs OnChange; it follows every change of Text, typed or set.</summary>
 		protected internal virtual void Change() { OnChange?.Invoke(this); }
-		internal override void TextChanged() { bool w = FWindow != null; base.TextChanged(); if (!w) Change(); }
+		internal override void TextChanged() { base.TextChanged(); Change(); }
 	}
 
 	/// <summary>A combo box; its window is a WinForms ComboBox, its list is Items.</summary>

@@ -93,4 +93,109 @@ public class ControlsTests
 		Assert.Contains(new[] { 23, 24, 25, 26, 27 }.SelectMany(x => new[] { 8, 9, 10, 11 }.Select(y => P(x, y))), p => p != TColor.clYellow);
 		Assert.Equal(new TPoint(5, 15), cv.PenPos);
 	}
+
+	[Fact]
+	public void AlignAnchorsConstraintsAndCanResizePlaceTheControls()
+	{
+		var p = new TCustomControl(null);
+		p.SetBounds(0, 0, 200, 100);
+		TCustomControl Child(int l, int t, int w, int h) { var c = new TCustomControl(null); c.SetBounds(l, t, w, h); c.Parent = p; return c; }
+		var top = Child(5, 5, 5, 10); top.Align = TAlign.alTop;
+		var client = Child(0, 0, 1, 1); client.Align = TAlign.alClient;
+		var right = Child(150, 20, 30, 30); right.Anchors = TAnchors.akRight | TAnchors.akTop;
+		var both = Child(10, 20, 30, 30); both.Anchors = TAnchors.akLeft | TAnchors.akRight | TAnchors.akBottom;
+		int resized = 0;
+		client.OnResize = s => resized++;
+		p.Width = 300; p.Height = 120;
+		TRect R(TControl c) => c.BoundsRect;
+		Assert.Equal(new[] { new TRect(0, 0, 300, 10), new TRect(0, 10, 300, 120), new TRect(250, 20, 280, 50), new TRect(10, 40, 140, 70) },
+			new[] { R(top), R(client), R(right), R(both) });
+		Assert.Equal((2, false, true), (resized, top.stored_Anchors(), right.stored_Anchors()));
+		right.Constraints.MaxWidth = 20;
+		right.OnCanResize = (object s, ref int w, ref int h, ref bool ok) => ok = h < 100;
+		right.Height = 150;
+		Assert.Equal(new TRect(250, 20, 270, 50), R(right));
+	}
+
+	[Fact]
+	public void ChildrenFollowTheParentsColourFontAndHintsUntilGivenTheirOwn()
+	{
+		var p = new TCustomControl(null) { Color = TColor.clRed, ShowHint = true };
+		p.Font.Size = 12;
+		var c = new TCustomLabel(null) { Parent = p };
+		Assert.Equal((TColor.clRed, 12, true, false, false), (c.Color, c.Font.Size, c.ShowHint, c.stored_Color(), c.stored_Font()));
+		p.Color = TColor.clBlue;
+		c.Font.Size = 9;
+		p.Font.Size = 14;
+		Assert.Equal((TColor.clBlue, 9, true), (c.Color, c.Font.Size, c.stored_Font()));
+		c.Color = TColor.clLime;
+		p.Color = TColor.clRed;
+		Assert.Equal((TColor.clLime, true, false), (c.Color, c.stored_Color(), p.stored_Font() == false));
+	}
+
+	[Fact]
+	public void ShowModalReturnsTheModalResultAndCloseCancels()
+	{
+		var f = new TForm(null);
+		int Modal(System.Action whileShown)
+		{
+			var t = new WF.Timer { Interval = 20 };
+			t.Tick += (s, e) => { t.Stop(); whileShown(); };
+			t.Start();
+			return f.ShowModal();
+		}
+		Assert.Equal((int)TModalResult.mrOk, Modal(() => { f.Close(); f.ModalResult = TModalResult.mrOk; }));
+		Assert.Equal((int)TModalResult.mrCancel, Modal(() => f.Close()));
+		Assert.False(f.Visible);
+		f.Show(); f.Close();
+		Assert.False(f.Visible || f.Window.Visible);
+	}
+
+	[Fact]
+	public void EditAndComboKeepTextItemsAndSelectionWithTheirWindows()
+	{
+		var form = new TForm(null);
+		var e = new TCustomEdit(form);
+		var log = new List<string>();
+		e.OnChange = s => log.Add("edit " + e.Text);
+		e.Text = "12";
+		e.Parent = form;
+		((WF.TextBox)e.Window).Text = "123";
+		var cb = new TCustomComboBox(form) { Style = TComboBoxStyle.csDropDownList };
+		cb.Items.Add("a"); cb.Items.Add("b");
+		cb.OnSelect = s => log.Add("select " + cb.ItemIndex + " " + cb.Text);
+		cb.Text = "zz";
+		cb.Text = "b";
+		cb.Parent = form;
+		var box = (WF.ComboBox)cb.Window;
+		Assert.Equal((2, 1, "b"), (box.Items.Count, box.SelectedIndex, cb.Text));
+		box.SelectedIndex = 0;
+		cb.ItemIndex = 5;
+		Assert.Equal(new[] { "edit 12", "edit 123", "select 0 a" }, log);
+		Assert.Equal((-1, "", -1), (cb.ItemIndex, cb.Text, box.SelectedIndex));
+	}
+
+	[Fact]
+	public void AutomaticDragDropsOnTheControlThatAcceptsIt()
+	{
+		var form = new TForm(null);
+		form.SetBounds(0, 0, 300, 200);
+		var src = new TCustomControl(form) { Parent = form, DragMode = TDragMode.dmAutomatic };
+		src.SetBounds(10, 10, 50, 50);
+		var dst = new TCustomLabel(form) { AutoSize = false, Parent = form };
+		dst.SetBounds(100, 10, 50, 50);
+		var log = new List<string>();
+		src.OnMouseDown = (s, b, sh, x, y) => log.Add("down");
+		dst.OnDragOver = (object s, object so, int x, int y, TDragState st, ref bool ok) => { log.Add("over " + st + " " + x + "," + y); ok = so == src; };
+		dst.OnDragDrop = (s, so, x, y) => log.Add("drop " + x + "," + y);
+		src.OnEndDrag = (s, t, x, y) => log.Add("end " + (t == dst) + " " + x + "," + y);
+		form.Show();
+		WF.Application.DoEvents();
+		src.WMMouseDown(new WF.MouseEventArgs(WF.MouseButtons.Left, 1, 5, 5, 0));
+		Assert.True(src.Dragging());
+		src.WMMouseMove(new WF.MouseEventArgs(WF.MouseButtons.Left, 0, 95, 7, 0));
+		src.WMMouseUp(new WF.MouseEventArgs(WF.MouseButtons.Left, 1, 96, 8, 0));
+		Assert.Equal(new[] { "over dsDragEnter 5,7", "over dsDragMove 6,8", "drop 6,8", "end True 6,8" }, log);
+		form.Free();
+	}
 }
