@@ -163,12 +163,9 @@ namespace Borland.Vcl
 		/// <summary>Moves and sizes the control. A new size goes through CanResize and Constraints first.</summary>
 		public virtual void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
 		{
-			if (AWidth != FWidth || AHeight != FHeight)
-			{
-				AWidth = TSizeConstraints.Limit(AWidth, FConstraints.MinWidth, FConstraints.MaxWidth);
-				AHeight = TSizeConstraints.Limit(AHeight, FConstraints.MinHeight, FConstraints.MaxHeight);
-				if (!CanResize(ref AWidth, ref AHeight)) { AWidth = FWidth; AHeight = FHeight; }
-			}
+			AWidth = TSizeConstraints.Limit(AWidth, FConstraints.MinWidth, FConstraints.MaxWidth);
+			AHeight = TSizeConstraints.Limit(AHeight, FConstraints.MinHeight, FConstraints.MaxHeight);
+			if ((AWidth != FWidth || AHeight != FHeight) && !CanResize(ref AWidth, ref AHeight)) { AWidth = FWidth; AHeight = FHeight; }
 			if (ALeft == FLeft && ATop == FTop && AWidth == FWidth && AHeight == FHeight) return;
 			bool sized = AWidth != FWidth || AHeight != FHeight;
 			InvalidateArea();
@@ -441,7 +438,7 @@ namespace Borland.Vcl
 			WF.Control w = CreateWindowHandle();
 			FWindow = w;
 			HookWindow(w);
-			BoundsChanged(); TextChanged(); ColorFontToWindow(); EnabledChanged(); UpdateHint(); UpdateBiDi(); UpdateCursor();
+			BoundsChanged(); w.Text = FText; ColorFontToWindow(); EnabledChanged(); UpdateHint(); UpdateBiDi(); UpdateCursor();
 			if (FTabOrder >= 0) w.TabIndex = (int)FTabOrder;
 			if (w is VclWindow vw) vw.Buffered = FDoubleBuffered;
 			w.Visible = FVisible && !(this is TForm);

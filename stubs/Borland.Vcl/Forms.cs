@@ -7,7 +7,6 @@ using WF = System.Windows.Forms;
 
 namespace Borland.Vcl
 {
-	public enum TBorderStyle { bsNone, bsSingle }
 	public enum TFormBorderStyle { bsNone, bsSingle, bsSizeable, bsDialog, bsToolWindow, bsSizeToolWin }
 
 	/// <summary>A top-level window. It is hidden until Show or ShowModal.</summary>

@@ -7,7 +7,6 @@ using WF = System.Windows.Forms;
 
 namespace Borland.Vcl
 {
-	public enum TScrollStyle { ssNone, ssHorizontal, ssVertical, ssBoth }
 	public enum TTextLayout { tlTop, tlCenter, tlBottom }
 	public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
 
