@@ -134,7 +134,7 @@ public class ControlsTests
 	}
 
 	[Fact]
-	public void ShowModalReturnsTheModalResultAndCloseCancels()
+	public void ShowModalReturnsTheModalResultCloseCancelsAndScreenCursorCoversOpenForms()
 	{
 		var f = new TForm(null);
 		int Modal(System.Action whileShown)
@@ -147,7 +147,12 @@ public class ControlsTests
 		Assert.Equal((int)TModalResult.mrOk, Modal(() => { f.Close(); f.ModalResult = TModalResult.mrOk; }));
 		Assert.Equal((int)TModalResult.mrCancel, Modal(() => f.Close()));
 		Assert.False(f.Visible);
-		f.Show(); f.Close();
+		f.Show();
+		Borland.Vcl.Units.Forms.Screen.Cursor = Borland.Vcl.Units.Controls.crHourGlass;
+		Assert.Same(WF.Cursors.WaitCursor, f.Window.Cursor);
+		Borland.Vcl.Units.Forms.Screen.Cursor = Borland.Vcl.Units.Controls.crDefault;
+		Assert.Same(WF.Cursors.Default, f.Window.Cursor);
+		f.Close();
 		Assert.False(f.Visible || f.Window.Visible);
 	}
 
