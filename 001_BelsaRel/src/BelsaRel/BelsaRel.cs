@@ -648,9 +648,25 @@ namespace BelsaRel
 			this.AssignTo(Dest);
 		}
 		
+		/// <summary>
+		/// Another cross-hair takes over position, colour, mode, line type and width, and layer.
+		/// </summary>
 		protected internal virtual void AssignTo(System.MarshalByRefObject Dest)
 		{
-			TPersistentHelper.AssignTo(this, Dest);
+			TCrossHair d = Dest as TCrossHair;
+			if (d == null)
+			{
+				TPersistentHelper.AssignTo(this, Dest);
+				return;
+			}
+			d.FPosX = FPosX;
+			d.FPosY = FPosY;
+			d.FColor = FColor;
+			d.FMode = FMode;
+			d.FLineType = FLineType;
+			d.FLineWid = FLineWid;
+			d.FLayer = FLayer;
+			d.Changed();
 		}
 		
 		
