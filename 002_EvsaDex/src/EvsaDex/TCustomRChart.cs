@@ -668,7 +668,7 @@ namespace EvsaDex
 				TBitmap pb = new TBitmap();
 				pb.Width = PlotW;
 				pb.Height = PlotH;
-				InitGraf(pb.Canvas, 0, 0);
+				InitGraf(BlkWhite ? new TBlkWhiteCanvas(pb.Canvas) : pb.Canvas, 0, 0);
 				ConstructDataBmp(pb.Canvas, 0, 0, BlkWhite, 0);
 				cv.Draw(PosX + RcLRim, PosY + RcTRim, pb);
 				DrawOverlay(cv, PosX, PosY);

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Borland.Vcl;
+using EvsaDex;
+using Xunit;
+using WF = System.Windows.Forms;
+
+public class ChartExportTests
+{
+	// A shown 300 x 200 chart (plot area (50,16)..(289,167), range 0..10) with a caption, a blue
+	// rectangle filled in yellow around (3,3), a red line and a text.
+	static TCustomRChart Chart()
+	{
+		var form = new TForm(null);
+		form.SetBounds(0, 0, 320, 240);
+		var c = new TCustomRChart(form) { Parent = form, Caption = "Export" };
+		c.SetBounds(0, 0, 300, 200);
+		form.Show();
+		WF.Application.DoEvents();
+		c.SuppressPaint = false;
+		c.SetRange(1, 0, 0, 10, 10);
+		c.DataColor = TColor.clBlue;
+		c.FillColor = TColor.clYellow;
+		c.Rectangle(2, 2, 4, 4);
+		c.DataColor = TColor.clRed;
+		c.Line(5, 1, 9, 9);
+		c.Text(6, 8, 10, "Data");
+		c.ShowGraf();
+		return c;
+	}
+
+	static Bitmap Shot(TCustomRChart c)
+	{
+		var b = new TBitmap(c.Width, c.Height);
+		c.PaintTo(b.Canvas, 0, 0);
+		return b.Bmp;
+	}
+
+	static void SamePicture(Bitmap a, Bitmap b)
+	{
+		Assert.Equal(a.Size, b.Size);
+		for (int x = 0; x < a.Width; x++)
+			for (int y = 0; y < a.Height; y++)
+				Assert.Equal(a.GetPixel(x, y).ToArgb(), b.GetPixel(x, y).ToArgb());
+	}
+
+	[Fact]
+	public void CopyToBitmapBmpAndClipboardGiveThePictureTheWindowShowsAndBlackAndWhiteOnly()
+	{
+		var c = Chart();
+		Bitmap shown = Shot(c);
+		shown.Save("/tmp/export-window.png");
+		Assert.Equal(Color.Yellow.ToArgb(), shown.GetPixel(100, 122).ToArgb());
+		var b = new TBitmap();
+		c.CopyToBitmap(b, false);
+		SamePicture(shown, b.Bmp);
+		c.CopyToBMP("/tmp/export.bmp", false);
+		SamePicture(shown, new Bitmap("/tmp/export.bmp"));
+		c.CopyToClipboard(false);
+		SamePicture(shown, new Bitmap((Stream)WF.Clipboard.GetData("PNG")));
+
+		c.CopyToBitmap(b, true);
+		b.Bmp.Save("/tmp/export-bw.png");
+		var colours = new HashSet<int>();
+		for (int x = 0; x < b.Width; x++)
+			for (int y = 0; y < b.Height; y++)
+				colours.Add(b.Bmp.GetPixel(x, y).ToArgb());
+		Assert.Equal(new[] { Color.Black.ToArgb(), Color.White.ToArgb() }, colours.OrderBy(k => k));
+		Assert.Equal(Color.White.ToArgb(), b.Bmp.GetPixel(100, 122).ToArgb());
+		Assert.Equal(Color.Black.ToArgb(), b.Bmp.GetPixel(49, 100).ToArgb());
+	}
+
+	// The records of a placeable WMF after its two headers: function and parameter words.
+	static List<KeyValuePair<int, short[]>> Records(byte[] f)
+	{
+		var r = new List<KeyValuePair<int, short[]>>();
+		for (int pos = 40, size; pos < f.Length; pos += size)
+		{
+			size = BitConverter.ToInt32(f, pos) * 2;
+			var w = new short[(size - 6) / 2];
+			Buffer.BlockCopy(f, pos + 6, w, 0, size - 6);
+			r.Add(new KeyValuePair<int, short[]>(BitConverter.ToUInt16(f, pos + 4), w));
+		}
+		return r;
+	}
+
+	static string Str(short[] w, int at, int len)
+	{
+		var b = new byte[w.Length * 2];
+		Buffer.BlockCopy(w, 0, b, 0, b.Length);
+		return System.Text.Encoding.ASCII.GetString(b, at * 2, len);
+	}
+
+	[Fact]
+	public void CopyToWmfWritesAMetafileThatReadsBackAsTheChart()
+	{
+		var c = Chart();
+		c.CopyToWMF("/tmp/export.wmf", false);
+		byte[] f = File.ReadAllBytes("/tmp/export.wmf");
+		var h = new ushort[11];
+		Buffer.BlockCopy(f, 0, h, 0, 22);
+		Assert.Equal(new ushort[] { 0xCDD7, 0x9AC6, 0, 0, 0, 300, 200, 96 }, h.Take(8));
+		Assert.Equal(h[10], h.Take(10).Aggregate((a, x) => (ushort)(a ^ x)));
+		Assert.Equal((f.Length - 22) / 2, BitConverter.ToInt32(f, 28));
+		var recs = Records(f);
+		Assert.Equal(0, recs.Last().Key);
+		Assert.Contains(recs, r => r.Key == 0x041B && r.Value.SequenceEqual(new short[] { 169, 291, 15, 49 }));
+		var texts = recs.Where(r => r.Key == 0x0A32).Select(r => Str(r.Value, r.Value[3] != 0 ? 8 : 4, r.Value[2])).ToList();
+		Assert.Contains("Export", texts);
+		Assert.Contains("10", texts);
+		// the plot area as a 24-bit DIB at (50,16): its pixel at (3,3) is the rectangle's fill
+		short[] dib = recs.Single(r => r.Key == 0x0F43).Value;
+		Assert.Equal(new short[] { 16, 50 }, new[] { dib[9], dib[10] });
+		int pw = dib[4], ph = dib[3], stride = (pw * 3 + 3) & ~3, px = 100 - 50, py = 122 - 16;
+		int at = 22 + 40 + (ph - 1 - py) * stride + px * 3;
+		var pix = new byte[3];
+		Buffer.BlockCopy(dib, at, pix, 0, 3);
+		Assert.Equal(new byte[] { 0, 255, 255 }, pix);
+
+		c.CopyToClipboardWMF(true);
+		recs = Records(((MemoryStream)WF.Clipboard.GetData(WF.DataFormats.MetafilePict)).ToArray());
+		// the colours of pens, brushes and text
+		var at0 = new Dictionary<int, int> { { 0x02FA, 3 }, { 0x02FC, 1 }, { 0x0209, 0 } };
+		var colours = recs.Where(r => at0.ContainsKey(r.Key)).Select(r => r.Value[at0[r.Key]] & 0xFFFF | r.Value[at0[r.Key] + 1] << 16);
+		Assert.Subset(new HashSet<int> { 0, 0xFFFFFF }, new HashSet<int>(colours));
+	}
+
+	[Fact]
+	public void PrintItAndCopyToOpenPrinterDrawTheChartOnThePageAtTheAskedScale()
+	{
+		var c = Chart();
+		TPrinter prn = Borland.Vcl.Units.Printers.Printer();
+		c.PrintIt(1, false);
+		Assert.Single(prn.Pages);
+		prn.Pages[0].Save("/tmp/export-page.png");
+		// 300 dpi: 3.125 times the screen size, 938 x 625 with the plot area (50,16)..(927,592)
+		Assert.Equal(Color.Yellow.ToArgb(), prn.Pages[0].GetPixel(50 + 263, 16 + 403).ToArgb());
+		Assert.Equal(Color.Black.ToArgb(), prn.Pages[0].GetPixel(49, 300).ToArgb());
+		Assert.Equal(Color.White.ToArgb(), prn.Pages[0].GetPixel(940, 300).ToArgb());
+
+		prn.BeginDoc();
+		prn.NewPage();
+		int x = 100, y = 200;
+		c.CopyToOpenPrinter(ref x, ref y, 0.5, false);
+		prn.EndDoc();
+		Assert.Equal(new[] { 2, 569, 512 }, new[] { prn.Pages.Count, x, y });
+		Assert.Equal(Color.Yellow.ToArgb(), prn.Pages[1].GetPixel(100 + 50 + 122, 200 + 16 + 185).ToArgb());
+		Assert.Equal(Color.Black.ToArgb(), prn.Pages[1].GetPixel(100 + 49, 300).ToArgb());
+		Assert.Equal(Color.White.ToArgb(), prn.Pages[1].GetPixel(571, 300).ToArgb());
+	}
+
+	[Fact]
+	public void SaveDataAscWritesTheItemsWithTheirKindsCoordinatesAndColours()
+	{
+		var c = Chart();
+		c.SaveDataASC("/tmp/export.asc");
+		string[] lines = File.ReadAllLines("/tmp/export.asc");
+		Assert.Equal(new[]
+		{
+			"Kind\tLayer\tClass\tx\ty\tx2\ty2\tdx\tdy\tColor\tFillColor\tText",
+			"tkRect\t1\t0\t2\t2\t4\t4\t0\t0\t$FF0000\t$00FFFF\t",
+			"tkLine\t1\t0\t5\t1\t9\t9\t0\t0\t$0000FF\t$00FFFF\t",
+			"tkText\t1\t0\t6\t8\t0\t0\t0\t0\t$0000FF\t$00FFFF\tData"
+		}, lines);
+	}
+}
