@@ -14,13 +14,8 @@ public class ChartExportTests
 	// rectangle filled in yellow around (3,3), a red line and a text.
 	static TCustomRChart Chart()
 	{
-		var form = new TForm(null);
-		form.SetBounds(0, 0, 320, 240);
-		var c = new TCustomRChart(form) { Parent = form, Caption = "Export" };
-		c.SetBounds(0, 0, 300, 200);
-		form.Show();
-		WF.Application.DoEvents();
-		c.SuppressPaint = false;
+		var c = ChartTests.NewChart();
+		c.Caption = "Export";
 		c.SetRange(1, 0, 0, 10, 10);
 		c.DataColor = TColor.clBlue;
 		c.FillColor = TColor.clYellow;

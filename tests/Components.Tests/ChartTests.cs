@@ -9,7 +9,7 @@ using WF = System.Windows.Forms;
 public class ChartTests
 {
 	// A 300 x 200 chart on a shown form; its plot area spans (50,16)..(289,167).
-	static TCustomRChart NewChart()
+	internal static TCustomRChart NewChart()
 	{
 		var form = new TForm(null);
 		form.SetBounds(0, 0, 320, 240);
