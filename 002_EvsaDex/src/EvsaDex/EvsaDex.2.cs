@@ -1153,7 +1153,6 @@ namespace EvsaDex
 	/// <summary>
 	/// Standard impedance chart
 	/// </summary>
-	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
 	public partial class TSmithChart : TCustomRChart
 	{
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]

@@ -10,7 +10,7 @@ namespace EvsaDex {
     /// failure handling all come from the base. Attributes and the get_/set_/stored_ naming are
     /// what this layer adds, and they control what the form designer shows and saves.
     /// </summary>
-    public class TRChart : TCustomRChart {
+    public partial class TRChart : TCustomRChart {
         /// <summary>
         /// Runs when the window handle is created, which can happen again if the handle is
         /// recreated, not only once per instance.

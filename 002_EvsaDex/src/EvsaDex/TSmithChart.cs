@@ -13,7 +13,7 @@ using System.Runtime.InteropServices;
 namespace EvsaDex
 {
 	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
-	public class TSmithChart:TCustomRChart
+	public partial class TSmithChart:TCustomRChart
  {
 		/// <summary>
 		/// These are the bit values of the loading and designing flags in ComponentState.
