@@ -98,6 +98,11 @@ public class ChartTests
 			new[] { Px(b, line[0], line[1]), Px(b, line[0], line[1] + 1), Px(b, rect[0], rect[1]), Px(b, rectEdge[0], rectEdge[1]), Px(b, v[0], v[1]), Px(b, rel[0] + 10, rel[1]) });
 		Assert.Equal(Pix(c, 1, 2, 2), rect);
 		Assert.True(Ink(b, txt[0], txt[1], txt[0] + 14, txt[1] + 16, TColor.clWhite) > 5);
+		c.DataColor = TColor.clLime;
+		c.MarkAt(9, 1, 8);
+		c.ShowGrafNewOnly();
+		int[] mk = Pix(c, 1, 9, 1);
+		Assert.Equal(TColor.clLime, c.ChartBmp.Canvas.get_Pixels(mk[0], mk[1]));
 		c.ClearGraf();
 		b = Shot(c, "chart-cleared");
 		Assert.Equal(new[] { TColor.clWhite, TColor.clWhite, TColor.clWhite }, new[] { Px(b, line[0], line[1]), Px(b, rect[0], rect[1]), Px(b, v[0], v[1]) });
@@ -280,6 +285,12 @@ public class ChartTests
 		Assert.Equal(new double[] { 1, 2, 4, 6, 8 }, bands[0], new Tol(0.05));
 		Assert.Equal(new double[] { 2, 20, 40, 60, 80 }, bands[1], new Tol(0.5));
 		Assert.Equal(new double[] { 0, 10, 0, 10 }, Rng(c, 1));
+		var inChart = new List<bool>();
+		c.OnMouseMoveInChart += (s, inside, sh, x, y) => inChart.Add(inside && x == c.MousePosX && y == c.MousePosY);
+		c.WMMouseMove(M(10, 10));
+		c.WMMouseMove(M(Pix(c, 1, 3, 7)[0], Pix(c, 1, 3, 7)[1]));
+		Assert.Equal(new[] { false, true }, inChart);
+		Assert.Equal(new[] { 3.0, 7 }, new[] { c.MousePosX, c.MousePosY }, new Tol(0.05));
 		double xl = 0, yl = 0, xh = 0, yh = 0;
 		Assert.False(c.MouseBox(ref xl, ref yl, ref xh, ref yh));
 		c.WMMouseDown(M(100, 100));
