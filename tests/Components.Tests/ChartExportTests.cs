@@ -27,7 +27,7 @@ public class ChartExportTests
 		return c;
 	}
 
-	static Bitmap Shot(TCustomRChart c)
+	static Bitmap Shot(TCustomControl c)
 	{
 		var b = new TBitmap(c.Width, c.Height);
 		c.PaintTo(b.Canvas, 0, 0);
@@ -66,6 +66,21 @@ public class ChartExportTests
 		Assert.Equal(new[] { Color.Black.ToArgb(), Color.White.ToArgb() }, colours.OrderBy(k => k));
 		Assert.Equal(Color.White.ToArgb(), b.Bmp.GetPixel(100, 122).ToArgb());
 		Assert.Equal(Color.Black.ToArgb(), b.Bmp.GetPixel(49, 100).ToArgb());
+
+		// a subclass's own grid (InitGraf) is drawn too, in black and white when asked
+		TSmithChart sc = SmithChartTests.Smith(360, 300);
+		var sb = new TBitmap();
+		sc.CopyToBitmap(sb, false);
+		SamePicture(Shot(sc), sb.Bmp);
+		var bw = new TBitmap();
+		sc.CopyToBitmap(bw, true);
+		var map = new HashSet<string>();
+		foreach (TColor k in new[] { sc.GridColorDark, sc.GridColorLight, sc.DiagramColor })
+			for (int x = 0; x < sb.Width; x++)
+				for (int y = 0; y < sb.Height; y++)
+					if (sb.Bmp.GetPixel(x, y).ToArgb() == ColorConv.ToColor(k).ToArgb())
+						map.Add(k + ">" + bw.Bmp.GetPixel(x, y).Name);
+		Assert.Equal(new[] { sc.GridColorDark + ">ff000000", sc.GridColorLight + ">ff000000", sc.DiagramColor + ">ffffffff" }, map);
 	}
 
 	// The records of a placeable WMF after its two headers: function and parameter words.

@@ -5,5 +5,10 @@ namespace CyvaLia
 		public TScaleGauge(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
+
+		public partial class MetaTScaleGauge
+		{
+			public static new MetaTScaleGauge Instance;
+		}
 	}
 }

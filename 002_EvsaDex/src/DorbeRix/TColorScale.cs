@@ -5,5 +5,10 @@ namespace DorbeRix
 		public TColorScale(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
+
+		public partial class MetaTColorScale
+		{
+			public static new MetaTColorScale Instance;
+		}
 	}
 }

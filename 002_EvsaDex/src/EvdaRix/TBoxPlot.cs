@@ -5,5 +5,10 @@ namespace EvdaRix
 		public TBoxPlot(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
+
+		public partial class MetaTBoxPlot
+		{
+			public static new MetaTBoxPlot Instance;
+		}
 	}
 }

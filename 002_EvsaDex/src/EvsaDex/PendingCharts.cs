@@ -1,14 +1,9 @@
 namespace EvsaDex
 {
-	// Until TRChart.cs and TSmithChart.cs join the build, their constructors are here for the
-	// metaclasses in EvsaDex.2.cs; each goes when its file joins.
+	// Until TRChart.cs joins the build, its constructor is here for the metaclass in
+	// EvsaDex.2.cs; it goes when its file joins.
 	public partial class TRChart
 	{
 		public TRChart(System.ComponentModel.Component AOwner) : base(AOwner) { }
-	}
-
-	public partial class TSmithChart
-	{
-		public TSmithChart(System.ComponentModel.Component AOwner) : base(AOwner) { }
 	}
 }

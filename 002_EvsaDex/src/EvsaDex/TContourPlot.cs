@@ -5,5 +5,10 @@ namespace EvsaDex
 		public TContourPlot(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
+
+		public partial class MetaTContourPlot
+		{
+			public static new MetaTContourPlot Instance;
+		}
 	}
 }

@@ -13,7 +13,7 @@ using System.Runtime.InteropServices;
 namespace EvsaDex
 {
 	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
-	public class TSmithChart:TCustomRChart
+	public partial class TSmithChart:TCustomRChart
  {
 		/// <summary>
 		/// These are the bit values of the loading and designing flags in ComponentState.
@@ -2136,6 +2136,11 @@ namespace EvsaDex
 		static TSmithChart()
 		{
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EvsaDex.Units.EvsaDex).TypeHandle);
+		}
+
+		public partial class MetaTSmithChart
+		{
+			public static new MetaTSmithChart Instance;
 		}
 	}
 }

@@ -5,5 +5,10 @@ namespace MideVio
 		public TScale(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
+
+		public partial class MetaTScale
+		{
+			public static new MetaTScale Instance;
+		}
 	}
 }

@@ -11,5 +11,20 @@ namespace EvsaDex.Units
 		/// minimum range a scale accepts.
 		/// </summary>
 		public const double SmallPosNum = 1e-100;
+
+		// The Smith chart's grid tables (u.cs).
+		internal static double[] SLines { get { return u.SLines; } }
+		internal static int[] zRank { get { return u.zRank; } }
+		internal static double[] XArcs { get { return u.XArcs; } }
+		internal static double[] RArcs { get { return u.RArcs; } }
+
+		/// <summary>
+		/// A real as Str(value:width:decimals) writes it: fixed point with that many decimals,
+		/// padded with blanks on the left to at least width characters.
+		/// </summary>
+		public static string RCSpecStrf(double value, int width, int decimals)
+		{
+			return value.ToString("F" + decimals, System.Globalization.CultureInfo.InvariantCulture).PadLeft(width);
+		}
 	}
 }
