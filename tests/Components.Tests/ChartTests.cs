@@ -9,19 +9,18 @@ using WF = System.Windows.Forms;
 public class ChartTests
 {
 	// A 300 x 200 chart on a shown form; its plot area spans (50,16)..(289,167).
-	internal static TCustomRChart NewChart()
+	internal static TRChart NewChart()
 	{
 		var form = new TForm(null);
 		form.SetBounds(0, 0, 320, 240);
-		var c = new TCustomRChart(form) { Parent = form };
+		var c = new TRChart(form) { Parent = form };
 		c.SetBounds(0, 0, 300, 200);
 		form.Show();
 		WF.Application.DoEvents();
-		c.SuppressPaint = false;
 		return c;
 	}
 
-	static TBitmap Shot(TCustomRChart c, string png)
+	static TBitmap Shot(TRChart c, string png)
 	{
 		var bmp = new TBitmap(c.Width, c.Height);
 		c.PaintTo(bmp.Canvas, 0, 0);
@@ -41,7 +40,7 @@ public class ChartTests
 		return n;
 	}
 
-	static int[] Pix(TCustomRChart c, int layer, double x, double y) { int px = 0, py = 0; c.R2M(layer, x, y, ref px, ref py); return new[] { px, py }; }
+	static int[] Pix(TRChart c, int layer, double x, double y) { int px = 0, py = 0; c.R2M(layer, x, y, ref px, ref py); return new[] { px, py }; }
 
 	static readonly TColor BtnFace = ColorConv.FromColor(ColorConv.ToColor(TColor.clBtnFace));
 
@@ -226,7 +225,7 @@ public class ChartTests
 	static WF.MouseEventArgs M(int x, int y, WF.MouseButtons b = WF.MouseButtons.Left) { return new WF.MouseEventArgs(b, 1, x, y, 0); }
 
 	// press at p, move half-way and on to q, release there
-	static void Drag(TCustomRChart c, int[] p, int[] q)
+	static void Drag(TRChart c, int[] p, int[] q)
 	{
 		c.WMMouseDown(M(p[0], p[1]));
 		c.WMMouseMove(M((p[0] + q[0]) / 2, (p[1] + q[1]) / 2));
@@ -234,7 +233,7 @@ public class ChartTests
 		c.WMMouseUp(M(q[0], q[1]));
 	}
 
-	static double[] Rng(TCustomRChart c, int l) { return new[] { c.get_ScalePropsX(l).RangeLow, c.get_ScalePropsX(l).RangeHigh, c.get_ScalePropsY(l).RangeLow, c.get_ScalePropsY(l).RangeHigh }; }
+	static double[] Rng(TRChart c, int l) { return new[] { c.get_ScalePropsX(l).RangeLow, c.get_ScalePropsX(l).RangeHigh, c.get_ScalePropsY(l).RangeLow, c.get_ScalePropsY(l).RangeHigh }; }
 
 	[Fact]
 	public void MouseZoomsByWindowPansUndoesThroughHistoryAndStaysConfined()
@@ -417,5 +416,48 @@ public class ChartTests
 		c.RemoveItem(1);
 		Assert.Equal(0, c.NumItems);
 		Assert.Throws<EEvsaDexError>(() => c.RemoveItem(1));
+	}
+
+	[Fact]
+	public void TRChartRaisesTheControlEventsItRepublishesFromItsWindow()
+	{
+		var c = NewChart();
+		var log = new List<string>();
+		c.OnClick += s => log.Add("click");
+		c.OnDblClick += s => log.Add("dbl");
+		c.OnMouseDown += (s, b, sh, x, y) => log.Add("down " + x + "," + y);
+		c.OnMouseMove += (s, sh, x, y) => log.Add("move");
+		c.OnMouseUp += (s, b, sh, x, y) => log.Add("up");
+		c.OnMouseEnter += s => log.Add("enter");
+		c.OnMouseLeave += s => log.Add("leave");
+		c.OnKeyDown += (object s, ref ushort k, TShiftState sh) => log.Add("key " + k);
+		c.OnKeyUp += (object s, ref ushort k, TShiftState sh) => log.Add("keyup");
+		c.OnKeyPress += (object s, ref char k) => log.Add("press " + k);
+		c.OnCanResize += (object s, ref int w, ref int h, ref bool r) => { log.Add("canresize " + w); r = w < 400; };
+		c.OnResize += s => log.Add("resize");
+		c.OnStartDrag += (object s, ref TDragObject o) => log.Add("startdrag");
+		c.OnDragOver += (object s, object src, int x, int y, TDragState st, ref bool a) => a = true;
+		c.OnDragDrop += (s, src, x, y) => log.Add("drop " + x);
+		c.OnEndDrag += (s, t, x, y) => log.Add("enddrag");
+		var raise = typeof(WF.Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		raise.Invoke(c.Window, new object[] { EventArgs.Empty });
+		c.WMMouseDown(M(20, 30));
+		c.WMMouseMove(M(21, 30));
+		c.WMMouseUp(M(21, 30));
+		c.WMMouseDown(new WF.MouseEventArgs(WF.MouseButtons.Left, 2, 21, 30, 0));
+		c.WMMouseUp(M(21, 30));
+		typeof(WF.Control).GetMethod("OnMouseLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c.Window, new object[] { EventArgs.Empty });
+		c.WMKeyDown(new WF.KeyEventArgs(WF.Keys.A));
+		c.WMChar(new WF.KeyPressEventArgs('a'));
+		c.WMKeyUp(new WF.KeyEventArgs(WF.Keys.A));
+		c.SetBounds(0, 0, 310, 200);
+		c.SetBounds(0, 0, 500, 200);
+		c.DragMode = TDragMode.dmAutomatic;
+		c.WMMouseDown(M(20, 30));
+		c.WMMouseMove(M(40, 30));
+		c.WMMouseUp(M(40, 30));
+		Assert.Equal(new[] { "enter", "down 20,30", "move", "click", "up", "dbl", "down 21,30", "click", "up", "leave", "key 65", "press a", "keyup",
+			"canresize 310", "resize", "canresize 500", "startdrag", "drop 40", "enddrag" }, log);
+		Assert.Equal(310, c.Width);
 	}
 }

@@ -1,12 +1,9 @@
 namespace EvsaDex
 {
-	// The chart metaclasses' own Instance. Until TRChart.cs and TSmithChart.cs join the build,
-	// their constructors are here too, for the metaclasses in EvsaDex.2.cs; each constructor goes
-	// when its file joins.
+	// The chart metaclasses' own Instance. Until TSmithChart.cs joins the build, its constructor
+	// is here too, for its metaclass in EvsaDex.2.cs.
 	public partial class TRChart
 	{
-		public TRChart(System.ComponentModel.Component AOwner) : base(AOwner) { }
-
 		public partial class MetaTRChart
 		{
 			public static new MetaTRChart Instance;
