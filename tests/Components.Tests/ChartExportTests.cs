@@ -12,7 +12,7 @@ public class ChartExportTests
 {
 	// A shown 300 x 200 chart (plot area (50,16)..(289,167), range 0..10) with a caption, a blue
 	// rectangle filled in yellow around (3,3), a red line and a text.
-	static TCustomRChart Chart()
+	static TRChart Chart()
 	{
 		var c = ChartTests.NewChart();
 		c.Caption = "Export";
@@ -27,7 +27,7 @@ public class ChartExportTests
 		return c;
 	}
 
-	static Bitmap Shot(TCustomControl c)
+	internal static Bitmap Shot(TCustomControl c)
 	{
 		var b = new TBitmap(c.Width, c.Height);
 		c.PaintTo(b.Canvas, 0, 0);

@@ -11,21 +11,18 @@ public class SmithChartTests
 {
 	internal static TSmithChart Smith(int w, int h)
 	{
-		var form = new TForm(null);
-		form.SetBounds(0, 0, w + 20, h + 40);
-		var c = new TSmithChart(form) { Parent = form };
+		var c = new TSmithChart(null) { Parent = new TForm(null) };
 		c.SetBounds(0, 0, w, h);
-		form.Show();
+		c.Parent.Show();
 		WF.Application.DoEvents();
 		return c;
 	}
 
 	static Bitmap Shot(TSmithChart c, string png)
 	{
-		var b = new TBitmap(c.Width, c.Height);
-		c.PaintTo(b.Canvas, 0, 0);
-		b.Bmp.Save("/tmp/" + png + ".png");
-		return b.Bmp;
+		Bitmap b = ChartExportTests.Shot(c);
+		b.Save("/tmp/" + png + ".png");
+		return b;
 	}
 
 	// How many pixels within d of the point (ReflReal, ReflImag) have colour k (or, for text,

@@ -1,9 +1,19 @@
 namespace EvsaDex
 {
-	// Until TRChart.cs joins the build, its constructor is here for the metaclass in
-	// EvsaDex.2.cs; it goes when its file joins.
+	// The chart metaclasses' own Instance.
 	public partial class TRChart
 	{
-		public TRChart(System.ComponentModel.Component AOwner) : base(AOwner) { }
+		public partial class MetaTRChart
+		{
+			public static new MetaTRChart Instance;
+		}
+	}
+
+	public partial class TSmithChart
+	{
+		public partial class MetaTSmithChart
+		{
+			public static new MetaTSmithChart Instance;
+		}
 	}
 }

@@ -2137,10 +2137,5 @@ namespace EvsaDex
 		{
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EvsaDex.Units.EvsaDex).TypeHandle);
 		}
-
-		public partial class MetaTSmithChart
-		{
-			public static new MetaTSmithChart Instance;
-		}
 	}
 }
