@@ -1179,15 +1179,15 @@ namespace NorsaRen {
 					reCB.Name = "runtime_rlre_DtPick" + Borland.Vcl.Units.SysUtils.IntToStr(i);
 					// For dates, everything after the "d" in the type is the display format. The
 					// cell value, or the default when the cell is empty, is parsed with that
-					// format and lan_ger, and res receives the parse status. An empty cell with no
+					// format and lgGerman, and res receives the parse status. An empty cell with no
 					// default leaves the picker at its initial value.
 					t = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(giventype, 2, 255);
 					w = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetElem(i, Row).Data);
 					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(w, "") != 0) {
-						reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(w, t, BelsaRel.TLanguage.lan_ger, ref res);
+						reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(w, t, BelsaRel.TLanguage.lgGerman, ref res);
 					} else {
 						if (((s != null) ? (s.Length) : (0)) > 0) {
-							reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(s, t, BelsaRel.TLanguage.lan_ger, ref res);
+							reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(s, t, BelsaRel.TLanguage.lgGerman, ref res);
 						}
 					}
 					// The same format is used when the value is written back, so a confirmed date

@@ -6,9 +6,16 @@ using Borland.Vcl;
 namespace NorsaRen {
 	[TUnitNameAttribute("NorsaRen")]
 	public partial class TReportListView : TCustomDrawGrid {
+		internal TRLData FRLData;
+		private bool Disposed_;
+		// Set by the constructor: the cells are drawn from FRLData; the grid keeps no cell strings.
+		internal bool VirtualView;
+
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
 		public class m : Borland.Vcl.TCustomDrawGrid.__nd639c3933e48f09e4af7cb90 {
+			public static TReportListView.m bn;
+
 			public m() {
 				FInstanceTypeHandle = typeof(TReportListView).TypeHandle;
 				FClassParent = Borland.Vcl.TCustomDrawGrid.__nd639c3933e48f09e4af7cb90.__nb235c1e93c71e7796b98d39c;

@@ -8,7 +8,7 @@ using System;
 namespace NorsaRen
 {
 	[TUnitName("NorsaRen")]
-	public class ENorsaRenError : ESDLError
+	public partial class ENorsaRenError : ESDLError
 	{
 		/// <summary>
 		/// Forces the NorsaRen unit's class constructor to run before this type is used, so
@@ -37,7 +37,7 @@ namespace NorsaRen
 namespace NorsaRen
 {
 	[TUnitName("NorsaRen")]
-	public class ESDLRLDataError : ESDLError
+	public partial class ESDLRLDataError : ESDLError
 	{
 		/// <summary>
 		/// Runs the NorsaRen unit's initialization first, as the ENorsaRenError static constructor
