@@ -37,11 +37,6 @@ namespace ZaldeVia
 			set { base.Text = Held(value ?? ""); }
 		}
 
-		public void set_OnKeyPress(TKeyPressEvent Value)
-		{
-			OnKeyPress = Value;
-		}
-
 		string Allowed()
 		{
 			switch (FInputFormat)
