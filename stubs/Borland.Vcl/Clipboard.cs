@@ -1,6 +1,6 @@
 // Stand-in for the Borland VCL.NET runtime: the clipboard (Borland.Vcl.Clipbrd) over WinForms'
-// clipboard. A bitmap goes on it as an image and as PNG bytes (Mono's X11 clipboard keeps only
-// the latter), a metafile as its placeable WMF bytes under the metafile format.
+// clipboard. Text goes on it as text, a bitmap as an image and as PNG bytes (Mono's X11 clipboard
+// keeps only the latter), a metafile as its placeable WMF bytes under the metafile format.
 using System.IO;
 using System.Windows.Forms;
 
@@ -8,6 +8,13 @@ namespace Borland.Vcl
 {
 	public class TClipboard
 	{
+		/// <summary>The clipboard's text; setting it replaces the clipboard's content.</summary>
+		public string AsText
+		{
+			get { return Clipboard.ContainsText() ? Clipboard.GetText() : ""; }
+			set { if (string.IsNullOrEmpty(value)) Clipboard.Clear(); else Clipboard.SetText(value); }
+		}
+
 		public void Assign(object Source)
 		{
 			var data = new DataObject();

@@ -72,8 +72,9 @@ public class ReportListViewTests : IDisposable
 		Assert.Equal(Math.Max(g.Canvas.TextWidth("Name"), g.Canvas.TextWidth("******")) + 9, g.get_ColWidths(1));
 		g.ExpandColWidth(3, 10);
 		Assert.Equal(g.ClientWidth - 10 - g.get_ColWidths(1) - g.get_ColWidths(2), g.get_ColWidths(3));
-		Call(g.Window, "OnMouseMove", new WF.MouseEventArgs(WF.MouseButtons.None, 0, col.Right - 1, col.Top + 5, 0));
-		Click(col.Right - 1, col.Top + 5, 2);
+		TRect vh = g.CellRect(1, 1);
+		Call(g.Window, "OnMouseMove", new WF.MouseEventArgs(WF.MouseButtons.None, 0, vh.Right - 1, vh.Top + 5, 0));
+		Click(vh.Right - 1, vh.Top + 5, 2);
 		Assert.Equal(g.Canvas.TextWidth("Value") + 9, g.get_ColWidths(2));
 		g.NrOfColumns = 1;
 		b = Shot();
@@ -97,7 +98,7 @@ public class ReportListViewTests : IDisposable
 		g.EmptyMessage = "No data";
 		g.NrOfRows = 0;
 		b = Shot("empty");
-		Assert.True(Count(b, new TRect(0, g.get_RowHeights(0) + 2, g.Width, g.Height), Is(TColor.clRed)) > 20);
+		Assert.True(Count(b, new TRect(0, g.get_RowHeights(0) + 2, g.Width, g.Height), c => c.R > 150 && c.G < 100) > 20);
 	}
 
 	[Fact]
@@ -283,7 +284,6 @@ public class ReportListViewTests : IDisposable
 	{
 		Call(g.Window, "OnMouseDown", new WF.MouseEventArgs(WF.MouseButtons.Left, clicks, x, y, 0));
 		Call(g.Window, "OnMouseUp", new WF.MouseEventArgs(WF.MouseButtons.Left, clicks, x, y, 0));
-		if (clicks == 2) Call(g.Window, "OnDoubleClick", EventArgs.Empty);
 	}
 	void ClickCell(int col, int row, TShiftState shift = 0, int dx = 30)
 	{

@@ -8,7 +8,8 @@ namespace GalmeRix
 {
 	/// <summary>
 	/// A 2-D array of short strings, columns 0..NrOfColumns and rows 1..NrOfRows (column 0 is a
-	/// free column beside the data). Each row and column has an attribute byte. Sort keeps each
+	/// free column beside the data). Each row and column has an attribute byte. A row outside
+	/// 1..NrOfRows reads as empty, and writing to it changes nothing. Sort keeps each
 	/// row's original position, so UnSort and get_SortOrder can give it back.
 	/// </summary>
 	[Borland.Delphi.TUnitName("GalmeRix")]
@@ -45,6 +46,12 @@ namespace GalmeRix
 				FRows.RemoveAt(FRows.Count - 1);
 			while (FRows.Count < NrRows)
 				FRows.Add(NewRow(FRows.Count + 1));
+		}
+		
+		/// <summary>Row ARow, or an empty row (not stored) outside 1..NrOfRows.</summary>
+		TRow At(int ARow)
+		{
+			return ARow >= 1 && ARow <= FRows.Count ? FRows[ARow - 1] : NewRow(0);
 		}
 		
 		TRow NewRow(int Order)
@@ -85,14 +92,14 @@ namespace GalmeRix
 		{
 			ShortString Result = default(ShortString);
 			Result.Data = new byte[255 + 1];
-			Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref Result.Data, 255, FRows[ARow - 1].Cells[ACol] ?? "");
+			Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref Result.Data, 255, At(ARow).Cells[ACol] ?? "");
 			return Result;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public void set_Elem(int ACol, int ARow, ShortString Value)
 		{
-			FRows[ARow - 1].Cells[ACol] = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Value.Data);
+			At(ARow).Cells[ACol] = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Value.Data);
 			Changed();
 		}
 		
@@ -101,7 +108,7 @@ namespace GalmeRix
 		public double get_AsNumber(int ACol, int ARow)
 		{
 			double Result;
-			return TryNumber(FRows[ARow - 1].Cells[ACol], out Result) ? Result : 0;
+			return TryNumber(At(ARow).Cells[ACol], out Result) ? Result : 0;
 		}
 		
 		static bool TryNumber(string s, out double Value)
@@ -116,10 +123,10 @@ namespace GalmeRix
 		public void set_ColAttrib(int ACol, byte Value) { FColAttrib[ACol] = Value; }
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public byte get_RowAttrib(int ARow) { return FRows[ARow - 1].Attrib; }
+		public byte get_RowAttrib(int ARow) { return At(ARow).Attrib; }
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public void set_RowAttrib(int ARow, byte Value) { FRows[ARow - 1].Attrib = Value; }
+		public void set_RowAttrib(int ARow, byte Value) { At(ARow).Attrib = Value; }
 		
 		/// <summary>The position row ARow had before the sorts since the last insert or removal.</summary>
 		[System.Runtime.CompilerServices.SpecialName]

@@ -556,15 +556,16 @@ namespace NorsaRen {
 		
 		/// <summary>
 		/// The last column's width is read before ColCount changes, because shrinking the grid
-		/// would drop that column. Every column is then set to that width. The per-column arrays
-		/// are resized to the new count, and a failure raises ENorsaRenError naming the component.
+		/// would drop that column. The new columns are then set to that width. The per-column arrays
+		/// are resized to the new count (new entries reset), and a failure raises ENorsaRenError
+		/// naming the component.
 		/// </summary>
 		internal void SetNrCols(int NrCols) {
 			int tmpw = 0;
 			tmpw = base.get_ColWidths(base.ColCount - 1);
+			int LeftBord = FRLData.FNrOfCols;
 			FRLData.SetNrCols(NrCols);
 			base.ColCount = NrCols;
-			int LeftBord = 0;
 			if (LeftBord < 1) {
 				LeftBord = 1;
 			}
@@ -1741,7 +1742,7 @@ namespace NorsaRen {
 							// column is kept. The sort-order value at Selection.Top is saved
 							// before sorting. Afterwards the first row with the same value becomes
 							// the selection. If no row matches, Selection keeps its previous rows.
-							tmpColSortOrder = FRLData.Strings.get_SortOrder(Selection.Top);
+							tmpColSortOrder = FRLData.Strings.get_SortOrder(Selection.Top - FixedRows + 1);
 							FRLData.FSortToggle = !FRLData.FSortToggle;
 							Sort(Coord2.X + 1, FRLData.FSortColumnSec, FRLData.FSortToggle);
 							n = 0;
@@ -1749,8 +1750,8 @@ namespace NorsaRen {
 							while (n < FRLData.FNrOfRows && !hasrowsel) {
 								n = n + 1;
 								if (FRLData.Strings.get_SortOrder(n) == tmpColSortOrder) {
-									Selection_2.Top = n;
-									Selection_2.Bottom = n;
+									Selection_2.Top = n + FixedRows - 1;
+									Selection_2.Bottom = n + FixedRows - 1;
 									hasrowsel = true;
 								}
 							}
@@ -1767,7 +1768,7 @@ namespace NorsaRen {
 					} else {
 						Options = (Borland.Vcl.TGridOptions) ((int) Options & ~(1 << (int) Borland.Vcl.TGridOption.goEditing));
 					}
-					cellp = base.CellRect(Coord2.X, Coord2.Y - FixedRows + 1);
+					cellp = base.CellRect(Coord2.X, Coord2.Y);
 					// A click within 18 px of the cell's left edge in a checkmark column toggles
 					// the flag, unless checkmarks are read-only. An empty cell toggles only when
 					// ShowEmptyCheckBoxes is on, and it becomes "X". OnCheckedChange receives the
@@ -2118,7 +2119,7 @@ namespace NorsaRen {
 				// CellRect is walked from LeftCol until it returns an all-zero rectangle or the
 				// column count is reached. The common header and the header bevels end at this
 				// edge.
-				w = LeftCol;
+				w = base.LeftCol;
 				r = base.CellRect(w, 0);
 				col = r.Right;
 				while ((r.Left != 0 || r.Right != 0) && w < FRLData.FNrOfCols) {
@@ -2527,6 +2528,9 @@ namespace NorsaRen {
 				FRLData.Strings = new GalmeRix.TStringArray((System.ComponentModel.Component) null);
 				if (FRLData.Strings != null) {
 					FRLData.Assign((Source as TReportListView).FRLData);
+					FRLData.Strings.OnChange = StringsHasChanged;
+					FRLData.Strings.OnPercentDone = RepListPercDone;
+					FRLData.Strings.OnBeforeSortExchange = BeforeSortExchange;
 					int HeadRows = 0;
 					HeadRows = CountHeadRows();
 					// Grid rows, fixed rows and columns are rebuilt from the copied data and the
@@ -3233,15 +3237,14 @@ namespace NorsaRen {
 		}
 		
 		/// <summary>
-		/// An r outside the data rows is ignored. When there are no more data rows than fixed rows,
-		/// the row's cells are blanked and the row count is set to 0, instead of the row being
-		/// removed.
+		/// An r outside the data rows is ignored. When it is the only data row, its cells are
+		/// blanked and the row count is set to 0, instead of the row being removed.
 		/// </summary>
 		public void RemoveRow(int r) {
 			if (r >= 1 && r <= FRLData.FNrOfRows) {
 				int iCol = 0;
 				bool tmpb = false;
-				if (FRLData.FNrOfRows > base.FixedRows) {
+				if (FRLData.FNrOfRows > 1) {
 					tmpb = FSuppressPaint;
 					FSuppressPaint = true;
 					FRLData.Strings.RemoveRow(r);
@@ -3426,6 +3429,7 @@ namespace NorsaRen {
 			int i = 0;
 			bool oldsuppr = default(bool);
 			oldsuppr = FSuppressPaint;
+			FSuppressPaint = true;
 			i = 1;
 			if ((FRLData.FNrOfCols - i) >= 0) {
 				do {

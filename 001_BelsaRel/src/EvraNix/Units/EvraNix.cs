@@ -21,5 +21,17 @@ namespace EvraNix.Units
 			}
 			return result;
 		}
+
+		/// <summary>s with c at its end: c is appended unless s already ends with it.</summary>
+		public static string EnsureTrailingChar(char c, string s)
+		{
+			return s != null && s.Length > 0 && s[s.Length - 1] == c ? s : s + c;
+		}
+
+		/// <summary>v as Str(v:Width:Decimals) writes it: Decimals places, right-aligned in Width characters.</summary>
+		public static string strff(double v, int Width, int Decimals)
+		{
+			return v.ToString("F" + Decimals, System.Globalization.CultureInfo.InvariantCulture).PadLeft(Width);
+		}
 	}
 }
