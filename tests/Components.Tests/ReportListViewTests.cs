@@ -209,6 +209,68 @@ public class ReportListViewTests : IDisposable
 	}
 
 	[Fact]
+	public void EditableCellsAreEditedInPlaceKeepingTheirCheckmarkAndEnterMovesDown()
+	{
+		g.Options = (TGridOptions) ((int) g.Options & ~(1 << (int) TGridOption.goRowSelect));
+		g.set_IsCheckedColumn(3, true);
+		g.set_Elem(3, 2, "Xy");
+		g.set_ColumnEditable(1, true);
+		g.set_ColumnEditable(3, true);
+		g.AutoAdvance = true;
+		var log = new List<string>();
+		g.OnGetEditText += (object s, int c, int r, ref string v) => log.Add("get " + c + r + v);
+		g.OnSetEditText += (s, c, r, v) => log.Add("set " + c + r + v);
+		ClickCell(2, 2);
+		Call(g.Window, "OnKeyPress", new WF.KeyPressEventArgs('q'));
+		Assert.True(g.InplaceEditor == null || !g.InplaceEditor.Visible);
+		foreach (var edit in new[] { new { col = 1, text = "apple" }, new { col = 3, text = "z" } })
+		{
+			ClickCell(edit.col, 2, 0, 40);
+			Call(g.Window, "OnKeyPress", new WF.KeyPressEventArgs('q'));
+			g.InplaceEditor.Text = edit.text;
+			Call(g.InplaceEditor.Window, "OnKeyPress", new WF.KeyPressEventArgs('\r'));
+			Assert.Equal(3, g.Selection.Top);
+		}
+		Assert.Equal("apple,9,Xz", Row(2));
+		Assert.Equal(new[] { "get 02a", "set 02apple", "get 22y", "set 22z" }, log);
+	}
+
+	[Fact]
+	public void EditRowEntriesShowsAnEditorPerColumnFormatAndWritesBackOnOKOnly()
+	{
+		string[] fmt = { "[l:5][120]a|b|c", "[c][150]red|green|blue", "[#s][100]", "[i][60]rix4", "[ddd.MM.yyyy][90]01.01.2000", "[s][100]$pwd$12", "asked" };
+		g.NrOfColumns = 7;
+		Set("b,pink,fixed", "x,y,z");
+		for (int c = 1; c <= 7; c++) g.set_ColumnFormat(c, new TColFmtString(new ShortString(fmt[c - 1], 80).Data));
+		g.OnRequestEditFormat += (object s, int c, int r, ref string f) => { if (c == 7) f = "[h][50]rix2"; };
+		string seen = "";
+		Func<bool, int> edit = ok => {
+			var timer = new WF.Timer { Interval = 50 };
+			timer.Tick += (s, e) => {
+				timer.Stop();
+				var dlg = Enumerable.Range(0, TComponentHelper.get_ComponentCount(g)).Select(i => TComponentHelper.get_Components(g, i)).OfType<TForm>().Single();
+				Func<string, object> ctl = n => Enumerable.Range(0, TComponentHelper.get_ComponentCount(dlg)).Select(i => TComponentHelper.get_Components(dlg, i)).Single(k => TComponentHelper.get_Name(k) == "runtime_rlre_" + n);
+				TComboBox l = (TComboBox) ctl("CBox1"), c2 = (TComboBox) ctl("CBox2");
+				TEdit ro = (TEdit) ctl("Edit3"), pwd = (TEdit) ctl("Edit6");
+				ZaldeVia.TNumIO i4 = (ZaldeVia.TNumIO) ctl("NumIO4"), h7 = (ZaldeVia.TNumIO) ctl("NumIO7");
+				TDateTimePicker d5 = (TDateTimePicker) ctl("DtPick5");
+				seen = string.Join("|", l.Style, l.Items.Count, l.DropDownCount, l.ItemIndex, c2.Style, c2.Text, ro.Enabled, i4.InputFormat, i4.Text, d5.Format, d5.DateTime.ToString("yyyy-MM-dd"), pwd.Text.Length, h7.InputFormat, h7.Text);
+				l.ItemIndex = 2; c2.Text = "green"; i4.Text = "7x"; d5.DateTime = new DateTime(2021, 3, 5); pwd.Text = "secret";
+				TControl b = Enumerable.Range(0, dlg.ControlCount).Select(dlg.get_Controls).OfType<TSpeedButton>().Single(k => k.Caption == (ok ? "OK" : "Cancel"));
+				Call(dlg.Window, "OnMouseDown", new WF.MouseEventArgs(WF.MouseButtons.Left, 1, b.Left + 5, b.Top + 5, 0));
+				Call(dlg.Window, "OnMouseUp", new WF.MouseEventArgs(WF.MouseButtons.Left, 1, b.Left + 5, b.Top + 5, 0));
+			};
+			timer.Start();
+			return g.EditRowEntries(2, 10, 10);
+		};
+		Assert.Equal((int) TModalResult.mrCancel, edit(false));
+		Assert.Equal("x,y,z", Row(2));
+		Assert.Equal((int) TModalResult.mrOk, edit(true));
+		Assert.Equal("csDropDownList|3|5|-1|csDropDown|y|False|itInt|0002|dd.MM.yyyy|2000-01-01|12|itHex|02", seen);
+		Assert.Equal(new[] { "c", "green", "z", "7", "05.03.2021", "secret", "02" }, Enumerable.Range(1, 7).Select(c => (string) g.get_Elem(c, 2)));
+	}
+
+	[Fact]
 	public void ExportHTMLTableWritesTheChosenCellsWithAttributesAndClasses()
 	{
 		string f = Path.GetTempFileName();
