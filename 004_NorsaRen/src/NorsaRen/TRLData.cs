@@ -187,7 +187,7 @@ namespace NorsaRen
 				if (e < 0)
 					break;
 				if (k == 0)
-					type = s.Substring(1, e - 1).TrimStart('#') + "s";
+					type = s.Substring(1, e - 1).TrimStart('#') + "s"; // an empty type is "s"
 				s = s.Substring(e + 1);
 			}
 			int p = 4, n = Units.NorsaRen.ScanDecimal(s, ref p);
