@@ -30,6 +30,9 @@ namespace Borland.Vcl
 			p.ValueChanged += (s, e) => { FDateTime = p.Value; OnChange?.Invoke(this); };
 			return p;
 		}
+		/// <summary>The new window is given the control's (empty) text, which puts a WinForms picker on
+		/// today; the date is given back to it afterwards.</summary>
+		protected internal override void CreateWnd() { DateTime d = FDateTime; base.CreateWnd(); DateTime = d; }
 		static DateTime Clamp(DateTime d) { return d < WF.DateTimePicker.MinimumDateTime ? WF.DateTimePicker.MinimumDateTime : d > WF.DateTimePicker.MaximumDateTime ? WF.DateTimePicker.MaximumDateTime : d; }
 		void SetFormat(WF.DateTimePicker p) { p.CustomFormat = FFormat; p.Format = FFormat == "" ? WF.DateTimePickerFormat.Short : WF.DateTimePickerFormat.Custom; }
 		/// <summary>The date and time shown, held within the range the picker can show.</summary>

@@ -10,6 +10,10 @@ using NorsaRen;
 using Xunit;
 using WF = System.Windows.Forms;
 
+// Windows of Mono's WinForms share one X connection and one list of open forms: tests that make
+// windows must not run on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// TReportListView as a user meets it: a form shows the grid, cells are set through its own
 /// members, clicks and keys go to its window, and the picture is read from a rendered bitmap.
