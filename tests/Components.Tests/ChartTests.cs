@@ -9,19 +9,18 @@ using WF = System.Windows.Forms;
 public class ChartTests
 {
 	// A 300 x 200 chart on a shown form; its plot area spans (50,16)..(289,167).
-	static TCustomRChart NewChart()
+	internal static TRChart NewChart()
 	{
 		var form = new TForm(null);
 		form.SetBounds(0, 0, 320, 240);
-		var c = new TCustomRChart(form) { Parent = form };
+		var c = new TRChart(form) { Parent = form };
 		c.SetBounds(0, 0, 300, 200);
 		form.Show();
 		WF.Application.DoEvents();
-		c.SuppressPaint = false;
 		return c;
 	}
 
-	static TBitmap Shot(TCustomRChart c, string png)
+	static TBitmap Shot(TRChart c, string png)
 	{
 		var bmp = new TBitmap(c.Width, c.Height);
 		c.PaintTo(bmp.Canvas, 0, 0);
@@ -41,7 +40,7 @@ public class ChartTests
 		return n;
 	}
 
-	static int[] Pix(TCustomRChart c, int layer, double x, double y) { int px = 0, py = 0; c.R2M(layer, x, y, ref px, ref py); return new[] { px, py }; }
+	static int[] Pix(TRChart c, int layer, double x, double y) { int px = 0, py = 0; c.R2M(layer, x, y, ref px, ref py); return new[] { px, py }; }
 
 	static readonly TColor BtnFace = ColorConv.FromColor(ColorConv.ToColor(TColor.clBtnFace));
 
@@ -98,6 +97,11 @@ public class ChartTests
 			new[] { Px(b, line[0], line[1]), Px(b, line[0], line[1] + 1), Px(b, rect[0], rect[1]), Px(b, rectEdge[0], rectEdge[1]), Px(b, v[0], v[1]), Px(b, rel[0] + 10, rel[1]) });
 		Assert.Equal(Pix(c, 1, 2, 2), rect);
 		Assert.True(Ink(b, txt[0], txt[1], txt[0] + 14, txt[1] + 16, TColor.clWhite) > 5);
+		c.DataColor = TColor.clLime;
+		c.MarkAt(9, 1, 8);
+		c.ShowGrafNewOnly();
+		int[] mk = Pix(c, 1, 9, 1);
+		Assert.Equal(TColor.clLime, c.ChartBmp.Canvas.get_Pixels(mk[0], mk[1]));
 		c.ClearGraf();
 		b = Shot(c, "chart-cleared");
 		Assert.Equal(new[] { TColor.clWhite, TColor.clWhite, TColor.clWhite }, new[] { Px(b, line[0], line[1]), Px(b, rect[0], rect[1]), Px(b, v[0], v[1]) });
@@ -221,7 +225,7 @@ public class ChartTests
 	static WF.MouseEventArgs M(int x, int y, WF.MouseButtons b = WF.MouseButtons.Left) { return new WF.MouseEventArgs(b, 1, x, y, 0); }
 
 	// press at p, move half-way and on to q, release there
-	static void Drag(TCustomRChart c, int[] p, int[] q)
+	static void Drag(TRChart c, int[] p, int[] q)
 	{
 		c.WMMouseDown(M(p[0], p[1]));
 		c.WMMouseMove(M((p[0] + q[0]) / 2, (p[1] + q[1]) / 2));
@@ -229,7 +233,7 @@ public class ChartTests
 		c.WMMouseUp(M(q[0], q[1]));
 	}
 
-	static double[] Rng(TCustomRChart c, int l) { return new[] { c.get_ScalePropsX(l).RangeLow, c.get_ScalePropsX(l).RangeHigh, c.get_ScalePropsY(l).RangeLow, c.get_ScalePropsY(l).RangeHigh }; }
+	static double[] Rng(TRChart c, int l) { return new[] { c.get_ScalePropsX(l).RangeLow, c.get_ScalePropsX(l).RangeHigh, c.get_ScalePropsY(l).RangeLow, c.get_ScalePropsY(l).RangeHigh }; }
 
 	[Fact]
 	public void MouseZoomsByWindowPansUndoesThroughHistoryAndStaysConfined()
@@ -259,6 +263,10 @@ public class ChartTests
 		c.MouseAction = TMouseActMode.maZoom;
 		c.WMMouseDown(M(150, 100, WF.MouseButtons.Right));
 		Assert.Equal(new double[] { -1, 11, -1, 11 }, Rng(c, 1), new Tol(1e-9));
+		c.ConfineZoomRange(0, 0, 0, 0);
+		int[] w = Pix(c, 1, 5, 5);
+		c.WMMouseWheel(new WF.MouseEventArgs(WF.MouseButtons.None, 0, w[0], w[1], 120));
+		Assert.Equal(new double[] { 0.2, 9.8, 0.2, 9.8 }, Rng(c, 1), new Tol(0.03));
 		Assert.Equal(new double[] { 0, 100, 0, 100 }, Rng(c, 2));
 	}
 
@@ -276,6 +284,12 @@ public class ChartTests
 		Assert.Equal(new double[] { 1, 2, 4, 6, 8 }, bands[0], new Tol(0.05));
 		Assert.Equal(new double[] { 2, 20, 40, 60, 80 }, bands[1], new Tol(0.5));
 		Assert.Equal(new double[] { 0, 10, 0, 10 }, Rng(c, 1));
+		var inChart = new List<bool>();
+		c.OnMouseMoveInChart += (s, inside, sh, x, y) => inChart.Add(inside && x == c.MousePosX && y == c.MousePosY);
+		c.WMMouseMove(M(10, 10));
+		c.WMMouseMove(M(Pix(c, 1, 3, 7)[0], Pix(c, 1, 3, 7)[1]));
+		Assert.Equal(new[] { false, true }, inChart);
+		Assert.Equal(new[] { 3.0, 7 }, new[] { c.MousePosX, c.MousePosY }, new Tol(0.05));
 		double xl = 0, yl = 0, xh = 0, yh = 0;
 		Assert.False(c.MouseBox(ref xl, ref yl, ref xh, ref yh));
 		c.WMMouseDown(M(100, 100));
@@ -351,5 +365,99 @@ public class ChartTests
 		c.AllTextLabelsOff();
 		b = Shot(c, "chart-labels-off");
 		Assert.Equal(0, Ink(b, 60, 17, 288, 166, TColor.clWhite));
+	}
+
+	[Fact]
+	public void ItemsAreCountedReadChangedRemovedFoundMarkedRescaledRecolouredHiddenAndShared()
+	{
+		var c = NewChart();
+		c.SetRange(1, 0, 0, 10, 10);
+		c.MoveTo(1, 1);
+		c.DrawTo(2, 2);
+		c.ClassDefault = 3;
+		c.MarkAt(5, 5, 7);
+		c.MarkAt(8, 8, 7);
+		c.ClassDefault = 0;
+		c.Line(0, 9, 4, 9);
+		Assert.Equal(new object[] { 5, 2, 4, TrcItem.tkMoveTo, TrcItem.tkLine }, new object[] { c.NumItems, c.get_ItemCount(TrcItem.tkMarkAt), c.get_ItemCount(TrcItem.tkNotMoveTo), c.TypeOfFirstItem, c.TypeOfLastItem });
+		TrcChartItem it = c.GetItemParams(3);
+		Assert.Equal(new object[] { TrcItem.tkMarkAt, 5.0, (byte)3, (byte)1 }, new object[] { it.Element, it.x, it.ItemClass, it.Layer });
+		it.y = 6;
+		c.SetItemParams(3, it);
+		double d = 0;
+		Assert.Equal(3, c.FindNearestItemReal(5, 7, TrcItem.tkMarkAt, 3, ref d));
+		Assert.Equal(1, d, 9);
+		Assert.Equal(5, c.FindNearestItemScreen(2, 9.1, TrcItem.tkEverything, 0, ref d));
+		Assert.Equal(Pix(c, 1, 0, 9)[1] - Pix(c, 1, 0, 9.1)[1], d, 9);
+		Assert.Equal(0, c.FindNearestItemReal(5, 7, TrcItem.tkText, 3, ref d));
+		Assert.Equal(1, c.MarkItemsInWindow(4, 4, 7, 7, TrcItem.tkMarkAt, 3));
+		c.ScaleSelectedItems(1, 1, 1, -1, 3);
+		c.ScaleItem(4, 0.5, 0, 0.5, 0);
+		Assert.Equal(new[] { 6.0, 5, 4, 4 }, new[] { c.GetItemParams(3).x, c.GetItemParams(3).y, c.GetItemParams(4).x, c.GetItemParams(4).y });
+		c.DataColor = TColor.clBlack;
+		c.NewColorOfClassItems(TColor.clRed, 3);
+		c.ShowGraf();
+		var b = Shot(c, "chart-itemlist");
+		int[] m1 = Pix(c, 1, 6, 5), m2 = Pix(c, 1, 4, 4), ln = Pix(c, 1, 3, 9);
+		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clBlack }, new[] { Px(b, m1[0], m1[1]), Px(b, m2[0], m2[1]), Px(b, ln[0], ln[1]) });
+		c.set_ClassVisible(3, false);
+		c.set_LayerVisible(1, true);
+		var other = NewChart();
+		other.SetRange(1, 0, 0, 10, 10);
+		other.UseDataOf = c;
+		b = Shot(c, "chart-hidden");
+		var ob = Shot(other, "chart-usedataof");
+		Assert.Equal(new[] { TColor.clWhite, TColor.clBlack, TColor.clRed, TColor.clBlack }, new[] { Px(b, m1[0], m1[1]), Px(b, ln[0], ln[1]), Px(ob, m1[0], m1[1]), Px(ob, ln[0], ln[1]) });
+		c.set_LayerVisible(1, false);
+		Assert.Equal(TColor.clWhite, Px(Shot(c, "chart-layerhidden"), ln[0], ln[1]));
+		Assert.Equal(2, c.RemoveItemsByClass(3));
+		c.RemoveFirstItem();
+		c.RemoveLastItem();
+		c.RemoveItem(1);
+		Assert.Equal(0, c.NumItems);
+		Assert.Throws<EEvsaDexError>(() => c.RemoveItem(1));
+	}
+
+	[Fact]
+	public void TRChartRaisesTheControlEventsItRepublishesFromItsWindow()
+	{
+		var c = NewChart();
+		var log = new List<string>();
+		c.OnClick += s => log.Add("click");
+		c.OnDblClick += s => log.Add("dbl");
+		c.OnMouseDown += (s, b, sh, x, y) => log.Add("down " + x + "," + y);
+		c.OnMouseMove += (s, sh, x, y) => log.Add("move");
+		c.OnMouseUp += (s, b, sh, x, y) => log.Add("up");
+		c.OnMouseEnter += s => log.Add("enter");
+		c.OnMouseLeave += s => log.Add("leave");
+		c.OnKeyDown += (object s, ref ushort k, TShiftState sh) => log.Add("key " + k);
+		c.OnKeyUp += (object s, ref ushort k, TShiftState sh) => log.Add("keyup");
+		c.OnKeyPress += (object s, ref char k) => log.Add("press " + k);
+		c.OnCanResize += (object s, ref int w, ref int h, ref bool r) => { log.Add("canresize " + w); r = w < 400; };
+		c.OnResize += s => log.Add("resize");
+		c.OnStartDrag += (object s, ref TDragObject o) => log.Add("startdrag");
+		c.OnDragOver += (object s, object src, int x, int y, TDragState st, ref bool a) => a = true;
+		c.OnDragDrop += (s, src, x, y) => log.Add("drop " + x);
+		c.OnEndDrag += (s, t, x, y) => log.Add("enddrag");
+		var raise = typeof(WF.Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		raise.Invoke(c.Window, new object[] { EventArgs.Empty });
+		c.WMMouseDown(M(20, 30));
+		c.WMMouseMove(M(21, 30));
+		c.WMMouseUp(M(21, 30));
+		c.WMMouseDown(new WF.MouseEventArgs(WF.MouseButtons.Left, 2, 21, 30, 0));
+		c.WMMouseUp(M(21, 30));
+		typeof(WF.Control).GetMethod("OnMouseLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c.Window, new object[] { EventArgs.Empty });
+		c.WMKeyDown(new WF.KeyEventArgs(WF.Keys.A));
+		c.WMChar(new WF.KeyPressEventArgs('a'));
+		c.WMKeyUp(new WF.KeyEventArgs(WF.Keys.A));
+		c.SetBounds(0, 0, 310, 200);
+		c.SetBounds(0, 0, 500, 200);
+		c.DragMode = TDragMode.dmAutomatic;
+		c.WMMouseDown(M(20, 30));
+		c.WMMouseMove(M(40, 30));
+		c.WMMouseUp(M(40, 30));
+		Assert.Equal(new[] { "enter", "down 20,30", "move", "click", "up", "dbl", "down 21,30", "click", "up", "leave", "key 65", "press a", "keyup",
+			"canresize 310", "resize", "canresize 500", "startdrag", "drop 40", "enddrag" }, log);
+		Assert.Equal(310, c.Width);
 	}
 }
