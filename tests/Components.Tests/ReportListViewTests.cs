@@ -328,7 +328,7 @@ public class ReportListViewTests : IDisposable
 		return b;
 	}
 
-	/// <summary>The pixels of grid cell (col, row) that match test.</summary>
+	/// <summary>The pixels in r that match test.</summary>
 	static int Count(Bitmap b, TRect r, Func<Color, bool> test)
 	{
 		int n = 0;
@@ -355,6 +355,8 @@ public class ReportListViewTests : IDisposable
 	{
 		TRect r = Cell(col, row);
 		if (shift == 0) { Click(r.Left + dx, r.Top + 5); return; }
+		// Shift and Ctrl cannot be held on the display from here: such a click goes to the grid's
+		// mouse methods as its window hands it on.
 		g.MouseDown(TMouseButton.mbLeft, shift, r.Left + dx, r.Top + 5);
 		g.MouseUp(TMouseButton.mbLeft, shift, r.Left + dx, r.Top + 5);
 	}
