@@ -267,6 +267,13 @@ public class ChartTests
 		int[] w = Pix(c, 1, 5, 5);
 		c.WMMouseWheel(new WF.MouseEventArgs(WF.MouseButtons.None, 0, w[0], w[1], 120));
 		Assert.Equal(new double[] { 0.2, 9.8, 0.2, 9.8 }, Rng(c, 1), new Tol(0.03));
+		c.SetRange(1, 0, 0, 10, 10);
+		c.MouseAction = TMouseActMode.maZoomWindPos;
+		Drag(c, Pix(c, 1, 5, 5), Pix(c, 1, 7, 6));
+		Assert.Equal(new double[] { 3, 7, 4, 6 }, Rng(c, 1), new Tol(0.1));
+		c.MouseAction = TMouseActMode.maZoomDrag;
+		Drag(c, Pix(c, 1, 5, 5), new[] { Pix(c, 1, 5, 5)[0] + 100, Pix(c, 1, 5, 5)[1] - 100 });
+		Assert.Equal(new double[] { 4, 6, 4.5, 5.5 }, Rng(c, 1), new Tol(0.05));
 		Assert.Equal(new double[] { 0, 100, 0, 100 }, Rng(c, 2));
 	}
 
@@ -294,6 +301,7 @@ public class ChartTests
 		Assert.False(c.MouseBox(ref xl, ref yl, ref xh, ref yh));
 		c.WMMouseDown(M(100, 100));
 		c.WMMouseMove(M(140, 70));
+		Assert.Equal(TZoomState.zsNormal, c.ZoomState);
 		Assert.True(Ink(Shot(c, "chart-mousebox"), 100, 70, 141, 71, TColor.clWhite) > 10);
 		c.WMMouseUp(M(140, 70));
 		Assert.True(c.MouseBox(ref xl, ref yl, ref xh, ref yh));
