@@ -1,12 +1,8 @@
 namespace EvsaDex
 {
-	// The chart metaclasses' own Instance. Until TRChart.cs and TSmithChart.cs join the build,
-	// their constructors are here too, for the metaclasses in EvsaDex.2.cs; each constructor goes
-	// when its file joins.
+	// The chart metaclasses' own Instance.
 	public partial class TRChart
 	{
-		public TRChart(System.ComponentModel.Component AOwner) : base(AOwner) { }
-
 		public partial class MetaTRChart
 		{
 			public static new MetaTRChart Instance;
@@ -15,8 +11,6 @@ namespace EvsaDex
 
 	public partial class TSmithChart
 	{
-		public TSmithChart(System.ComponentModel.Component AOwner) : base(AOwner) { }
-
 		public partial class MetaTSmithChart
 		{
 			public static new MetaTSmithChart Instance;
