@@ -4,9 +4,6 @@ using Borland.Vcl;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// Windows are made by one test at a time: Mono's WinForms is not safe with windows made on parallel threads.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class ControlsTests
 {
 	static TBitmap Shot(TWinControl c, int w, int h, string png)
