@@ -24,7 +24,6 @@ namespace Borland.Vcl
 		
 		/// <summary>The Graphics drawn on; a canvas without one gets it from CreateHandle.</summary>
 		public Graphics Handle { get { if (FHandle == null) CreateHandle(); return FHandle; } set { FreeHandle(); FHandle = value; } }
-		public bool HandleAllocated() { return FHandle != null; }
 		protected internal virtual void CreateHandle() { throw new InvalidOperationException("Canvas does not allow drawing"); }
 		internal void SetHandle(Graphics g, bool owns) { FreeHandle(); FHandle = g; FOwnsHandle = owns; }
 		internal virtual void FreeHandle() { if (FOwnsHandle) FHandle?.Dispose(); FHandle = null; FOwnsHandle = false; }
@@ -80,7 +79,6 @@ namespace Borland.Vcl
 		}
 		public void Rectangle(TRect R) { Rectangle(R.Left, R.Top, R.Right, R.Bottom); }
 		public virtual void FillRect(TRect R) { Fill(b => Handle.FillRectangle(b, R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top)); }
-		public void FrameRect(TRect R) { using (var p = new Pen(ToGdiColor(FBrush.Color))) Handle.DrawRectangle(p, R.Left, R.Top, R.Right - R.Left - 1, R.Bottom - R.Top - 1); }
 		public virtual void Ellipse(int X1, int Y1, int X2, int Y2)
 		{
 			Norm(ref X1, ref X2); Norm(ref Y1, ref Y2);
@@ -132,18 +130,11 @@ namespace Borland.Vcl
 
 		public virtual void Draw(int X, int Y, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, new TRect(X, Y, X + Graphic.Width, Y + Graphic.Height)); }
 		public virtual void StretchDraw(TRect Rect, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, Rect); }
-		/// <summary>Copies the Source area of a bitmap canvas into Dest, stretching it to fit.</summary>
-		public void CopyRect(TRect Dest, TCanvas Canvas, TRect Source)
-		{
-			Bitmap src = (Canvas as TBitmapCanvas)?.FOwner.FBmp ?? throw new InvalidOperationException("CopyRect needs a bitmap canvas as its source");
-			Handle.DrawImage(src, new Rectangle(Dest.Left, Dest.Top, Dest.Right - Dest.Left, Dest.Bottom - Dest.Top), Source.Left, Source.Top, Source.Right - Source.Left, Source.Bottom - Source.Top, GraphicsUnit.Pixel);
-		}
-
 		/// <summary>The colour of one pixel; only a bitmap's canvas can be read, other canvases give clNone.</summary>
 		public TColor get_Pixels(int X, int Y)
 		{
 			Bitmap b = (this as TBitmapCanvas)?.FOwner.FBmp;
-			return b != null && X >= 0 && Y >= 0 && X < b.Width && Y < b.Height ? FromGdiColor(b.GetPixel(X, Y)) : (TColor)0x1FFFFFFF;
+			return b != null && X >= 0 && Y >= 0 && X < b.Width && Y < b.Height ? FromGdiColor(b.GetPixel(X, Y)) : TColor.clNone;
 		}
 		public virtual void set_Pixels(int X, int Y, TColor Value) { using (var b = new SolidBrush(ToGdiColor(Value))) Handle.FillRectangle(b, X, Y, 1, 1); }
 	}
@@ -173,16 +164,10 @@ namespace Borland.Vcl
 	/// <summary>A picture that can draw itself on a canvas.</summary>
 	public abstract class TGraphic
 	{
-		public TNotifyEvent OnChange;
-		internal bool FTransparent;
 		public abstract int Width { get; set; }
 		public abstract int Height { get; set; }
 		public virtual bool Empty { get { return Width == 0 || Height == 0; } }
-		public bool Transparent { get { return FTransparent; } set { FTransparent = value; Changed(); } }
 		protected internal abstract void Draw(TCanvas ACanvas, TRect Rect);
-		public abstract void LoadFromFile(string FileName);
-		public abstract void SaveToFile(string FileName);
-		protected internal virtual void Changed() { OnChange?.Invoke(this); }
 	}
 
 	/// <summary>A bitmap (System.Drawing.Bitmap) with its own canvas.</summary>
@@ -191,7 +176,6 @@ namespace Borland.Vcl
 		internal Bitmap FBmp;
 		int FW, FH;
 		TBitmapCanvas FCanvas;
-		TColor FTransparentColor = (TColor)0x1FFFFFFF;
 		public TBitmap() { }
 		public TBitmap(int AWidth, int AHeight) { SetSize(AWidth, AHeight); }
 		/// <summary>The bitmap's pixels as a System.Drawing.Bitmap.</summary>
@@ -201,40 +185,17 @@ namespace Borland.Vcl
 		public override int Height { get { return FH; } set { SetSize(FW, value); } }
 
 		/// <summary>Resizes the bitmap; the old picture stays at the top left and new area is white.</summary>
-		public void SetSize(int AWidth, int AHeight)
+		void SetSize(int AWidth, int AHeight)
 		{
 			if (FBmp != null && FW == AWidth && FH == AHeight) return;
 			var b = new Bitmap(Math.Max(1, AWidth), Math.Max(1, AHeight), PixelFormat.Format32bppArgb);
 			using (Graphics g = Graphics.FromImage(b)) { g.Clear(Color.White); if (FBmp != null) g.DrawImageUnscaled(FBmp, 0, 0); }
 			Replace(b, AWidth, AHeight);
 		}
-		void Replace(Bitmap b, int w, int h) { FCanvas?.FreeHandle(); FBmp?.Dispose(); FBmp = b; FW = w; FH = h; Changed(); }
-
-		/// <summary>The colour that is left out when Transparent is set; by default the bottom-left pixel's.</summary>
-		public TColor TransparentColor
-		{
-			get { return (int)FTransparentColor != 0x1FFFFFFF || Empty ? FTransparentColor : TCanvas.FromGdiColor(FBmp.GetPixel(0, FBmp.Height - 1)); }
-			set { FTransparentColor = value; Changed(); }
-		}
-		protected internal override void Draw(TCanvas ACanvas, TRect R)
-		{
-			var dest = new Rectangle(R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top);
-			if (!FTransparent) { ACanvas.Handle.DrawImage(FBmp, dest, 0, 0, FBmp.Width, FBmp.Height, GraphicsUnit.Pixel); return; }
-			using (var ia = new ImageAttributes())
-			{
-				Color c = TCanvas.ToGdiColor(TransparentColor);
-				ia.SetColorKey(c, c);
-				ACanvas.Handle.DrawImage(FBmp, dest, 0, 0, FBmp.Width, FBmp.Height, GraphicsUnit.Pixel, ia);
-			}
-		}
-		public void Assign(TBitmap Source)
-		{
-			if (Source == null || Source.Empty) { SetSize(0, 0); return; }
-			Replace(new Bitmap(Source.FBmp), Source.FW, Source.FH);
-			FTransparent = Source.FTransparent; FTransparentColor = Source.FTransparentColor;
-		}
-		public override void LoadFromFile(string FileName) { using (var img = Image.FromFile(FileName)) Replace(new Bitmap(img), img.Width, img.Height); }
-		public override void SaveToFile(string FileName) { (FBmp ?? new Bitmap(1, 1)).Save(FileName, ImageFormat.Bmp); }
+		void Replace(Bitmap b, int w, int h) { FCanvas?.FreeHandle(); FBmp?.Dispose(); FBmp = b; FW = w; FH = h; }
+		protected internal override void Draw(TCanvas ACanvas, TRect R) { ACanvas.Handle.DrawImage(FBmp, new Rectangle(R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top), 0, 0, FW, FH, GraphicsUnit.Pixel); }
+		public void LoadFromFile(string FileName) { using (var img = Image.FromFile(FileName)) Replace(new Bitmap(img), img.Width, img.Height); }
+		public void SaveToFile(string FileName) { Bmp.Save(FileName, ImageFormat.Bmp); }
 	}
 
 	internal class TBitmapCanvas : TCanvas

@@ -55,14 +55,12 @@ namespace Borland.Vcl
 		public void Assign(TSizeConstraints Source) { FMinWidth = Source.FMinWidth; FMinHeight = Source.FMinHeight; FMaxWidth = Source.FMaxWidth; FMaxHeight = Source.FMaxHeight; Change(); }
 	}
 
-	/// <summary>A pop-up menu that a control shows on a right click.</summary>
+	/// <summary>A pop-up menu (its items in Menu) that a control shows on a right click.</summary>
 	public class TPopupMenu : Component
 	{
 		public readonly WF.ContextMenuStrip Menu = new WF.ContextMenuStrip();
-		public TControl PopupComponent;
-		public TNotifyEvent OnPopup;
 		public TPopupMenu(Component AOwner) { TComponentHelper.Create(this, AOwner); }
-		public virtual void Popup(int X, int Y) { OnPopup?.Invoke(this); Menu.Show(new Point(X, Y)); }
+		public virtual void Popup(int X, int Y) { Menu.Show(new Point(X, Y)); }
 	}
 
 	public class TControl : Component
@@ -155,7 +153,6 @@ namespace Borland.Vcl
 		public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
 		public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
 		public int Height { get { return FHeight; } set { SetBounds(FLeft, FTop, FWidth, value); } }
-		public TRect BoundsRect { get { return new TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); } }
 		public virtual int ClientWidth { get { return FWidth; } set { Width = value; } }
 		public virtual int ClientHeight { get { return FHeight; } set { Height = value; } }
 		public TRect ClientRect { get { return new TRect(0, 0, ClientWidth, ClientHeight); } }
@@ -202,7 +199,6 @@ namespace Borland.Vcl
 		internal virtual void VisibleChanged() { InvalidateArea(); }
 		public bool stored_Visible() { return !FVisible; }
 		public void Show() { Visible = true; }
-		public void Hide() { Visible = false; }
 		/// <summary>True when this control and all its parents are visible.</summary>
 		public bool Showing { get { return FVisible && (FParent == null ? this is TWinControl w && w.FWindow != null && w.FWindow.Visible : FParent.Showing); } }
 
@@ -244,12 +240,8 @@ namespace Borland.Vcl
 		public TCursor DragCursor { get { return FDragCursor; } set { FDragCursor = value; } }
 
 		public virtual void Invalidate() { InvalidateArea(); }
-		public virtual void Update() { FParent?.Update(); }
-		public void Repaint() { Invalidate(); Update(); }
-		public virtual void Refresh() { Repaint(); }
-		public void BringToFront() { if (FParent != null) { FParent.FControls.Remove(this); FParent.FControls.Add(this); ZOrderChanged(true); } }
-		public void SendToBack() { if (FParent != null) { FParent.FControls.Remove(this); FParent.FControls.Insert(0, this); ZOrderChanged(false); } }
-		internal virtual void ZOrderChanged(bool front) { InvalidateArea(); }
+		/// <summary>Repaints the control now.</summary>
+		public virtual void Refresh() { Invalidate(); FParent?.FWindow?.Update(); }
 
 		public TPoint ClientToScreen(TPoint p) { TPoint o = ClientOrigin; return new TPoint(p.X + o.X, p.Y + o.Y); }
 		public TPoint ScreenToClient(TPoint p) { TPoint o = ClientOrigin; return new TPoint(p.X - o.X, p.Y - o.Y); }
@@ -279,7 +271,7 @@ namespace Borland.Vcl
 		protected internal virtual void DoContextPopup(TPoint MousePos, ref bool Handled)
 		{
 			OnContextPopup?.Invoke(this, MousePos, ref Handled);
-			if (!Handled && PopupMenu != null) { Handled = true; PopupMenu.PopupComponent = this; TPoint p = ClientToScreen(MousePos); PopupMenu.Popup(p.X, p.Y); }
+			if (!Handled && PopupMenu != null) { Handled = true; TPoint p = ClientToScreen(MousePos); PopupMenu.Popup(p.X, p.Y); }
 		}
 
 		/// <summary>A button press as the window reports it: a double click first runs DblClick, a left
@@ -311,8 +303,8 @@ namespace Borland.Vcl
 		// Dragging: the drag runs while the button is held; the control under the mouse is asked through
 		// OnDragOver, and on release it gets OnDragDrop and the source OnEndDrag (OnEndDock when docking).
 		internal static TDragObject DragObj;
-		public bool Dragging() { return DragObj != null && DragObj.Control == this; }
-		public void BeginDrag(bool Immediate)
+		internal bool Dragging() { return DragObj != null && DragObj.Control == this; }
+		internal void BeginDrag(bool Immediate)
 		{
 			TDragObject o = null;
 			if (DragKind == TDragKind.dkDock) { TDragDockObject d = null; OnStartDock?.Invoke(this, ref d); o = d; }
@@ -336,14 +328,12 @@ namespace Borland.Vcl
 			OnDragOver?.Invoke(this, src, p.X, p.Y, st, ref accept);
 			return accept;
 		}
-		/// <summary>Ends the drag: the target under the mouse takes the drop if it accepts it.</summary>
-		public void EndDrag(bool Drop) { TPoint p = ScreenToClient(TScreen.MousePos); if (Dragging()) DragDone(Drop ? p.X : int.MinValue, p.Y); }
 		void DragDone(int x, int y)
 		{
 			TDragObject o = DragObj; DragObj = null;
 			TScreen.SetCursor(Units.Forms.Screen.Cursor);
 			TPoint sp = ClientToScreen(new TPoint(x, y));
-			TControl t = x == int.MinValue ? null : FindDragTarget(sp);
+			TControl t = FindDragTarget(sp);
 			if (t != null && !t.DragOver(this, sp, TDragState.dsDragMove)) t = null;
 			TPoint tp = t == null ? new TPoint(0, 0) : t.ScreenToClient(sp);
 			t?.OnDragDrop?.Invoke(t, this, tp.X, tp.Y);
@@ -446,7 +436,6 @@ namespace Borland.Vcl
 			foreach (TControl c in FControls.ToArray()) (c as TWinControl)?.HandleNeeded();
 			ControlState &= ~TControlState.csCreatingWnd;
 		}
-		public bool HandleAllocated() { return FWindow != null; }
 		public void HandleNeeded() { if (FWindow == null && !FDestroyed) CreateWnd(); }
 		public IntPtr Handle { get { HandleNeeded(); return FWindow.Handle; } }
 		/// <summary>The WinForms control that is this control's window (created on first use).</summary>
@@ -468,7 +457,6 @@ namespace Borland.Vcl
 		}
 		/// <summary>Orders the child windows as the children are ordered (the last one on top).</summary>
 		internal void RestackWindows() { foreach (TControl c in FControls) if (c is TWinControl w && w.FWindow != null && w.FWindow.Parent == FWindow) w.FWindow.BringToFront(); }
-		internal override void ZOrderChanged(bool front) { if (FParent != null && FWindow != null) FParent.RestackWindows(); }
 
 		internal void HookWindow(WF.Control w)
 		{
@@ -588,22 +576,20 @@ namespace Borland.Vcl
 		public bool stored_Ctl3D() { return !FParentCtl3D; }
 		public bool DoubleBuffered { get { return FDoubleBuffered; } set { FDoubleBuffered = value; if (FWindow is VclWindow w) w.Buffered = value; } }
 		public TTabOrder TabOrder { get { return FTabOrder; } set { FTabOrder = value; if (FWindow != null && value >= 0) FWindow.TabIndex = (int)value; } }
-		public bool TabStop { get { return Window.TabStop; } set { Window.TabStop = value; } }
 
 		public override void Invalidate() { FWindow?.Invalidate(); }
-		public override void Update() { FWindow?.Update(); }
 		public override void Refresh() { if (FWindow != null) FWindow.Refresh(); }
 		public bool Focused() { return FWindow != null && FWindow.Focused; }
 		public bool CanFocus() { return Showing && FEnabled; }
 		public virtual void SetFocus() { Window.Focus(); }
 
-		/// <summary>The child control (graphic or windowed) at X, Y of the client area, the topmost one first.</summary>
-		public TControl ControlAtPos(TPoint Pos, bool AllowDisabled, bool AllowWinControls = false)
+		/// <summary>The enabled graphic child at Pos of the client area, the topmost one first.</summary>
+		internal TControl ControlAtPos(TPoint Pos)
 		{
 			for (int i = FControls.Count - 1; i >= 0; i--)
 			{
 				TControl c = FControls[i];
-				if ((c is TWinControl && !AllowWinControls) || !c.FVisible || (!c.FEnabled && !AllowDisabled)) continue;
+				if (c is TWinControl || !c.FVisible || !c.FEnabled) continue;
 				if (Pos.X >= c.FLeft && Pos.Y >= c.FTop && Pos.X < c.FLeft + c.FWidth && Pos.Y < c.FTop + c.FHeight) return c;
 			}
 			return null;
@@ -618,7 +604,7 @@ namespace Borland.Vcl
 
 		// Input from the window. Mouse input over a graphic child goes to that child; a pressed button
 		// keeps the input with the control it went down on.
-		TControl MouseTarget(int x, int y) { return FCaptureControl ?? ControlAtPos(new TPoint(x, y), false) ?? this; }
+		TControl MouseTarget(int x, int y) { return FCaptureControl ?? ControlAtPos(new TPoint(x, y)) ?? this; }
 		void SetMouseControl(TControl c)
 		{
 			if (c == FMouseControl) return;
@@ -628,7 +614,7 @@ namespace Borland.Vcl
 		}
 		internal void WMMouseDown(WF.MouseEventArgs e)
 		{
-			TControl t = ControlAtPos(new TPoint(e.X, e.Y), false) ?? this;
+			TControl t = ControlAtPos(new TPoint(e.X, e.Y)) ?? this;
 			FCaptureControl = t;
 			TShiftState s = ShiftOf(WF.Control.ModifierKeys, e.Button);
 			t.DoMouseDown(ButtonOf(e.Button), s, e.X - Dx(t), e.Y - Dy(t), e.Clicks);

@@ -15,7 +15,6 @@ namespace Borland.Vcl
 		TFormBorderStyle FBorderStyle = TFormBorderStyle.bsSizeable;
 		int FModalResult;
 		bool FModal;
-		public TNotifyEvent OnPaint;
 
 		public TForm(Component AOwner) : base(AOwner)
 		{
@@ -31,7 +30,6 @@ namespace Borland.Vcl
 			return f;
 		}
 		public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TControlCanvas(this)); } }
-		internal override void PaintWindow(Graphics g) { if (OnPaint != null) PaintWithCanvas(g, () => OnPaint(this)); }
 
 		public TFormBorderStyle BorderStyle { get { return FBorderStyle; } set { FBorderStyle = value; if (FWindow is WF.Form f) SetFormBorder(f); } }
 		void SetFormBorder(WF.Form f)
@@ -97,8 +95,6 @@ namespace Borland.Vcl
 				return FPixelsPerInch;
 			}
 		}
-		public int Width { get { return WF.Screen.PrimaryScreen.Bounds.Width; } }
-		public int Height { get { return WF.Screen.PrimaryScreen.Bounds.Height; } }
 		internal static TPoint MousePos { get { Point p = WF.Control.MousePosition; return new TPoint(p.X, p.Y); } }
 
 		/// <summary>Shows cursor c over every open form; crDefault gives each form its own cursor back.</summary>

@@ -10,7 +10,7 @@ namespace Borland.Vcl
 	public enum TTextLayout { tlTop, tlCenter, tlBottom }
 	public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
 
-	/// <summary>A label: Caption drawn in Font, aligned within the bounds; AutoSize fits the bounds to the text.</summary>
+	/// <summary>A label: Caption drawn in Font on Color, aligned within the bounds; AutoSize fits the bounds to the text.</summary>
 	public class TCustomLabel : TGraphicControl
 	{
 		[CLSCompliant(false)]
@@ -20,48 +20,33 @@ namespace Borland.Vcl
 			public __ne448f6d6e8b33838cca74f44() { FInstanceTypeHandle = typeof(TCustomLabel).TypeHandle; FClassParent = TGraphicControl.__n1c5ec5da141d933a6ea26611.__nb235c1e93c71e7796b98d39c; }
 		}
 		TAlignment FAlignment;
-		TTextLayout FLayout;
-		bool FAutoSize = true, FWordWrap, FTransparent;
+		bool FAutoSize = true;
 
 		public TCustomLabel(Component AOwner) : base(AOwner) { SetBounds(0, 0, 65, 17); }
 
 		public TAlignment Alignment { get { return FAlignment; } set { FAlignment = value; Invalidate(); } }
-		public TTextLayout Layout { get { return FLayout; } set { FLayout = value; Invalidate(); } }
 		public bool AutoSize { get { return FAutoSize; } set { FAutoSize = value; AdjustBounds(); } }
-		public bool WordWrap { get { return FWordWrap; } set { FWordWrap = value; AdjustBounds(); Invalidate(); } }
-		public bool Transparent { get { return FTransparent; } set { FTransparent = value; Invalidate(); } }
 		internal override void TextChanged() { AdjustBounds(); base.TextChanged(); }
 		internal override void FontWasChanged() { AdjustBounds(); }
 
-		StringFormat Format()
-		{
-			var f = new StringFormat(StringFormat.GenericTypographic);
-			f.Alignment = FAlignment == TAlignment.taCenter ? StringAlignment.Center : FAlignment == TAlignment.taRightJustify ? StringAlignment.Far : StringAlignment.Near;
-			f.LineAlignment = FLayout == TTextLayout.tlCenter ? StringAlignment.Center : FLayout == TTextLayout.tlBottom ? StringAlignment.Far : StringAlignment.Near;
-			if (!FWordWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
-			return f;
-		}
-		/// <summary>With AutoSize the label takes the text's size (only its height when it wraps); a
-		/// right-aligned label keeps its right edge.</summary>
+		/// <summary>With AutoSize the label takes the text's size; a right-aligned label keeps its right edge.</summary>
 		void AdjustBounds()
 		{
 			if (!FAutoSize) return;
-			string s = FText.Length == 0 ? " " : FText;
-			using (var b = new Bitmap(1, 1)) using (Graphics g = Graphics.FromImage(b)) using (Font f = TCanvas.ToGdiFont(FFont)) using (StringFormat sf = Format())
-			{
-				SizeF sz = g.MeasureString(s, f, FWordWrap ? Math.Max(1, FWidth) : 100000, sf);
-				int w = FWordWrap ? FWidth : (int)Math.Ceiling(sz.Width), h = Math.Max((int)Math.Ceiling(sz.Height), (int)Math.Ceiling(f.GetHeight()));
-				SetBounds(FAlignment == TAlignment.taRightJustify ? FLeft + FWidth - w : FLeft, FTop, w, h);
-			}
+			TCanvas c = Canvas;
+			c.Font = FFont;
+			int w = c.TextWidth(FText), h = c.TextHeight(FText);
+			SetBounds(FAlignment == TAlignment.taRightJustify ? FLeft + FWidth - w : FLeft, FTop, w, h);
 		}
-		/// <summary>Fills the bounds with Color unless Transparent, then writes Caption (grey when disabled).</summary>
+		/// <summary>Fills the bounds with Color, then writes Caption at the top, aligned (grey when disabled).</summary>
 		protected internal override void Paint()
 		{
-			Graphics g = Canvas.Handle;
-			if (!FTransparent) using (var b = new SolidBrush(TCanvas.ToGdiColor(FColor))) g.FillRectangle(b, 0, 0, FWidth, FHeight);
-			using (Font f = TCanvas.ToGdiFont(FFont)) using (StringFormat sf = Format())
-			using (var b = new SolidBrush(FEnabled ? TCanvas.ToGdiColor(FFont.Color) : SystemColors.GrayText))
-				g.DrawString(FText, f, b, new RectangleF(0, 0, FWidth, Math.Max(FHeight, f.GetHeight())), sf);
+			TCanvas c = Canvas;
+			c.Font = FFont;
+			if (!FEnabled) c.Font.Color = TColor.clGrayText;
+			c.Brush.Color = FColor;
+			int w = c.TextWidth(FText);
+			c.TextRect(new TRect(0, 0, FWidth, FHeight), FAlignment == TAlignment.taLeftJustify ? 0 : FAlignment == TAlignment.taRightJustify ? FWidth - w : (FWidth - w) / 2, 0, FText);
 		}
 	}
 
@@ -74,26 +59,18 @@ namespace Borland.Vcl
 			public static new __n06901dfa213556ccbfac644c __nb235c1e93c71e7796b98d39c = new __n06901dfa213556ccbfac644c();
 			public __n06901dfa213556ccbfac644c() { FInstanceTypeHandle = typeof(TCustomEdit).TypeHandle; FClassParent = TWinControlClass.__nb235c1e93c71e7796b98d39c; }
 		}
-		int FMaxLength;
-		bool FReadOnly;
 		public TNotifyEvent OnChange;
 
 		public TCustomEdit(Component AOwner) : base(AOwner) { FParentColor = false; SetBounds(0, 0, 121, 21); }
 		protected internal override WF.Control CreateWindowHandle()
 		{
-			var t = new WF.TextBox { MaxLength = FMaxLength == 0 ? 32767 : FMaxLength, ReadOnly = FReadOnly };
+			var t = new WF.TextBox();
 			t.TextChanged += (s, e) => { if (t.Text == FText) return; FText = t.Text; Change(); };
 			return t;
 		}
 		WF.TextBox Box { get { return (WF.TextBox)Window; } }
-		public int MaxLength { get { return FMaxLength; } set { FMaxLength = value; if (FWindow != null) Box.MaxLength = value == 0 ? 32767 : value; } }
-		public bool ReadOnly { get { return FReadOnly; } set { FReadOnly = value; if (FWindow != null) Box.ReadOnly = value; } }
-		public bool Modified { get { return FWindow != null && Box.Modified; } set { Box.Modified = value; } }
 		public int SelStart { get { return Box.SelectionStart; } set { Box.SelectionStart = value; } }
-		public int SelLength { get { return Box.SelectionLength; } set { Box.SelectionLength = value; } }
-		public string SelText { get { return Box.SelectedText; } set { Box.SelectedText = value; } }
 		public void SelectAll() { Box.SelectAll(); }
-		public void Clear() { Text = ""; }
 		/// <summary>Runs OnChange; it follows every change of Text, typed or set.</summary>
 		protected internal virtual void Change() { OnChange?.Invoke(this); }
 		internal override void TextChanged() { base.TextChanged(); Change(); }
@@ -112,7 +89,7 @@ namespace Borland.Vcl
 		TComboBoxStyle FStyle;
 		int FDropDownCount = 8, FItemIndex = -1;
 		bool FSyncing;
-		public TNotifyEvent OnChange, OnSelect, OnDropDown;
+		public TNotifyEvent OnChange;
 
 		public TCustomComboBox(Component AOwner) : base(AOwner)
 		{
@@ -125,7 +102,7 @@ namespace Borland.Vcl
 			SetStyle(c);
 			c.SelectedIndexChanged += (s, e) => { if (FSyncing) return; FItemIndex = c.SelectedIndex; FText = c.Text; Select(); };
 			c.TextChanged += (s, e) => { if (FSyncing || c.SelectedIndex >= 0) return; FText = c.Text; Change(); };
-			c.DropDown += (s, e) => { SyncItems(); DropDown(); };
+			c.DropDown += (s, e) => SyncItems();
 			return c;
 		}
 		protected internal override void CreateWnd() { base.CreateWnd(); SyncItems(); }
@@ -149,7 +126,7 @@ namespace Borland.Vcl
 			finally { FSyncing = false; }
 		}
 
-		public TStringList Items { get { return FItems; } set { FItems.Clear(); FItems.AddRange(value); } }
+		public TStringList Items { get { return FItems; } }
 		public TComboBoxStyle Style { get { return FStyle; } set { FStyle = value; if (FWindow != null) { SetStyle(Box); SyncItems(); } } }
 		public int DropDownCount { get { return FDropDownCount; } set { FDropDownCount = value; if (FWindow != null) Box.MaxDropDownItems = Math.Max(1, value); } }
 		/// <summary>The selected item (-1 for none); selecting one puts its text into Text.</summary>
@@ -173,8 +150,7 @@ namespace Borland.Vcl
 			SyncItems();
 		}
 		protected internal virtual void Change() { OnChange?.Invoke(this); }
-		/// <summary>An item was picked from the list: Click, then OnSelect, or OnChange when there is no OnSelect.</summary>
-		protected internal virtual void Select() { Click(); if (OnSelect != null) OnSelect(this); else Change(); }
-		protected internal virtual void DropDown() { OnDropDown?.Invoke(this); }
+		/// <summary>An item was picked from the list: Click, then Change.</summary>
+		protected internal virtual void Select() { Click(); Change(); }
 	}
 }

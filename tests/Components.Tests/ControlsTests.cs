@@ -6,13 +6,7 @@ using WF = System.Windows.Forms;
 
 public class ControlsTests
 {
-	static TBitmap Shot(TWinControl c, int w, int h, string png)
-	{
-		var bmp = new TBitmap(w, h);
-		c.PaintTo(bmp.Canvas, 0, 0);
-		bmp.Bmp.Save("/tmp/" + png + ".png");
-		return bmp;
-	}
+	static TColor Pixel(TBitmap b, int x, int y) => ColorConv.FromColor(b.Bmp.GetPixel(x, y));
 
 	[Fact]
 	public void ControlGivenAFormAsParentIsShownInItsWindowAtItsBounds()
@@ -24,18 +18,19 @@ public class ControlsTests
 		var l = new TCustomLabel(form) { AutoSize = false, Color = TColor.clBlue, Caption = "Hi" };
 		l.SetBounds(100, 30, 40, 20);
 		l.Parent = form;
-		form.Show();
+		form.Visible = true;
 		WF.Application.DoEvents();
 		Assert.Same(form.Window, c.Window.Parent);
 		Assert.Equal(new System.Drawing.Rectangle(20, 30, 50, 40), c.Window.Bounds);
 		Assert.True(c.Window.Visible && c.Showing);
-		var bmp = Shot(form, form.ClientWidth, form.ClientHeight, "ctl-form");
-		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clBlue, TColor.clBlue },
-			new[] { bmp.Canvas.get_Pixels(20, 30), bmp.Canvas.get_Pixels(69, 69), bmp.Canvas.get_Pixels(100, 30), bmp.Canvas.get_Pixels(139, 49) });
-		Assert.Equal(ColorConv.FromColor(ColorConv.ToColor(TColor.clBtnFace)), bmp.Canvas.get_Pixels(70, 70));
+		var bmp = new TBitmap { Width = form.ClientWidth, Height = form.ClientHeight };
+		form.PaintTo(bmp.Canvas, 0, 0);
+		bmp.Bmp.Save("/tmp/ctl-form.png");
+		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clBlue, TColor.clBlue, ColorConv.FromColor(ColorConv.ToColor(TColor.clBtnFace)) },
+			new[] { Pixel(bmp, 20, 30), Pixel(bmp, 69, 69), Pixel(bmp, 100, 30), Pixel(bmp, 139, 49), Pixel(bmp, 70, 70) });
 		WF.Control w = c.Window;
 		form.Free();
-		Assert.True(w.IsDisposed && !c.HandleAllocated() && TComponentHelper.get_ComponentCount(form) == 0);
+		Assert.True(w.IsDisposed && TComponentHelper.get_ComponentCount(form) == 0);
 	}
 
 	[Fact]
@@ -75,7 +70,7 @@ public class ControlsTests
 	[Fact]
 	public void CanvasDrawsShapesLinesAndTextAsGdiDoes()
 	{
-		var b = new TBitmap(40, 20);
+		var b = new TBitmap { Width = 40, Height = 20 };
 		TCanvas cv = b.Canvas;
 		cv.Pen.Color = TColor.clBlack; cv.Brush.Color = TColor.clRed;
 		cv.Rectangle(2, 2, 6, 6);
@@ -84,7 +79,7 @@ public class ControlsTests
 		cv.MoveTo(0, 10); cv.LineTo(5, 10); cv.LineTo(5, 15);
 		cv.Brush.Color = TColor.clYellow;
 		cv.TextRect(new TRect(20, 2, 30, 18), 22, 4, "W");
-		TColor P(int x, int y) => cv.get_Pixels(x, y);
+		TColor P(int x, int y) => Pixel(b, x, y);
 		Assert.Equal(new[] { TColor.clBlack, TColor.clRed, TColor.clBlack, TColor.clWhite, TColor.clWhite },
 			new[] { P(2, 2), P(3, 3), P(5, 5), P(6, 6), P(9, 3) });
 		Assert.Equal(new[] { TColor.clBlack, TColor.clBlack, TColor.clBlack, TColor.clWhite, TColor.clWhite },
@@ -107,7 +102,7 @@ public class ControlsTests
 		int resized = 0;
 		client.OnResize = s => resized++;
 		p.Width = 300; p.Height = 120;
-		TRect R(TControl c) => c.BoundsRect;
+		TRect R(TControl c) => new TRect(c.Left, c.Top, c.Left + c.Width, c.Top + c.Height);
 		Assert.Equal(new[] { new TRect(0, 0, 300, 10), new TRect(0, 10, 300, 120), new TRect(250, 20, 280, 50), new TRect(10, 40, 140, 70) },
 			new[] { R(top), R(client), R(right), R(both) });
 		Assert.Equal((2, false, true), (resized, top.stored_Anchors(), right.stored_Anchors()));
@@ -147,7 +142,7 @@ public class ControlsTests
 		Assert.Equal((int)TModalResult.mrOk, Modal(() => { f.Close(); f.ModalResult = TModalResult.mrOk; }));
 		Assert.Equal((int)TModalResult.mrCancel, Modal(() => f.Close()));
 		Assert.False(f.Visible);
-		f.Show();
+		f.Visible = true;
 		Borland.Vcl.Units.Forms.Screen.Cursor = Borland.Vcl.Units.Controls.crHourGlass;
 		Assert.Same(WF.Cursors.WaitCursor, f.Window.Cursor);
 		Borland.Vcl.Units.Forms.Screen.Cursor = Borland.Vcl.Units.Controls.crDefault;
@@ -168,7 +163,7 @@ public class ControlsTests
 		((WF.TextBox)e.Window).Text = "123";
 		var cb = new TCustomComboBox(form) { Style = TComboBoxStyle.csDropDownList };
 		cb.Items.Add("a"); cb.Items.Add("b");
-		cb.OnSelect = s => log.Add("select " + cb.ItemIndex + " " + cb.Text);
+		cb.OnChange = s => log.Add("combo " + cb.ItemIndex + " " + cb.Text);
 		cb.Text = "zz";
 		cb.Text = "b";
 		cb.Parent = form;
@@ -176,7 +171,7 @@ public class ControlsTests
 		Assert.Equal((2, 1, "b"), (box.Items.Count, box.SelectedIndex, cb.Text));
 		box.SelectedIndex = 0;
 		cb.ItemIndex = 5;
-		Assert.Equal(new[] { "edit 12", "edit 123", "select 0 a" }, log);
+		Assert.Equal(new[] { "edit 12", "edit 123", "combo 0 a" }, log);
 		Assert.Equal((-1, "", -1), (cb.ItemIndex, cb.Text, box.SelectedIndex));
 	}
 
@@ -194,7 +189,7 @@ public class ControlsTests
 		dst.OnDragOver = (object s, object so, int x, int y, TDragState st, ref bool ok) => { log.Add("over " + st + " " + x + "," + y); ok = so == src; };
 		dst.OnDragDrop = (s, so, x, y) => log.Add("drop " + x + "," + y);
 		src.OnEndDrag = (s, t, x, y) => log.Add("end " + (t == dst) + " " + x + "," + y);
-		form.Show();
+		form.Visible = true;
 		WF.Application.DoEvents();
 		src.WMMouseDown(new WF.MouseEventArgs(WF.MouseButtons.Left, 1, 5, 5, 0));
 		Assert.True(src.Dragging());
