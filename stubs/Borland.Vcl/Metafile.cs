@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace Borland.Vcl
@@ -89,6 +91,8 @@ namespace Borland.Vcl
 		private int[] FSlot = { -1, -1, -1 };
 		private string[] FLast = new string[6];
 		private List<bool> FUsed = new List<bool>();
+		private Stack<KeyValuePair<int[], string[]>> FSaved = new Stack<KeyValuePair<int[], string[]>>();
+		private static ConditionalWeakTable<Graphics, TMetafileCanvas> FOfHandle = new ConditionalWeakTable<Graphics, TMetafileCanvas>();
 
 		public TMetafileCanvas(TMetafile AMetafile, IntPtr ReferenceDevice)
 		{
@@ -105,6 +109,37 @@ namespace Borland.Vcl
 		protected internal override void CreateHandle()
 		{
 			SetHandle(Graphics.FromImage(new Bitmap(Math.Max(1, FMetafile.Width), Math.Max(1, FMetafile.Height))), true);
+			FOfHandle.Add(FHandle, this);
+		}
+
+		/// <summary>
+		/// Records a SaveDC, RestoreDC or IntersectClipRect made on the handle of a metafile
+		/// canvas. A restore brings back the objects and modes selected at the save: objects made
+		/// since are deleted, and those selected at the save were kept until then.
+		/// </summary>
+		internal static void Record(Graphics DC, int func, params int[] words)
+		{
+			TMetafileCanvas mc;
+			if (!FOfHandle.TryGetValue(DC, out mc))
+				return;
+			mc.FMetafile.Rec(func, words);
+			if (func == 0x001E)
+				mc.FSaved.Push(new KeyValuePair<int[], string[]>((int[]) mc.FSlot.Clone(), (string[]) mc.FLast.Clone()));
+			else if (func == 0x0127)
+			{
+				var saved = mc.FSaved.Pop();
+				for (int kind = 0; kind < 3; kind++)
+					if (mc.FSlot[kind] != saved.Key[kind] && mc.FSlot[kind] >= 0)
+						mc.Delete(mc.FSlot[kind]);
+				mc.FSlot = saved.Key;
+				mc.FLast = saved.Value;
+			}
+		}
+
+		private void Delete(int ix)
+		{
+			FMetafile.Rec(0x01F0, ix);
+			FUsed[ix] = false;
 		}
 
 		public void Dispose()
@@ -139,11 +174,8 @@ namespace Borland.Vcl
 			FMetafile.FObjects = Math.Max(FMetafile.FObjects, FUsed.Count);
 			FMetafile.Rec(func, data, words);
 			FMetafile.Rec(0x012D, ix);
-			if (FSlot[kind] >= 0)
-			{
-				FMetafile.Rec(0x01F0, FSlot[kind]);
-				FUsed[FSlot[kind]] = false;
-			}
+			if (FSlot[kind] >= 0 && !FSaved.Any(saved => saved.Key[kind] == FSlot[kind]))
+				Delete(FSlot[kind]);
 			FSlot[kind] = ix;
 		}
 

@@ -1,10 +1,10 @@
 // Stand-in for the Borland VCL.NET runtime: the printer (Borland.Vcl.Printers). There is no
 // spooler here: each page of a print job is a white A4 bitmap at 300 dpi, drawn through the
-// printer's canvas; the caller gets the pages of the last job back from Pages.
+// printer's canvas (whose Graphics is its Handle); the caller gets the pages of the last job
+// back from Pages.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.InteropServices;
 
 namespace Borland.Vcl
 {
@@ -12,14 +12,12 @@ namespace Borland.Vcl
 	{
 		internal Bitmap FPage;
 		private TCanvas FCanvas;
-		private GCHandle FHandle;
 		private bool FPrinting;
 		/// <summary>The pages of the current or last print job, in order.</summary>
 		public readonly List<Bitmap> Pages = new List<Bitmap>();
 
 		public TPrinter()
 		{
-			FHandle = GCHandle.Alloc(this);
 			FPage = NewBitmap();
 			FCanvas = new TCanvas();
 			FCanvas.SetHandle(Graphics.FromImage(FPage), true);
@@ -35,7 +33,7 @@ namespace Borland.Vcl
 		}
 
 		public TCanvas Canvas { get { return FCanvas; } }
-		public IntPtr Handle { get { return GCHandle.ToIntPtr(FHandle); } }
+		public Graphics Handle { get { return FCanvas.Handle; } }
 		public bool Printing { get { return FPrinting; } }
 		public int PageWidth { get { return FPage.Width; } }
 		public int PageHeight { get { return FPage.Height; } }

@@ -97,11 +97,53 @@ public class ChartExportTests
 		return r;
 	}
 
-	static string Str(short[] w, int at, int len)
+	// What a reader of the WMF draws: the clipping, each rectangle, line and text, with the
+	// colours ($BBGGRR) of the pen and brush selected then, or of the text.
+	static List<string> Play(byte[] f)
 	{
-		var b = new byte[w.Length * 2];
-		Buffer.BlockCopy(w, 0, b, 0, b.Length);
-		return System.Text.Encoding.ASCII.GetString(b, at * 2, len);
+		var objs = new List<int[]>();
+		var saved = new Stack<int[]>();
+		var drawn = new List<string>();
+		int[] sel = new int[2];
+		int x = 0, y = 0, text = 0;
+		foreach (var r in Records(f))
+		{
+			short[] w = r.Value;
+			Func<int, int> col = i => w[i] & 0xFFFF | w[i + 1] << 16;
+			int ix = objs.IndexOf(null) < 0 ? objs.Count : objs.IndexOf(null);
+			if (r.Key == 0x02FA || r.Key == 0x02FC || r.Key == 0x02FB)
+			{
+				if (ix == objs.Count)
+					objs.Add(null);
+				objs[ix] = r.Key == 0x02FB ? new[] { 2, 0 } : r.Key == 0x02FA ? new[] { 0, col(3) } : new[] { 1, col(1) };
+			}
+			else if (r.Key == 0x012D && objs[w[0]][0] < 2)
+				sel[objs[w[0]][0]] = objs[w[0]][1];
+			else if (r.Key == 0x01F0)
+				objs[w[0]] = null;
+			else if (r.Key == 0x001E)
+				saved.Push(sel.ToArray());
+			else if (r.Key == 0x0127)
+				sel = saved.Pop();
+			else if (r.Key == 0x0209)
+				text = col(0);
+			else if (r.Key == 0x0416 || r.Key == 0x041B)
+				drawn.Add(string.Format("{0} {4},{3},{2},{1} {5:X6}/{6:X6}", r.Key == 0x0416 ? "clip" : "rect", w[0], w[1], w[2], w[3], sel[0], sel[1]));
+			else if (r.Key == 0x0213)
+				drawn.Add(string.Format("line {0},{1}-{2},{3} {4:X6}", x, y, w[1], w[0], sel[0]));
+			else if (r.Key == 0x0A32)
+			{
+				var b = new byte[w.Length * 2];
+				Buffer.BlockCopy(w, 0, b, 0, b.Length);
+				drawn.Add(string.Format("text {0} {1:X6}", System.Text.Encoding.ASCII.GetString(b, w[3] != 0 ? 16 : 8, w[2]), text));
+			}
+			if (r.Key == 0x0213 || r.Key == 0x0214)
+			{
+				x = w[1];
+				y = w[0];
+			}
+		}
+		return drawn;
 	}
 
 	[Fact]
@@ -115,27 +157,25 @@ public class ChartExportTests
 		Assert.Equal(new ushort[] { 0xCDD7, 0x9AC6, 0, 0, 0, 300, 200, 96 }, h.Take(8));
 		Assert.Equal(h[10], h.Take(10).Aggregate((a, x) => (ushort)(a ^ x)));
 		Assert.Equal((f.Length - 22) / 2, BitConverter.ToInt32(f, 28));
-		var recs = Records(f);
-		Assert.Equal(0, recs.Last().Key);
-		Assert.Contains(recs, r => r.Key == 0x041B && r.Value.SequenceEqual(new short[] { 169, 291, 15, 49 }));
-		var texts = recs.Where(r => r.Key == 0x0A32).Select(r => Str(r.Value, r.Value[3] != 0 ? 8 : 4, r.Value[2])).ToList();
-		Assert.Contains("Export", texts);
-		Assert.Contains("10", texts);
-		// the plot area as a 24-bit DIB at (50,16): its pixel at (3,3) is the rectangle's fill
-		short[] dib = recs.Single(r => r.Key == 0x0F43).Value;
-		Assert.Equal(new short[] { 16, 50 }, new[] { dib[9], dib[10] });
-		int pw = dib[4], ph = dib[3], stride = (pw * 3 + 3) & ~3, px = 100 - 50, py = 122 - 16;
-		int at = 22 + 40 + (ph - 1 - py) * stride + px * 3;
-		var pix = new byte[3];
-		Buffer.BlockCopy(dib, at, pix, 0, 3);
-		Assert.Equal(new byte[] { 0, 255, 255 }, pix);
+		Assert.Equal(0, Records(f).Last().Key);
+		int[] p = new int[8];
+		c.R2M(1, 2, 4, ref p[0], ref p[1]);
+		c.R2M(1, 4, 2, ref p[2], ref p[3]);
+		c.R2M(1, 5, 1, ref p[4], ref p[5]);
+		c.R2M(1, 9, 9, ref p[6], ref p[7]);
+		List<string> drawn = Play(f);
+		// frame, caption and scale labels, then the plot area clipped to its rectangle
+		int clip = drawn.FindIndex(d => d.StartsWith("clip 50,16,290,168 "));
+		Assert.Contains(drawn.Take(clip), d => d.StartsWith("rect 49,15,291,169 000000/"));
+		Assert.Subset(new HashSet<string>(drawn.Take(clip)), new HashSet<string> { "text Export 000000", "text 10 000000" });
+		Assert.Equal(new[] { "rect 50,16,291,169 000000/FFFFFF", "rect " + p[0] + "," + p[1] + "," + (p[2] + 1) + "," + (p[3] + 1) + " FF0000/00FFFF", "text Data 0000FF" },
+			drawn.Skip(clip).Where(d => d.Contains("FFFF") || d.Contains("Data")));
+		Assert.Contains(drawn.Skip(clip), d => d.StartsWith("line " + p[4] + "," + p[5] + "-") && d.EndsWith(" 0000FF"));
+		Assert.Contains(drawn.Skip(clip), d => d.StartsWith("line ") && d.EndsWith("-" + p[6] + "," + p[7] + " 0000FF"));
 
 		c.CopyToClipboardWMF(true);
-		recs = Records(((MemoryStream)WF.Clipboard.GetData(WF.DataFormats.MetafilePict)).ToArray());
-		// the colours of pens, brushes and text
-		var at0 = new Dictionary<int, int> { { 0x02FA, 3 }, { 0x02FC, 1 }, { 0x0209, 0 } };
-		var colours = recs.Where(r => at0.ContainsKey(r.Key)).Select(r => r.Value[at0[r.Key]] & 0xFFFF | r.Value[at0[r.Key] + 1] << 16);
-		Assert.Subset(new HashSet<int> { 0, 0xFFFFFF }, new HashSet<int>(colours));
+		drawn = Play(((MemoryStream)WF.Clipboard.GetData(WF.DataFormats.MetafilePict)).ToArray());
+		Assert.Subset(new HashSet<string> { "000000", "FFFFFF" }, new HashSet<string>(drawn.SelectMany(d => d.Split(' ').Last().Split('/'))));
 	}
 
 	[Fact]

@@ -860,12 +860,13 @@ namespace EvsaDex
 			try
 			{
 				DrawChartFrame(cv, PosX, PosY);
-				TBitmap pb = new TBitmap();
-				pb.Width = PlotW;
-				pb.Height = PlotH;
-				InitGraf(BlkWhite ? new TBlkWhiteCanvas(pb.Canvas) : pb.Canvas, 0, 0);
-				ConstructDataBmp(pb.Canvas, 0, 0, BlkWhite, 0);
-				cv.Draw(PosX + RcLRim, PosY + RcTRim, pb);
+				// the plot area straight onto cv (a metafile gets it as drawing records), clipped to it
+				int pl = PosX + RcLRim, pt = PosY + RcTRim;
+				Borland.Vcl.Units.Windows.SaveDC(cv.Handle);
+				Borland.Vcl.Units.Windows.IntersectClipRect(cv.Handle, pl, pt, pl + PlotW, pt + PlotH);
+				InitGraf(BlkWhite ? new TBlkWhiteCanvas(cv) : cv, pl, pt);
+				ConstructDataBmp(cv, pl, pt, BlkWhite, 0);
+				Borland.Vcl.Units.Windows.RestoreDC(cv.Handle, -1);
 				DrawOverlay(cv, PosX, PosY);
 			}
 			finally
