@@ -83,6 +83,9 @@ public class ChartTests
 		c.DataColor = TColor.clBlue;
 		c.FillColor = TColor.clYellow;
 		c.Rectangle(10, 10, 30, 30);
+		c.TransparentItems = true;
+		c.Rectangle(60, 60, 80, 80);
+		c.TransparentItems = false;
 		c.ActiveLayer = 1;
 		c.LineWidth = 1;
 		c.DataColor = TColor.clFuchsia;
@@ -96,6 +99,8 @@ public class ChartTests
 		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clYellow, TColor.clBlue, TColor.clFuchsia, TColor.clFuchsia },
 			new[] { Px(b, line[0], line[1]), Px(b, line[0], line[1] + 1), Px(b, rect[0], rect[1]), Px(b, rectEdge[0], rectEdge[1]), Px(b, v[0], v[1]), Px(b, rel[0] + 10, rel[1]) });
 		Assert.Equal(Pix(c, 1, 2, 2), rect);
+		int[] clear = Pix(c, 2, 70, 70), clearEdge = Pix(c, 2, 60, 70);
+		Assert.Equal(new[] { TColor.clWhite, TColor.clBlue }, new[] { Px(b, clear[0], clear[1]), Px(b, clearEdge[0], clearEdge[1]) });
 		Assert.True(Ink(b, txt[0], txt[1], txt[0] + 14, txt[1] + 16, TColor.clWhite) > 5);
 		c.DataColor = TColor.clLime;
 		c.MarkAt(9, 1, 8);
@@ -179,6 +184,14 @@ public class ChartTests
 		Shot(c, "chart-log");
 		Assert.Equal(new double[] { 4, 1000 }, new[] { c.TickNumY, c.get_TickPosY(4) });
 		Assert.Equal(Pix(c, 1, 0, 1)[1] - 50, Pix(c, 1, 0, 10)[1]);
+		sx.LabelType = TFigType.ftUserText;
+		sx.UserTickText = "a|b|c";
+		c.SetRange(1, 0, 1, 4, 1000);
+		double[] u = TCustomRChart.TickValues(sx, out step, out dec);
+		Assert.Equal(new[] { "a", "b", "c" }, Array.ConvertAll(u, v => TCustomRChart.TickLabel(sx, v, step, dec, 0, 0)));
+		var top = new TScalePropsHoriz { Caption = "copied", ScaleLocation = TScaleLocationHoriz.slBottom };
+		c.Scale2X = top;
+		Assert.True(c.Scale2X != top && c.Scale2X.Caption == "copied" && c.Scale2X.ScaleType == TScaleType.sctXB);
 		sx.LabelType = TFigType.ftDateTime;
 		sx.DateFormat.DateOrder = TDateOrder.doDDMMYY;
 		sx.DateFormat.YearLength = TYearLength.ylYYYY;

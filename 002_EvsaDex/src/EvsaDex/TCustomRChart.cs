@@ -980,9 +980,17 @@ namespace EvsaDex
 			for (int l = 0; l < MaxLayers; l++)
 			{
 				if (FScalePropsX[l].FVisible)
-					DrawScale(cv, ox, oy, FScalePropsX[l]);
+				{
+					double[] t = DrawScale(cv, ox, oy, FScalePropsX[l]);
+					if (l == 0)
+						FTickPosX = t;
+				}
 				if (FScalePropsY[l].FVisible)
-					DrawScale(cv, ox, oy, FScalePropsY[l]);
+				{
+					double[] t = DrawScale(cv, ox, oy, FScalePropsY[l]);
+					if (l == 0)
+						FTickPosY = t;
+				}
 			}
 			if (FOnScalesRendered != null)
 				FOnScalesRendered(this, ref cv, pt, pl);
@@ -998,7 +1006,7 @@ namespace EvsaDex
 		/// (and 2 and 5 times them when few) on a logarithmic axis; whole seconds, minutes, hours
 		/// or days for time labels; the whole numbers 1, 2 … for user texts.
 		/// </summary>
-		internal static double[] TickValues(TScaleProps sc, out double step, out int dec)
+		internal static double[] TickValues(TScaleProps sc, out double step, out int dec, double force = 0)
 		{
 			List<double> res = new List<double>();
 			double lo = Math.Min(sc.FRangeLow, sc.FRangeHigh), hi = Math.Max(sc.FRangeLow, sc.FRangeHigh);
@@ -1042,6 +1050,8 @@ namespace EvsaDex
 				}
 				else
 					step = NiceStep(raw);
+				if (force > 0)
+					step = force;
 				for (double k = Math.Ceiling(lo / step - 1e-9); k * step <= hi + step * 1e-9 && res.Count < 1000; k++)
 					res.Add(Math.Abs(k) < 1e-9 ? 0 : k * step);
 				while (dec < 12 && Math.Abs(step * Math.Pow(10, dec) - Math.Round(step * Math.Pow(10, dec))) > 1e-6 * step * Math.Pow(10, dec))
@@ -1124,12 +1134,30 @@ namespace EvsaDex
 		/// <summary>
 		/// Draws one scale at its side of the plot area, ScalePos pixels out: axis line, major
 		/// ticks with labels, short ticks between them, its caption from the anchor point plus
-		/// CaptionPosX/Y and its inscription beyond the far end.
+		/// CaptionPosX/Y and its inscription beyond the far end. Labels that would run into each
+		/// other take the next larger step, as long as MinTicks ticks stay. Gives the ticks drawn.
 		/// </summary>
-		internal void DrawScale(TCanvas cv, int ox, int oy, TScaleProps sc)
+		internal double[] DrawScale(TCanvas cv, int ox, int oy, TScaleProps sc)
 		{
 			double step; int dec;
+			cv.Font.Assign(sc.FFont);
 			double[] ticks = TickValues(sc, out step, out dec);
+			while (step > 0 && !sc.FLogAx && sc.FLabelType != TFigType.ftUserText && Crowded(cv, sc, ticks, step, dec))
+			{
+				double s2 = NiceStep(step * 2.5), st2;
+				if (sc.FLabelType == TFigType.ftTime || sc.FLabelType == TFigType.ftDateTime)
+					foreach (double ts in TimeSteps)
+						if (ts / 86400 > step * 1.01)
+						{
+							s2 = ts / 86400;
+							break;
+						}
+				double[] t2 = TickValues(sc, out st2, out dec, s2);
+				if (t2.Length < Math.Max(2, sc.FMinTicks))
+					break;
+				ticks = t2;
+				step = st2;
+			}
 			TScaleType st = sc.FScaleType;
 			bool horiz = st == TScaleType.sctXB || st == TScaleType.sctXT;
 			int pl = ox + RcLRim, pt = oy + RcTRim, pw = PlotW, ph = PlotH, pos = sc.GetScalePos(), a0, dir;
@@ -1158,6 +1186,7 @@ namespace EvsaDex
 					else
 						Ln(cv, a0, p, a0 + dir * 3, p);
 				}
+			int first = 0, last = 0;
 			for (int i = 0; i < ticks.Length; i++)
 			{
 				double v = ticks[i];
@@ -1168,9 +1197,15 @@ namespace EvsaDex
 				else
 					Ln(cv, a0, p, a0 + dir * 6, p);
 				string lbl = TickLabel(sc, v, step, dec, i, i > 0 ? ticks[i - 1] : v);
-				if (lbl != "")
+				int n = lbl.Split('\n').Length, w = 0;
+				foreach (string t in lbl.Split('\n'))
+					w = Math.Max(w, cv.TextWidth(t));
+				// a label that would run into the one drawn before is left out
+				int lo = horiz ? p - w / 2 : p - n * th / 2, hi = horiz ? lo + w : lo + n * th;
+				if (lbl != "" && (i == 0 || lo >= last + 4 || hi <= first - 4))
 				{
-					int n = lbl.Split('\n').Length;
+					first = lo;
+					last = hi;
 					cv.Brush.Style = TBrushStyle.bsClear;
 					if (horiz)
 						TextAt(cv, p, dir > 0 ? a0 + 8 : a0 - 8 - n * th, lbl, TAlignment.taCenter);
@@ -1194,6 +1229,29 @@ namespace EvsaDex
 				else
 					TextAt(cv, a0, pt - th - 4, sc.FScaleInscript, dir < 0 ? TAlignment.taRightJustify : TAlignment.taLeftJustify);
 			}
+			return ticks;
+		}
+
+		/// <summary>Whether neighbouring tick labels of a scale would come closer than 4 pixels (by width across, by height along a vertical scale).</summary>
+		internal bool Crowded(TCanvas cv, TScaleProps sc, double[] ticks, double step, int dec)
+		{
+			bool horiz = sc.FScaleType == TScaleType.sctXB || sc.FScaleType == TScaleType.sctXT;
+			int span = horiz ? PlotW - 1 : PlotH - 1, prevP = 0, prevW = 0;
+			for (int i = 0; i < ticks.Length; i++)
+			{
+				string lbl = TickLabel(sc, ticks[i], step, dec, i, i > 0 ? ticks[i - 1] : ticks[i]);
+				int w = 0;
+				foreach (string t in lbl.Split('\n'))
+					w = Math.Max(w, cv.TextWidth(t));
+				if (!horiz)
+					w = cv.TextHeight("0") * lbl.Split('\n').Length;
+				int p = Pix(sc, ticks[i], span, !horiz);
+				if (i > 0 && Math.Abs(p - prevP) < (w + prevW) / 2 + 4)
+					return true;
+				prevP = p;
+				prevW = w;
+			}
+			return false;
 		}
 
 		/// <summary>Short ticks: fifths of the step (halves of a time step), 2..9 of each decade on a log axis with only decades.</summary>
@@ -1281,11 +1339,10 @@ namespace EvsaDex
 			}
 			if (RcGridStyle == GridStyleType.gsNone)
 				return;
-			double st; int dec;
 			List<int> gx = new List<int>(), gy = new List<int>();
-			foreach (double v in RcGridDx > 0 ? Multiples(sx, RcGridDx) : new List<double>(TickValues(sx, out st, out dec)))
+			foreach (double v in RcGridDx > 0 ? Multiples(sx, RcGridDx) : new List<double>(FTickPosX))
 				gx.Add(PosX + Pix(sx, v, pw - 1, false));
-			foreach (double v in RcGridDy > 0 ? Multiples(sy, RcGridDy) : new List<double>(TickValues(sy, out st, out dec)))
+			foreach (double v in RcGridDy > 0 ? Multiples(sy, RcGridDy) : new List<double>(FTickPosY))
 				gy.Add(PosY + Pix(sy, v, ph - 1, true));
 			GridStyleType g = RcGridStyle;
 			bool dots = g == GridStyleType.gsHorizDotLines || g == GridStyleType.gsVertDotLines || g == GridStyleType.gsDotLines;
