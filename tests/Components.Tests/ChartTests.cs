@@ -262,6 +262,7 @@ public class ChartTests
 		Assert.Equal(new double[] { 2, 6, 4, 8 }, Rng(c, 1), new Tol(0.05));
 		Assert.Equal(new double[] { 0, 100, 0, 100 }, Rng(c, 2));
 		c.MouseAction = TMouseActMode.maPanHoriz;
+		Assert.Equal(Borland.Vcl.Units.Controls.crHandPoint, c.Cursor);
 		Drag(c, new[] { 100, 100 }, new[] { 160, 130 });
 		Assert.Equal(new double[] { 1, 5, 4, 8 }, Rng(c, 1), new Tol(0.05));
 		Assert.Equal(new double[] { 2, 6, 4, 8 }, new[] { c.get_ZoomStack(1, 1).LoX, c.get_ZoomStack(1, 1).HiX, c.get_ZoomStack(1, 1).LoY, c.get_ZoomStack(1, 1).HiY }, new Tol(0.05));
@@ -270,6 +271,9 @@ public class ChartTests
 		Assert.Equal(3, zooms);
 		Assert.Throws<EEvsaDexError>(() => c.get_ZoomStack(1, 1));
 		c.ConfineZoomRange(-1, -1, 11, 11);
+		c.MouseCursorFixed = true;
+		c.MouseAction = TMouseActMode.maZoom;
+		Assert.Equal(Borland.Vcl.Units.Controls.crHandPoint, c.Cursor);
 		c.MouseAction = TMouseActMode.maPan;
 		Drag(c, new[] { 100, 100 }, new[] { 250, 20 });
 		Assert.Equal(new double[] { -1, 9, -1, 9 }, Rng(c, 1), new Tol(1e-9));
