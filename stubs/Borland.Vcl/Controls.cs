@@ -489,10 +489,10 @@ namespace Borland.Vcl
 			if (FSettingBounds || FWindow == null) return;
 			Rectangle b = FWindow.Bounds;
 			if (b.X == FLeft && b.Y == FTop && b.Width == FWidth && b.Height == FHeight) return;
-			bool sized = b.Width != FWidth || b.Height != FHeight;
+			int ow = FWidth, oh = FHeight;
 			FLeft = b.X; FTop = b.Y; FWidth = b.Width; FHeight = b.Height;
 			FCanvas?.FreeHandle();
-			if (sized) { AlignControls(); Resize(); }
+			if (ow != FWidth || oh != FHeight) { AlignControls(ow, oh); Resize(); }
 		}
 		public override void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
 		{
@@ -772,6 +772,7 @@ namespace Borland.Vcl
 		}
 		public override void Invalidate() { InvalidateArea(); }
 		internal override void BoundsChanged() { FCanvas?.FreeHandle(); }
+		internal override void ParentWindowChanged() { FCanvas?.FreeHandle(); }
 	}
 }
 

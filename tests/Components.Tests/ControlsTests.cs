@@ -101,11 +101,11 @@ public class ControlsTests
 		var both = Child(10, 20, 30, 30); both.Anchors = TAnchors.akLeft | TAnchors.akRight | TAnchors.akBottom;
 		int resized = 0;
 		client.OnResize = s => resized++;
-		p.Width = 300; p.Height = 120;
+		p.Window.Size = new System.Drawing.Size(300, 120);
 		TRect R(TControl c) => new TRect(c.Left, c.Top, c.Left + c.Width, c.Top + c.Height);
 		Assert.Equal(new[] { new TRect(0, 0, 300, 10), new TRect(0, 10, 300, 120), new TRect(250, 20, 280, 50), new TRect(10, 40, 140, 70) },
 			new[] { R(top), R(client), R(right), R(both) });
-		Assert.Equal((2, false, true), (resized, top.stored_Anchors(), right.stored_Anchors()));
+		Assert.Equal((1, false, true), (resized, top.stored_Anchors(), right.stored_Anchors()));
 		right.Constraints.MaxWidth = 20;
 		right.OnCanResize = (object s, ref int w, ref int h, ref bool ok) => ok = h < 100;
 		right.Height = 150;
