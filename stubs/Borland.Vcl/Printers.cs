@@ -10,7 +10,7 @@ namespace Borland.Vcl
 {
 	public class TPrinter
 	{
-		internal Bitmap FPage;
+		private Bitmap FPage;
 		private TCanvas FCanvas;
 		private bool FPrinting;
 		/// <summary>The pages of the current or last print job, in order.</summary>
