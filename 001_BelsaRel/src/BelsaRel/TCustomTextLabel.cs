@@ -866,16 +866,6 @@ namespace BelsaRel
 			
 		}
 		
-		/// <summary>
-		/// The same class reference under the name the descendants' metaclasses derive from.
-		/// </summary>
-		[ComVisible(false)]
-		[CLSCompliant(false)]
-		public class __n317fbeafbc7478773e8be61b : TCustomTextLabelClass
-		{
-			public static TCustomTextLabelClass __nb235c1e93c71e7796b98d39c { get { return cd; } }
-		}
-		
 		static TCustomTextLabel()
 		{
 			// Forces the BelsaRel unit's static initialisation before this class is used. The xml
