@@ -441,9 +441,10 @@ namespace Borland.Vcl
 		/// <summary>The WinForms control that is this control's window (created on first use).</summary>
 		public WF.Control Window { get { HandleNeeded(); return FWindow; } }
 
+		/// <summary>Frees the child controls (whoever owns them) and the window.</summary>
 		internal override void DestroyWnd()
 		{
-			foreach (TControl c in FControls.ToArray()) c.SetParent(null);
+			foreach (TControl c in FControls.ToArray()) c.Free();
 			if (FWindow == null) return;
 			WF.Control w = FWindow; FWindow = null;
 			FCanvas?.FreeHandle();

@@ -15,7 +15,9 @@ public class ControlsTests
 		form.SetBounds(10, 10, 300, 200);
 		var c = new ZaldeVia.TNumIO2(form) { Parent = form, Color = TColor.clRed };
 		c.SetBounds(20, 30, 50, 40);
-		var l = new TCustomLabel(form) { AutoSize = false, Color = TColor.clBlue, Caption = "Hi" };
+		var l = new TCustomLabel(null) { AutoSize = false, Color = TColor.clBlue, Caption = "Hi" };
+		bool labelFreed = false;
+		l.Disposed += (s, e) => labelFreed = true;
 		l.SetBounds(100, 30, 40, 20);
 		l.Parent = form;
 		form.Visible = true;
@@ -30,7 +32,7 @@ public class ControlsTests
 			new[] { Pixel(bmp, 20, 30), Pixel(bmp, 69, 69), Pixel(bmp, 100, 30), Pixel(bmp, 139, 49), Pixel(bmp, 70, 70) });
 		WF.Control w = c.Window;
 		form.Free();
-		Assert.True(w.IsDisposed && TComponentHelper.get_ComponentCount(form) == 0);
+		Assert.True(w.IsDisposed && labelFreed && TComponentHelper.get_ComponentCount(form) == 0);
 	}
 
 	[Fact]
