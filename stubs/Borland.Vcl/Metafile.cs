@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -21,7 +20,6 @@ namespace Borland.Vcl
 
 		public int Width { get { return FWidth; } set { FWidth = value; } }
 		public int Height { get { return FHeight; } set { FHeight = value; } }
-		public int Inch { get { return FInch; } set { FInch = value; } }
 
 		/// <summary>Appends one record: its size in words, its function number and its words.</summary>
 		internal void Rec(int func, params int[] words)
@@ -94,6 +92,8 @@ namespace Borland.Vcl
 		private Stack<KeyValuePair<int[], string[]>> FSaved = new Stack<KeyValuePair<int[], string[]>>();
 		private static ConditionalWeakTable<Graphics, TMetafileCanvas> FOfHandle = new ConditionalWeakTable<Graphics, TMetafileCanvas>();
 
+		/// <summary>The records are in the screen's pixels (the reference device 0), at the
+		/// metafile's units per inch.</summary>
 		public TMetafileCanvas(TMetafile AMetafile, IntPtr ReferenceDevice)
 		{
 			FMetafile = AMetafile;
