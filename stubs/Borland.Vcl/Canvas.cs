@@ -61,8 +61,10 @@ namespace Borland.Vcl
 			Outline(p =>
 			{
 				if (x0 == X && y0 == Y) return;
-				if (p.Width <= 1 && (x0 == X || y0 == Y)) Handle.FillRectangle(new SolidBrush(p.Color), Math.Min(x0, X + (X < x0 ? 1 : 0)), Math.Min(y0, Y + (Y < y0 ? 1 : 0)), Math.Max(1, Math.Abs(X - x0)), Math.Max(1, Math.Abs(Y - y0)));
-				else Handle.DrawLine(p, x0, y0, X, Y);
+				if (p.Width > 1 || (x0 != X && y0 != Y)) { Handle.DrawLine(p, x0, y0, X, Y); return; }
+				int ex = X - Math.Sign(X - x0), ey = Y - Math.Sign(Y - y0);
+				if (p.DashStyle != DashStyle.Solid) Handle.DrawLine(p, x0, y0, ex, ey);
+				else using (var b = new SolidBrush(p.Color)) Handle.FillRectangle(b, Math.Min(x0, ex), Math.Min(y0, ey), Math.Abs(ex - x0) + 1, Math.Abs(ey - y0) + 1);
 			});
 			PenPos = new TPoint(X, Y);
 		}

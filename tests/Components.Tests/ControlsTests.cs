@@ -79,6 +79,8 @@ public class ControlsTests
 		cv.Brush.Style = TBrushStyle.bsClear;
 		cv.Rectangle(8, 2, 12, 6);
 		cv.MoveTo(0, 10); cv.LineTo(5, 10); cv.LineTo(5, 15);
+		cv.Pen.Style = TPenStyle.psDash;
+		cv.MoveTo(0, 18); cv.LineTo(19, 18);
 		cv.Brush.Color = TColor.clYellow;
 		cv.TextRect(new TRect(20, 2, 30, 18), 22, 4, "W");
 		TColor P(int x, int y) => Pixel(b, x, y);
@@ -88,7 +90,9 @@ public class ControlsTests
 			new[] { P(0, 10), P(5, 10), P(5, 14), P(5, 15), P(6, 10) });
 		Assert.Equal(new[] { TColor.clYellow, TColor.clYellow, TColor.clWhite }, new[] { P(20, 2), P(29, 17), P(30, 17) });
 		Assert.Contains(new[] { 23, 24, 25, 26, 27 }.SelectMany(x => new[] { 8, 9, 10, 11 }.Select(y => P(x, y))), p => p != TColor.clYellow);
-		Assert.Equal(new TPoint(5, 15), cv.PenPos);
+		var dashes = Enumerable.Range(0, 20).Select(x => P(x, 18)).ToList();
+		Assert.True(dashes.Contains(TColor.clBlack) && dashes.Contains(TColor.clWhite) && P(19, 18) == TColor.clWhite);
+		Assert.Equal(new TPoint(19, 18), cv.PenPos);
 	}
 
 	[Fact]
