@@ -69,5 +69,7 @@ public class NorsaRenSmallTests
 		Assert.Equal(11, calls);
 		n.HeadAngle = -5; n.PercentNeedleLength = -10;
 		Assert.Equal((0, 0, 13), (n.HeadAngle, n.PercentNeedleLength, calls));
+		Assert.Same(TNeedleLayout.TNeedleLayoutClass.Instance, n.ClassType());
+		Assert.IsType<TNeedleLayout>(TNeedleLayout.TNeedleLayoutClass.Instance.__n44d8890f883820620ec58307());
 	}
 }

@@ -353,6 +353,8 @@ namespace ValroLia
 
         [CLSCompliant(false)][ComVisible(false)]public partial class TNeedleLayoutClass : __na21253d601aa31a4612b438b
         {
+            public static TNeedleLayoutClass Instance;
+
             /// <summary>
             /// Records which type this metaclass creates. The class-reference helpers rely on this
             /// handle.
