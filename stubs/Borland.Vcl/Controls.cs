@@ -19,7 +19,7 @@ namespace Borland.Vcl
 	public enum TDragKind { dkDrag, dkDock }
 	public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
 	public enum TBiDiMode { bdLeftToRight, bdRightToLeft, bdRightToLeftNoAlign, bdRightToLeftReadingOnly }
-	[Flags] public enum TControlState { csLButtonDown = 1, csClicked = 2, csPaintCopy = 4, csCreatingWnd = 8 }
+	[Flags] public enum TControlState { csLButtonDown = 1, csClicked = 2 }
 
 	public delegate void TMouseEvent(object Sender, TMouseButton Button, TShiftState Shift, int X, int Y);
 	public delegate void TMouseMoveEvent(object Sender, TShiftState Shift, int X, int Y);
@@ -424,7 +424,6 @@ namespace Borland.Vcl
 		/// window and creates the windows of the children.</summary>
 		protected internal virtual void CreateWnd()
 		{
-			ControlState |= TControlState.csCreatingWnd;
 			WF.Control w = CreateWindowHandle();
 			FWindow = w;
 			HookWindow(w);
@@ -434,7 +433,6 @@ namespace Borland.Vcl
 			w.Visible = FVisible && !(this is TForm);
 			if (FParent != null) { FParent.HandleNeeded(); w.Parent = FParent.FWindow; FParent.RestackWindows(); }
 			foreach (TControl c in FControls.ToArray()) (c as TWinControl)?.HandleNeeded();
-			ControlState &= ~TControlState.csCreatingWnd;
 		}
 		public void HandleNeeded() { if (FWindow == null && !FDestroyed) CreateWnd(); }
 		public IntPtr Handle { get { HandleNeeded(); return FWindow.Handle; } }
@@ -706,17 +704,16 @@ namespace Borland.Vcl
 		{
 			HandleNeeded();
 			var st = g.Save();
-			ControlState |= TControlState.csPaintCopy;
 			try
 			{
 				g.TranslateTransform(X, Y);
 				g.IntersectClip(new Rectangle(0, 0, ClientWidth, ClientHeight));
-				if (!(FWindow is VclWindow) || ((VclWindow)FWindow).Erases) using (var b = new SolidBrush(TCanvas.ToGdiColor(FColor))) g.FillRectangle(b, 0, 0, FWidth, FHeight);
+				using (var b = new SolidBrush(TCanvas.ToGdiColor(FColor))) g.FillRectangle(b, 0, 0, FWidth, FHeight);
 				WMPaint(g);
 				foreach (TControl c in FControls.ToArray())
 					if (c is TWinControl w && c.FVisible) w.PaintTo(g, c.FLeft, c.FTop);
 			}
-			finally { ControlState &= ~TControlState.csPaintCopy; g.Restore(st); }
+			finally { g.Restore(st); }
 		}
 	}
 
@@ -724,7 +721,6 @@ namespace Borland.Vcl
 	public class VclWindow : WF.Control
 	{
 		public readonly TWinControl VclControl;
-		internal bool Erases = true;
 		public VclWindow(TWinControl Owner)
 		{
 			VclControl = Owner;

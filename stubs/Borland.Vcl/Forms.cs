@@ -49,7 +49,7 @@ namespace Borland.Vcl
 		public int ShowModal()
 		{
 			if (FVisible || FModal) throw new InvalidOperationException("Cannot make a visible window modal");
-			FModalResult = 0; FModal = true;
+			FModalResult = 0; FModal = FVisible = true;
 			try { ((WF.Form)Window).ShowDialog(); }
 			finally { FModal = false; FVisible = false; }
 			if (FModalResult == 0) FModalResult = (int)TModalResult.mrCancel;
@@ -65,12 +65,12 @@ namespace Borland.Vcl
 				if (FModal && FModalResult != 0 && FWindow is WF.Form f) f.DialogResult = FModalResult <= 7 ? (WF.DialogResult)FModalResult : WF.DialogResult.OK;
 			}
 		}
-		/// <summary>Closes the form: a modal one ends with mrCancel, another one is hidden.</summary>
+		/// <summary>Closes the form: a modal one ends with mrCancel, another one is hidden (also when the user closes it).</summary>
 		public void Close() { if (FModal) ModalResult = TModalResult.mrCancel; else Visible = false; }
 		void Closing(WF.FormClosingEventArgs e)
 		{
 			if (FModal) { if (FModalResult == 0) FModalResult = (int)TModalResult.mrCancel; return; }
-			e.Cancel = true; Visible = false;
+			if (e.CloseReason == WF.CloseReason.UserClosing) { e.Cancel = true; Visible = false; }
 		}
 	}
 
@@ -95,7 +95,6 @@ namespace Borland.Vcl
 				return FPixelsPerInch;
 			}
 		}
-		internal static TPoint MousePos { get { Point p = WF.Control.MousePosition; return new TPoint(p.X, p.Y); } }
 
 		/// <summary>Shows cursor c over every open form; crDefault gives each form its own cursor back.</summary>
 		internal static void SetCursor(TCursor c)

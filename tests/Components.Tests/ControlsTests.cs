@@ -145,7 +145,9 @@ public class ControlsTests
 			t.Start();
 			return f.ShowModal();
 		}
-		Assert.Equal((int)TModalResult.mrOk, Modal(() => { f.Close(); f.ModalResult = TModalResult.mrOk; }));
+		bool shown = false;
+		Assert.Equal((int)TModalResult.mrOk, Modal(() => { shown = f.Visible; f.Close(); f.ModalResult = TModalResult.mrOk; }));
+		Assert.True(shown);
 		Assert.Equal((int)TModalResult.mrCancel, Modal(() => f.Close()));
 		Assert.False(f.Visible);
 		f.Visible = true;
