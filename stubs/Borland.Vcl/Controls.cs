@@ -281,7 +281,7 @@ namespace Borland.Vcl
 			if (b == TMouseButton.mbLeft)
 			{
 				if (clicks == 2) { DblClick(); s |= TShiftState.ssDouble; }
-				else if (DragMode == TDragMode.dmAutomatic) { BeginDrag(true); return; }
+				else if (DragMode == TDragMode.dmAutomatic) { BeginDrag(); return; }
 				ControlState |= TControlState.csLButtonDown | TControlState.csClicked;
 			}
 			MouseDown(b, s, x, y);
@@ -304,7 +304,7 @@ namespace Borland.Vcl
 		// OnDragOver, and on release it gets OnDragDrop and the source OnEndDrag (OnEndDock when docking).
 		internal static TDragObject DragObj;
 		internal bool Dragging() { return DragObj != null && DragObj.Control == this; }
-		internal void BeginDrag(bool Immediate)
+		internal void BeginDrag()
 		{
 			TDragObject o = null;
 			if (DragKind == TDragKind.dkDock) { TDragDockObject d = null; OnStartDock?.Invoke(this, ref d); o = d; }
