@@ -24,7 +24,6 @@ public class NorsaRenSmallTests
 			(ZaldeVia.TNumIO.TNumIOClass.Instance, TCustomEdit.__n06901dfa213556ccbfac644c.__nb235c1e93c71e7796b98d39c),
 			(ZaldeVia.TNumIO2.TNumIO2Class.Instance, TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c),
 			(BelvoRo.TNTabEd.TNTabEdClass.Instance, TCustomGrid.__n3f72c0076b3c2d4af8a16424.__nb235c1e93c71e7796b98d39c),
-			(BelvoRo.TNTabEd.TNTabEdClass.Instance, TCustomGrid.__n3f72c0076b3c2d4af8a16424.__nb235c1e93c71e7796b98d39c),
 		};
 		foreach (var (meta, parent) in metas)
 		{
@@ -42,7 +41,8 @@ public class NorsaRenSmallTests
 			(ZaldeVia.EZaldeVia2Error.EZaldeVia2ErrorClass.Instance, typeof(ZaldeVia.EZaldeVia2Error)),
 			(ZenvaNia.EZenvaNiaError.EZenvaNiaErrorClass.Instance, typeof(ZenvaNia.EZenvaNiaError)),
 			(BelvoRo.EBelvoRoError.EBelvoRoErrorClass.Instance, typeof(BelvoRo.EBelvoRoError)),
-			(BelvoRo.EBelvoRoError.EBelvoRoErrorClass.Instance, typeof(BelvoRo.EBelvoRoError)),
+			(NorsaRen.ENorsaRenError.ENorsaRenErrorClass.Instance, typeof(NorsaRen.ENorsaRenError)),
+			(NorsaRen.ESDLRLDataError.ESDLRLDataErrorClass.Instance, typeof(NorsaRen.ESDLRLDataError)),
 		};
 		foreach (var (meta, t) in errs)
 		{

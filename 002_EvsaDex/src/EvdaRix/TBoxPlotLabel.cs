@@ -8,6 +8,10 @@ namespace EvdaRix
 	[Borland.Delphi.TUnitNameAttribute("EvdaRix")]
 	public partial class TBoxPlotLabel : BelsaRel.TCustomTextLabel
 	{
+		public partial class MetaTBoxPlotLabel
+		{
+			public static new MetaTBoxPlotLabel Instance;
+		}
 		
 		internal int FLabelPos;
 		

@@ -10,6 +10,11 @@ namespace NorsaRen
 	[TUnitName("NorsaRen")]
 	public partial class ENorsaRenError : ESDLError
 	{
+		public partial class ENorsaRenErrorClass
+		{
+			public static new ENorsaRenErrorClass Instance;
+		}
+
 		/// <summary>
 		/// Forces the NorsaRen unit's class constructor to run before this type is used, so
 		/// unit-level initialization has happened before any instance exists.
@@ -39,6 +44,11 @@ namespace NorsaRen
 	[TUnitName("NorsaRen")]
 	public partial class ESDLRLDataError : ESDLError
 	{
+		public partial class ESDLRLDataErrorClass
+		{
+			public static new ESDLRLDataErrorClass Instance;
+		}
+
 		/// <summary>
 		/// Runs the NorsaRen unit's initialization first, as the ENorsaRenError static constructor
 		/// does.
