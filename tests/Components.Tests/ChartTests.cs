@@ -138,6 +138,10 @@ public class ChartTests
 		c.Isometric = true;
 		Assert.Equal((c.Scale1X.RangeHigh - c.Scale1X.RangeLow) / 239, (c.Scale1Y.RangeHigh - c.Scale1Y.RangeLow) / 151, 9);
 		Assert.Equal(new[] { 0.0, 10 }, new[] { c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
+		double[] iso = Rng(c, 1);
+		c.SetBounds(0, 0, 300, 300);
+		c.SetBounds(0, 0, 300, 200);
+		Assert.Equal(iso, Rng(c, 1), new Tol());
 		c.Isometric = false;
 		c.JointLayers.L02xControlledBy = 1;
 		c.SetRange(1, 0, 0, 50, 50);

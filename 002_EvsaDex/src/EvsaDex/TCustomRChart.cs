@@ -894,13 +894,35 @@ namespace EvsaDex
 
 		public override void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
 		{
+			int ow = PlotW, oh = PlotH;
 			base.SetBounds(ALeft, ATop, AWidth, AHeight);
 			if (ChartBmp == null)
 				return;
 			AllocBitmaps();
-			if (FIsometric)
-				MakeIsometric();
+			KeepIsometric(ow, oh);
 			Paint();
+		}
+
+		/// <summary>
+		/// After the plot area changed from ow x oh pixels, an isometric chart shows each layer
+		/// about its centre with the units per pixel that keep the part visible across the shorter
+		/// side of the old area visible across the shorter side of the new one; so resizing back
+		/// and forth gives the ranges back.
+		/// </summary>
+		internal void KeepIsometric(int ow, int oh)
+		{
+			if (!FIsometric)
+				return;
+			for (int l = 0; l < MaxLayers; l++)
+			{
+				TScaleProps sx = FScalePropsX[l], sy = FScalePropsY[l];
+				if (sx.FLogAx || sy.FLogAx)
+					continue;
+				double k = Math.Max(Math.Abs(sx.FRangeHigh - sx.FRangeLow) / (ow - 1), Math.Abs(sy.FRangeHigh - sy.FRangeLow) / (oh - 1)) * Math.Min(ow - 1, oh - 1) / Math.Min(PlotW - 1, PlotH - 1);
+				double cx = (sx.FRangeLow + sx.FRangeHigh) / 2, cy = (sy.FRangeLow + sy.FRangeHigh) / 2;
+				sx.FRangeLow = cx - k * (PlotW - 1) / 2; sx.FRangeHigh = cx + k * (PlotW - 1) / 2;
+				sy.FRangeLow = cy - k * (PlotH - 1) / 2; sy.FRangeHigh = cy + k * (PlotH - 1) / 2;
+			}
 		}
 
 		/// <summary>The whole-control part: window colour, shadow, frame, caption and scales.</summary>
@@ -1620,10 +1642,10 @@ namespace EvsaDex
 
 		internal void SetRims(int l, int r, int t, int b)
 		{
+			int ow = PlotW, oh = PlotH;
 			RcLRim = Math.Max(0, l); RcRRim = Math.Max(0, r); RcTRim = Math.Max(0, t); RcBRim = Math.Max(0, b);
 			AllocBitmaps();
-			if (FIsometric)
-				MakeIsometric();
+			KeepIsometric(ow, oh);
 			Redraw();
 		}
 
