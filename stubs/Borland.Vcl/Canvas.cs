@@ -195,7 +195,15 @@ namespace Borland.Vcl
 			Replace(b, AWidth, AHeight);
 		}
 		void Replace(Bitmap b, int w, int h) { FCanvas?.FreeHandle(); FBmp?.Dispose(); FBmp = b; FW = w; FH = h; }
-		protected internal override void Draw(TCanvas ACanvas, TRect R) { ACanvas.Handle.DrawImage(FBmp, new Rectangle(R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top), 0, 0, FW, FH, GraphicsUnit.Pixel); }
+		/// <summary>Copies the bitmap into R; stretching repeats or drops pixels, as GDI's StretchBlt does (no smoothing).</summary>
+		protected internal override void Draw(TCanvas ACanvas, TRect R)
+		{
+			Graphics g = ACanvas.Handle;
+			InterpolationMode im = g.InterpolationMode; PixelOffsetMode pm = g.PixelOffsetMode;
+			g.InterpolationMode = InterpolationMode.NearestNeighbor; g.PixelOffsetMode = PixelOffsetMode.Half;
+			g.DrawImage(FBmp, new Rectangle(R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top));
+			g.InterpolationMode = im; g.PixelOffsetMode = pm;
+		}
 		public void LoadFromFile(string FileName) { using (var img = Image.FromFile(FileName)) Replace(new Bitmap(img), img.Width, img.Height); }
 		public void SaveToFile(string FileName) { Bmp.Save(FileName, ImageFormat.Bmp); }
 	}

@@ -235,7 +235,7 @@ public class ChartTests
 		c.OnDataRendered += (object s, ref TCanvas cv, int top, int left) => log.Add("data");
 		var b = Shot(c, "chart-layout");
 		Assert.Equal(new[] { "tick", "scales", "before 0,0", "data" }, log);
-		int[] inner = Pix(c, 1, 0, 0), outer = Pix(c, 1, 1.5, 1.5);
+		int[] inner = Pix(c, 1, 0, 0), outer = Pix(c, 1, 2, -2);
 		Assert.Equal(new[] { TColor.clYellow, TColor.clRed, TColor.clNavy, BtnFace }, new[] { Px(b, inner[0], inner[1]), Px(b, outer[0], outer[1]), Px(b, 253, 163), Px(b, 280, 192) });
 	}
 
