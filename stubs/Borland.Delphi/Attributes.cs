@@ -4,10 +4,7 @@ using System;
 
 namespace Borland.Delphi
 {
-	public enum MethodKind : byte
-	{
-		mkProcedure, mkFunction, mkConstructor, mkDestructor, mkClassProcedure, mkClassFunction
-	}
+	public enum MethodKind : byte { mkClassFunction = 5 }
 
 	[AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
 	public sealed class TUnitNameAttribute : Attribute

@@ -11,7 +11,6 @@ namespace Borland.Delphi
 	{
 		public RuntimeTypeHandle FInstanceTypeHandle;
 		public __na21253d601aa31a4612b438b FClassParent;
-		public static __na21253d601aa31a4612b438b Instance;
 
 		public Type InstanceType() { return Type.GetTypeFromHandle(FInstanceTypeHandle); }
 	}

@@ -13,8 +13,6 @@ namespace Borland.Delphi
 			Units.System.__nf957b88e6f47dace8bdf982e(ref Data, maxLen, s);
 		}
 
-		public int Length { get { return Data == null ? 0 : Data[0]; } }
-
 		public override string ToString() { return Units.System.__n433a4fb8f6cf7cb9320e9275(Data); }
 
 		public static implicit operator string(ShortString s) { return s.ToString(); }

@@ -29,7 +29,6 @@ namespace Borland.Delphi.Units
 		public static void AssignFile(ref Text t, string fileName) { t = new Text(fileName); }
 
 		public static void Rewrite(Text t) { Try(() => t.OpenWrite(false)); }
-		public static void Append(Text t) { Try(() => t.OpenWrite(true)); }
 		public static void Reset(Text t) { Try(t.OpenRead); }
 		public static void CloseFile(Text t) { Try(t.Close); }
 

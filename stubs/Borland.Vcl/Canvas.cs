@@ -23,18 +23,16 @@ namespace Borland.Vcl
 
 		
 		/// <summary>The Graphics drawn on; a canvas without one gets it from CreateHandle.</summary>
-		public Graphics Handle { get { if (FHandle == null) CreateHandle(); return FHandle; } set { FreeHandle(); FHandle = value; } }
+		public Graphics Handle { get { if (FHandle == null) CreateHandle(); return FHandle; } }
 		protected internal virtual void CreateHandle() { throw new InvalidOperationException("Canvas does not allow drawing"); }
 		internal void SetHandle(Graphics g, bool owns) { FreeHandle(); FHandle = g; FOwnsHandle = owns; }
 		internal virtual void FreeHandle() { if (FOwnsHandle) FHandle?.Dispose(); FHandle = null; FOwnsHandle = false; }
 
-		public TPen Pen { get { return FPen; } set { FPen.Assign(value); } }
-		public TBrush Brush { get { return FBrush; } set { FBrush.Assign(value); } }
+		public TPen Pen { get { return FPen; } }
+		public TBrush Brush { get { return FBrush; } }
 		public TFont Font { get { return FFont; } set { FFont.Assign(value); } }
-		public TRect ClipRect { get { RectangleF r = Handle.ClipBounds; return new TRect((int)r.Left, (int)r.Top, (int)r.Right, (int)r.Bottom); } }
 
 		internal static Color ToGdiColor(TColor c) { return ColorConv.ToColor(c); }
-		internal static TColor FromGdiColor(Color c) { return ColorConv.FromColor(c); }
 
 		/// <summary>The GDI+ font for a VCL font, sized in pixels: Size points at the font's PixelsPerInch.</summary>
 		internal static Font ToGdiFont(TFont f)
@@ -79,7 +77,6 @@ namespace Borland.Vcl
 			Fill(b => Handle.FillRectangle(b, X1, Y1, X2 - X1, Y2 - Y1));
 			Outline(p => Handle.DrawRectangle(p, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1));
 		}
-		public void Rectangle(TRect R) { Rectangle(R.Left, R.Top, R.Right, R.Bottom); }
 		public virtual void FillRect(TRect R) { Fill(b => Handle.FillRectangle(b, R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top)); }
 		public virtual void Ellipse(int X1, int Y1, int X2, int Y2)
 		{
@@ -87,7 +84,6 @@ namespace Borland.Vcl
 			Fill(b => Handle.FillEllipse(b, X1, Y1, X2 - X1, Y2 - Y1));
 			Outline(p => Handle.DrawEllipse(p, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1));
 		}
-		public void Ellipse(TRect R) { Ellipse(R.Left, R.Top, R.Right, R.Bottom); }
 		static void Norm(ref int a, ref int b) { if (a > b) { int t = a; a = b; b = t; } }
 
 		/// <summary>Draws the part of the ellipse in X1,Y1,X2,Y2 that runs counter-clockwise from the ray
@@ -132,12 +128,6 @@ namespace Borland.Vcl
 
 		public virtual void Draw(int X, int Y, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, new TRect(X, Y, X + Graphic.Width, Y + Graphic.Height)); }
 		public virtual void StretchDraw(TRect Rect, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, Rect); }
-		/// <summary>The colour of one pixel; only a bitmap's canvas can be read, other canvases give clNone.</summary>
-		public TColor get_Pixels(int X, int Y)
-		{
-			Bitmap b = (this as TBitmapCanvas)?.FOwner.FBmp;
-			return b != null && X >= 0 && Y >= 0 && X < b.Width && Y < b.Height ? FromGdiColor(b.GetPixel(X, Y)) : TColor.clNone;
-		}
 		public virtual void set_Pixels(int X, int Y, TColor Value) { using (var b = new SolidBrush(ToGdiColor(Value))) Handle.FillRectangle(b, X, Y, 1, 1); }
 	}
 
@@ -147,7 +137,6 @@ namespace Borland.Vcl
 	{
 		readonly TControl FControl;
 		public TControlCanvas(TControl AControl) { FControl = AControl; }
-		public TControl Control { get { return FControl; } }
 		protected internal override void CreateHandle()
 		{
 			TWinControl w = FControl as TWinControl ?? FControl.FParent ?? throw new InvalidOperationException("Control has no parent window");
@@ -179,7 +168,6 @@ namespace Borland.Vcl
 		int FW, FH;
 		TBitmapCanvas FCanvas;
 		public TBitmap() { }
-		public TBitmap(int AWidth, int AHeight) { SetSize(AWidth, AHeight); }
 		/// <summary>The bitmap's pixels as a System.Drawing.Bitmap.</summary>
 		public Bitmap Bmp { get { if (FBmp == null) SetSize(0, 0); return FBmp; } }
 		public TCanvas Canvas { get { if (FBmp == null) SetSize(0, 0); return FCanvas ?? (FCanvas = new TBitmapCanvas(this)); } }

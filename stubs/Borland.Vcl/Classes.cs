@@ -30,8 +30,6 @@ namespace Borland.Vcl
 
 	public interface IDesignerNotify
 	{
-		void Modified();
-		void Notification(object AnObject, TOperation Operation);
 	}
 
 	public static class PersistentExtensions
@@ -258,7 +256,6 @@ namespace Borland.Vcl
 		public static object get_Tag(Component self) { return S(self).Tag; }
 		public static void SetTag(Component self, object Value) { S(self).Tag = Value; }
 		public static TComponentState get_ComponentState(Component self) { return S(self).ComponentState; }
-		public static Component get_Owner(Component self) { return S(self).Owner; }
 		public static MarshalByRefObject GetOwner(Component self) { return S(self).Owner; }
 		public static int get_ComponentCount(Component self) { return S(self).Components.Count; }
 		public static Component get_Components(Component self, int Index) { return S(self).Components[Index]; }

@@ -11,7 +11,7 @@ namespace Borland.Vcl
 {
 	public enum TMouseButton { mbLeft, mbRight, mbMiddle }
 	[Flags] public enum TShiftState { ssShift = 1, ssAlt = 2, ssCtrl = 4, ssLeft = 8, ssRight = 16, ssMiddle = 32, ssDouble = 64 }
-	public enum TAlign { alNone, alTop, alBottom, alLeft, alRight, alClient, alCustom }
+	public enum TAlign { alNone, alTop, alBottom, alLeft, alRight, alClient }
 	[Flags] public enum TAnchors { akLeft = 1, akTop = 2, akRight = 4, akBottom = 8 }
 	public enum TCursor : short { }
 	public enum TTabOrder : short { }
@@ -78,7 +78,7 @@ namespace Borland.Vcl
 		internal bool FVisible = true, FEnabled = true, FParentFont = true, FParentColor = true, FShowHint, FParentShowHint = true, FParentBiDiMode = true, FDestroyed;
 		internal TColor FColor = TColor.clWindow;
 		internal TFont FFont;
-		internal string FText = "", FHint = "";
+		internal string FText = "";
 		internal TAlign FAlign;
 		internal TAnchors FAnchors = TAnchors.akLeft | TAnchors.akTop;
 		internal TSizeConstraints FConstraints;
@@ -111,7 +111,6 @@ namespace Borland.Vcl
 
 		public string Name { get { return TComponentHelper.GetName(this); } set { TComponentHelper.SetName(this, value); } }
 		public int Tag { get { return Convert.ToInt32(TComponentHelper.GetTag(this) ?? 0); } set { TComponentHelper.SetTag(this, value); } }
-		public Component Owner { get { return TComponentHelper.get_Owner(this); } }
 		public void Free() { TObjectHelper.Free(this); }
 
 		/// <summary>Tears the control down once: its window, its place in the parent and in the owner.</summary>
@@ -145,7 +144,7 @@ namespace Borland.Vcl
 			if (FParent == null) return;
 			if (FParentFont) { FFont.Assign(FParent.FFont); FParentFont = true; }
 			if (FParentColor) { SetColor(FParent.FColor); FParentColor = true; }
-			if (FParentShowHint) { FShowHint = FParent.FShowHint; UpdateHint(); }
+			if (FParentShowHint) FShowHint = FParent.FShowHint;
 			if (FParentBiDiMode) { FBiDiMode = FParent.FBiDiMode; UpdateBiDi(); }
 		}
 
@@ -153,8 +152,8 @@ namespace Borland.Vcl
 		public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
 		public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
 		public int Height { get { return FHeight; } set { SetBounds(FLeft, FTop, FWidth, value); } }
-		public virtual int ClientWidth { get { return FWidth; } set { Width = value; } }
-		public virtual int ClientHeight { get { return FHeight; } set { Height = value; } }
+		public virtual int ClientWidth { get { return FWidth; } }
+		public virtual int ClientHeight { get { return FHeight; } }
 		public TRect ClientRect { get { return new TRect(0, 0, ClientWidth, ClientHeight); } }
 
 		/// <summary>Moves and sizes the control. A new size goes through CanResize and Constraints first.</summary>
@@ -198,7 +197,6 @@ namespace Borland.Vcl
 		protected internal virtual void SetVisible(bool Value) { if (FVisible == Value) return; FVisible = Value; VisibleChanged(); FParent?.AlignControls(); }
 		internal virtual void VisibleChanged() { InvalidateArea(); }
 		public bool stored_Visible() { return !FVisible; }
-		public void Show() { Visible = true; }
 		/// <summary>True when this control and all its parents are visible.</summary>
 		public bool Showing { get { return FVisible && (FParent == null ? this is TWinControl w && w.FWindow != null && w.FWindow.Visible : FParent.Showing); } }
 
@@ -224,11 +222,9 @@ namespace Borland.Vcl
 		internal virtual void SetText(string Value) { if (FText == (Value ?? "")) return; FText = Value ?? ""; TextChanged(); }
 		internal virtual void TextChanged() { Invalidate(); }
 
-		public string Hint { get { return FHint; } set { FHint = value ?? ""; UpdateHint(); } }
-		public bool ShowHint { get { return FShowHint; } set { FShowHint = value; FParentShowHint = false; UpdateHint(); NotifyChildren(); } }
+		public bool ShowHint { get { return FShowHint; } set { FShowHint = value; FParentShowHint = false; NotifyChildren(); } }
 		public bool ParentShowHint { get { return FParentShowHint; } set { FParentShowHint = value; if (value) ParentChanged(); } }
 		public bool stored_ShowHint() { return !FParentShowHint; }
-		internal virtual void UpdateHint() { }
 
 		public TBiDiMode BiDiMode { get { return FBiDiMode; } set { FBiDiMode = value; FParentBiDiMode = false; UpdateBiDi(); NotifyChildren(); } }
 		public bool ParentBiDiMode { get { return FParentBiDiMode; } set { FParentBiDiMode = value; if (value) ParentChanged(); } }
@@ -406,15 +402,11 @@ namespace Borland.Vcl
 		bool FSettingBounds, FCtl3D = true, FParentCtl3D = true, FDoubleBuffered, FAligning;
 		TControl FMouseControl, FCaptureControl;
 		TTabOrder FTabOrder = (TTabOrder)(-1);
-		static readonly WF.ToolTip Tips = new WF.ToolTip();
 		public TKeyEvent OnKeyDown, OnKeyUp;
 		public TKeyPressEvent OnKeyPress;
 		public TNotifyEvent OnEnter, OnExit;
 
 		public TWinControl(Component AOwner) : base(AOwner) { }
-
-		public int ControlCount { get { return FControls.Count; } }
-		public TControl get_Controls(int Index) { return FControls[Index]; }
 
 		/// <summary>Makes the WinForms control that serves as this control's window; descendants
 		/// return their own kind (a TextBox, a ComboBox …).</summary>
@@ -427,7 +419,7 @@ namespace Borland.Vcl
 			WF.Control w = CreateWindowHandle();
 			FWindow = w;
 			HookWindow(w);
-			BoundsChanged(); w.Text = FText; ColorFontToWindow(); EnabledChanged(); UpdateHint(); UpdateBiDi(); UpdateCursor();
+			BoundsChanged(); w.Text = FText; ColorFontToWindow(); EnabledChanged(); UpdateBiDi(); UpdateCursor();
 			if (FTabOrder >= 0) w.TabIndex = (int)FTabOrder;
 			if (w is VclWindow vw) vw.Buffered = FDoubleBuffered;
 			w.Visible = FVisible && !(this is TForm);
@@ -435,7 +427,6 @@ namespace Borland.Vcl
 			foreach (TControl c in FControls.ToArray()) (c as TWinControl)?.HandleNeeded();
 		}
 		public void HandleNeeded() { if (FWindow == null && !FDestroyed) CreateWnd(); }
-		public IntPtr Handle { get { HandleNeeded(); return FWindow.Handle; } }
 		/// <summary>The WinForms control that is this control's window (created on first use).</summary>
 		public WF.Control Window { get { HandleNeeded(); return FWindow; } }
 
@@ -459,7 +450,7 @@ namespace Borland.Vcl
 
 		internal void HookWindow(WF.Control w)
 		{
-			if (w is VclWindow || w is WF.Form) w.Paint += (s, e) => WMPaint(e.Graphics); // a native control paints itself (PaintWindow copies it)
+			if (w is VclWindow || w is WF.Form) w.Paint += (s, e) => WMPaint(e.Graphics); // a native control paints itself
 			w.MouseDown += (s, e) => WMMouseDown(e);
 			w.MouseMove += (s, e) => WMMouseMove(e);
 			w.MouseUp += (s, e) => WMMouseUp(e);
@@ -499,9 +490,8 @@ namespace Borland.Vcl
 			base.SetBounds(ALeft, ATop, AWidth, AHeight);
 			if (w != FWidth || h != FHeight) AlignControls(w, h);
 		}
-		public override int ClientWidth { get { return FWindow != null ? FWindow.ClientSize.Width : FWidth; } set { SetClientSize(value, ClientHeight); } }
-		public override int ClientHeight { get { return FWindow != null ? FWindow.ClientSize.Height : FHeight; } set { SetClientSize(ClientWidth, value); } }
-		void SetClientSize(int w, int h) { SetBounds(FLeft, FTop, FWidth - ClientWidth + w, FHeight - ClientHeight + h); }
+		public override int ClientWidth { get { return FWindow != null ? FWindow.ClientSize.Width : FWidth; } }
+		public override int ClientHeight { get { return FWindow != null ? FWindow.ClientSize.Height : FHeight; } }
 		internal override TPoint ClientOrigin
 		{
 			get { if (FWindow != null && FWindow.IsHandleCreated) { Point p = FWindow.PointToScreen(Point.Empty); return new TPoint(p.X, p.Y); } return base.ClientOrigin; }
@@ -560,7 +550,6 @@ namespace Borland.Vcl
 		}
 		internal override void TextChanged() { if (FWindow != null && FWindow.Text != FText) FWindow.Text = FText; base.TextChanged(); }
 		internal override string GetText() { if (FWindow != null) FText = FWindow.Text; return FText; }
-		internal override void UpdateHint() { if (FWindow != null) Tips.SetToolTip(FWindow, FShowHint ? FHint : null); }
 		internal override void UpdateBiDi() { if (FWindow != null) FWindow.RightToLeft = FBiDiMode == TBiDiMode.bdLeftToRight ? WF.RightToLeft.No : WF.RightToLeft.Yes; }
 		internal override void UpdateCursor() { if (FWindow != null) FWindow.Cursor = TScreen.ToGdiCursor(FCursor); }
 		internal override void NotifyChildren() { foreach (TControl c in FControls.ToArray()) c.ParentChanged(); }
@@ -686,34 +675,13 @@ namespace Borland.Vcl
 				finally { g.Restore(st); }
 			}
 		}
-		/// <summary>Paints the control's own content on g; controls with a canvas run Paint on it.</summary>
-		internal virtual void PaintWindow(Graphics g)
-		{
-			if (FWindow != null && !(FWindow is VclWindow) && !(FWindow is WF.Form) && FWidth > 0 && FHeight > 0)
-				using (Bitmap b = new Bitmap(FWidth, FHeight)) { FWindow.DrawToBitmap(b, new Rectangle(0, 0, FWidth, FHeight)); g.DrawImageUnscaled(b, 0, 0); }
-		}
+		/// <summary>Paints the control's own content on g: controls with a canvas run Paint on it; a
+		/// plain windowed control has none (its window fills its background).</summary>
+		internal virtual void PaintWindow(Graphics g) { }
 		internal void PaintWithCanvas(Graphics g, Action paint)
 		{
 			if (FCanvas == null) FCanvas = new TControlCanvas(this);
 			FCanvas.Borrow(g, paint);
-		}
-
-		/// <summary>Draws the control and everything on it onto Canvas at X, Y, as it would appear on screen.</summary>
-		public void PaintTo(TCanvas Canvas, int X, int Y) { PaintTo(Canvas.Handle, X, Y); }
-		public void PaintTo(Graphics g, int X, int Y)
-		{
-			HandleNeeded();
-			var st = g.Save();
-			try
-			{
-				g.TranslateTransform(X, Y);
-				g.IntersectClip(new Rectangle(0, 0, ClientWidth, ClientHeight));
-				using (var b = new SolidBrush(TCanvas.ToGdiColor(FColor))) g.FillRectangle(b, 0, 0, FWidth, FHeight);
-				WMPaint(g);
-				foreach (TControl c in FControls.ToArray())
-					if (c is TWinControl w && c.FVisible) w.PaintTo(g, c.FLeft, c.FTop);
-			}
-			finally { g.Restore(st); }
 		}
 	}
 
@@ -726,7 +694,7 @@ namespace Borland.Vcl
 			VclControl = Owner;
 			SetStyle(WF.ControlStyles.UserPaint | WF.ControlStyles.AllPaintingInWmPaint | WF.ControlStyles.ResizeRedraw | WF.ControlStyles.Selectable, true);
 		}
-		internal bool Buffered { get { return DoubleBuffered; } set { DoubleBuffered = value; } }
+		internal bool Buffered { set { DoubleBuffered = value; } }
 		protected override bool IsInputKey(WF.Keys k) { return (k & WF.Keys.KeyCode) != WF.Keys.Tab || base.IsInputKey(k); }
 		protected override void OnMouseDown(WF.MouseEventArgs e) { if (!Focused && CanFocus) Focus(); base.OnMouseDown(e); }
 	}

@@ -26,14 +26,10 @@ namespace Borland.Vcl
 		clInfoBk = unchecked((int)0xFF000018)
 	}
 
-	public enum TPenStyle : byte { psSolid, psDash, psDot, psDashDot, psDashDotDot, psClear, psInsideFrame }
-	public enum TPenMode : byte
-	{
-		pmBlack, pmWhite, pmNop, pmNot, pmCopy, pmNotCopy, pmMergePenNot, pmMaskPenNot, pmMergeNotPen,
-		pmMaskNotPen, pmMerge, pmNotMerge, pmMask, pmNotMask, pmXor, pmNotXor
-	}
+	public enum TPenStyle : byte { psSolid, psDash, psDot, psDashDot, psDashDotDot, psClear }
+	public enum TPenMode : byte { pmCopy = 4 }
 	public enum TBrushStyle : byte { bsSolid, bsClear, bsHorizontal, bsVertical, bsFDiagonal, bsBDiagonal, bsCross, bsDiagCross }
-	public enum TFontStyle : byte { fsBold, fsItalic, fsUnderline, fsStrikeOut }
+	public enum TFontStyle : byte { fsBold, fsItalic }
 	/// <summary>A set of TFontStyle: bit (1 shl style).</summary>
 	[Flags] public enum TFontStyles : int { fsBold = 1, fsItalic = 2, fsUnderline = 4, fsStrikeOut = 8 }
 	public enum TAlignment : byte { taLeftJustify, taRightJustify, taCenter }
@@ -48,8 +44,6 @@ namespace Borland.Vcl
 	{
 		public int Left, Top, Right, Bottom;
 		public TRect(int Left, int Top, int Right, int Bottom) { this.Left = Left; this.Top = Top; this.Right = Right; this.Bottom = Bottom; }
-		public int Width { get { return Right - Left; } }
-		public int Height { get { return Bottom - Top; } }
 		public Rectangle ToRectangle() { return Rectangle.FromLTRB(Left, Top, Right, Bottom); }
 	}
 
@@ -100,7 +94,7 @@ namespace Borland.Vcl
 		/// <summary>Size in points.</summary>
 		public int Size { get { return FSize; } set { if (FSize != value) { FSize = value; Changed(); } } }
 		/// <summary>Height in pixels; negative, as in the VCL, for the character height.</summary>
-		public int Height { get { return -(FSize * PixelsPerInch + 36) / 72; } set { Size = -(value * 72 - (value < 0 ? PixelsPerInch / 2 : -PixelsPerInch / 2)) / PixelsPerInch; } }
+		public int Height { get { return -(FSize * PixelsPerInch + 36) / 72; } }
 		public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; Changed(); } } }
 		public TFontStyles Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
 
@@ -109,16 +103,6 @@ namespace Borland.Vcl
 			if (!(Source is TFont f)) { TPersistentHelper.Assign(this, Source); return; }
 			FName = f.FName; FSize = f.FSize; FColor = f.FColor; FStyle = f.FStyle;
 			Changed();
-		}
-
-		public Font ToFont()
-		{
-			FontStyle st = FontStyle.Regular;
-			if ((FStyle & TFontStyles.fsBold) != 0) st |= FontStyle.Bold;
-			if ((FStyle & TFontStyles.fsItalic) != 0) st |= FontStyle.Italic;
-			if ((FStyle & TFontStyles.fsUnderline) != 0) st |= FontStyle.Underline;
-			if ((FStyle & TFontStyles.fsStrikeOut) != 0) st |= FontStyle.Strikeout;
-			return new Font(FName, Math.Max(1, FSize), st, GraphicsUnit.Point);
 		}
 	}
 
@@ -163,13 +147,6 @@ namespace Borland.Vcl
 
 		public TColor Color { get { return FColor; } set { if (FColor != value || FStyle == TBrushStyle.bsClear) { FColor = value; if (FStyle == TBrushStyle.bsClear) FStyle = TBrushStyle.bsSolid; Changed(); } } }
 		public TBrushStyle Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
-
-		public void Assign(object Source)
-		{
-			if (!(Source is TBrush b)) { TPersistentHelper.Assign(this, Source); return; }
-			FColor = b.FColor; FStyle = b.FStyle;
-			Changed();
-		}
 
 		/// <summary>The GDI+ brush, or null for a clear brush (nothing is filled).</summary>
 		public Brush ToBrush()

@@ -34,9 +34,6 @@ namespace Borland.Vcl
 
 		public TCanvas Canvas { get { return FCanvas; } }
 		public Graphics Handle { get { return FCanvas.Handle; } }
-		public bool Printing { get { return FPrinting; } }
-		public int PageWidth { get { return FPage.Width; } }
-		public int PageHeight { get { return FPage.Height; } }
 
 		public void BeginDoc()
 		{
@@ -52,13 +49,6 @@ namespace Borland.Vcl
 			FPage = NewBitmap();
 			Pages.Add(FPage);
 			FCanvas.SetHandle(Graphics.FromImage(FPage), true);
-		}
-
-		public void NewPage()
-		{
-			if (!FPrinting)
-				throw new InvalidOperationException("Printer is not currently printing");
-			NextPage();
 		}
 
 		public void EndDoc()

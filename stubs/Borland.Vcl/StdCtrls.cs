@@ -7,8 +7,7 @@ using WF = System.Windows.Forms;
 
 namespace Borland.Vcl
 {
-	public enum TTextLayout { tlTop, tlCenter, tlBottom }
-	public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
+	public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList }
 
 	/// <summary>A label: Caption drawn in Font on Color, aligned within the bounds; AutoSize fits the bounds to the text.</summary>
 	public class TCustomLabel : TGraphicControl

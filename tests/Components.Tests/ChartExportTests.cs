@@ -29,9 +29,9 @@ public class ChartExportTests
 
 	internal static Bitmap Shot(TCustomControl c)
 	{
-		var b = new TBitmap(c.Width, c.Height);
-		c.PaintTo(b.Canvas, 0, 0);
-		return b.Bmp;
+		var b = new Bitmap(c.Width, c.Height);
+		c.Window.DrawToBitmap(b, new Rectangle(0, 0, c.Width, c.Height));
+		return b;
 	}
 
 	static void SamePicture(Bitmap a, Bitmap b)
@@ -192,14 +192,13 @@ public class ChartExportTests
 		Assert.Equal(Color.White.ToArgb(), prn.Pages[0].GetPixel(940, 300).ToArgb());
 
 		prn.BeginDoc();
-		prn.NewPage();
 		int x = 100, y = 200;
 		c.CopyToOpenPrinter(ref x, ref y, 0.5, false);
 		prn.EndDoc();
-		Assert.Equal(new[] { 2, 569, 512 }, new[] { prn.Pages.Count, x, y });
-		Assert.Equal(Color.Yellow.ToArgb(), prn.Pages[1].GetPixel(100 + 50 + 122, 200 + 16 + 185).ToArgb());
-		Assert.Equal(Color.Black.ToArgb(), prn.Pages[1].GetPixel(100 + 49, 300).ToArgb());
-		Assert.Equal(Color.White.ToArgb(), prn.Pages[1].GetPixel(571, 300).ToArgb());
+		Assert.Equal(new[] { 1, 569, 512 }, new[] { prn.Pages.Count, x, y });
+		Assert.Equal(Color.Yellow.ToArgb(), prn.Pages[0].GetPixel(100 + 50 + 122, 200 + 16 + 185).ToArgb());
+		Assert.Equal(Color.Black.ToArgb(), prn.Pages[0].GetPixel(100 + 49, 300).ToArgb());
+		Assert.Equal(Color.White.ToArgb(), prn.Pages[0].GetPixel(571, 300).ToArgb());
 	}
 
 	[Fact]

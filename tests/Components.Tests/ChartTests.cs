@@ -15,20 +15,20 @@ public class ChartTests
 		form.SetBounds(0, 0, 320, 240);
 		var c = new TRChart(form) { Parent = form };
 		c.SetBounds(0, 0, 300, 200);
-		form.Show();
+		form.Visible = true;
 		WF.Application.DoEvents();
 		return c;
 	}
 
 	static TBitmap Shot(TRChart c, string png)
 	{
-		var bmp = new TBitmap(c.Width, c.Height);
-		c.PaintTo(bmp.Canvas, 0, 0);
+		var bmp = new TBitmap { Width = c.Width, Height = c.Height };
+		c.Window.DrawToBitmap(bmp.Bmp, new System.Drawing.Rectangle(0, 0, c.Width, c.Height));
 		bmp.Bmp.Save("/tmp/" + png + ".png");
 		return bmp;
 	}
 
-	static TColor Px(TBitmap b, int x, int y) { return b.Canvas.get_Pixels(x, y); }
+	static TColor Px(TBitmap b, int x, int y) { return ColorConv.FromColor(b.Bmp.GetPixel(x, y)); }
 
 	// The pixels of a rectangle that differ from its background bk.
 	static int Ink(TBitmap b, int x1, int y1, int x2, int y2, TColor bk)
@@ -106,7 +106,7 @@ public class ChartTests
 		c.MarkAt(9, 1, 8);
 		c.ShowGrafNewOnly();
 		int[] mk = Pix(c, 1, 9, 1);
-		Assert.Equal(TColor.clLime, c.ChartBmp.Canvas.get_Pixels(mk[0], mk[1]));
+		Assert.Equal(TColor.clLime, Px(c.ChartBmp, mk[0], mk[1]));
 		c.ClearGraf();
 		b = Shot(c, "chart-cleared");
 		Assert.Equal(new[] { TColor.clWhite, TColor.clWhite, TColor.clWhite }, new[] { Px(b, line[0], line[1]), Px(b, rect[0], rect[1]), Px(b, v[0], v[1]) });
@@ -213,7 +213,7 @@ public class ChartTests
 		c.StandardLayout = TrcLayout.rcl_X1Bottom_Y2Both;
 		Assert.Equal(new[] { 50, 50, 24, 40 }, new[] { c.MarginLeft, c.MarginRight, c.MarginTop, c.MarginBottom });
 		Assert.True(c.Scale2Y.Visible && c.Scale2Y.ScaleType == TScaleType.sctYR && c.stored_StandardLayout());
-		var img = new TBitmap(4, 4);
+		var img = new TBitmap { Width = 4, Height = 4 };
 		img.Canvas.Brush.Color = TColor.clRed;
 		img.Canvas.FillRect(new TRect(0, 0, 4, 4));
 		img.SaveToFile("/tmp/chart-bg.bmp");

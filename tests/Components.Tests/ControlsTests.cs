@@ -4,7 +4,13 @@ using WF = System.Windows.Forms;
 
 public class ControlsTests
 {
-	static TColor Pixel(TBitmap b, int x, int y) => ColorConv.FromColor(b.Bmp.GetPixel(x, y));
+	static TColor Pixel(System.Drawing.Bitmap b, int x, int y) => ColorConv.FromColor(b.GetPixel(x, y));
+	static System.Drawing.Bitmap Shot(WF.Control w)
+	{
+		var b = new System.Drawing.Bitmap(w.ClientSize.Width, w.ClientSize.Height);
+		w.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, b.Width, b.Height));
+		return b;
+	}
 
 	[Fact]
 	public void ControlGivenAFormAsParentIsShownInItsWindowAtItsBounds()
@@ -23,11 +29,11 @@ public class ControlsTests
 		Assert.Same(form.Window, c.Window.Parent);
 		Assert.Equal(new System.Drawing.Rectangle(20, 30, 50, 40), c.Window.Bounds);
 		Assert.True(c.Window.Visible && c.Showing);
-		var bmp = new TBitmap { Width = form.ClientWidth, Height = form.ClientHeight };
-		form.PaintTo(bmp.Canvas, 0, 0);
-		bmp.Bmp.Save("/tmp/ctl-form.png");
+		System.Drawing.Bitmap bmp = Shot(form.Window), cb = Shot(c.Window);
+		System.Drawing.Graphics.FromImage(bmp).DrawImageUnscaled(cb, c.Left, c.Top);
+		bmp.Save("/tmp/ctl-form.png");
 		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clBlue, TColor.clBlue, ColorConv.FromColor(ColorConv.ToColor(TColor.clBtnFace)) },
-			new[] { Pixel(bmp, 20, 30), Pixel(bmp, 69, 69), Pixel(bmp, 100, 30), Pixel(bmp, 139, 49), Pixel(bmp, 70, 70) });
+			new[] { Pixel(cb, 0, 0), Pixel(cb, 49, 39), Pixel(bmp, 100, 30), Pixel(bmp, 139, 49), Pixel(bmp, 70, 70) });
 		WF.Control w = c.Window;
 		form.Free();
 		Assert.True(w.IsDisposed && labelFreed && TComponentHelper.get_ComponentCount(form) == 0);

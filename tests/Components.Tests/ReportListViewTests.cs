@@ -28,7 +28,7 @@ public class ReportListViewTests : IDisposable
 		form.SetBounds(0, 0, 460, 300);
 		g = new TReportListView(form) { Parent = form };
 		g.SetBounds(0, 0, 440, 260);
-		form.Show();
+		form.Visible = true;
 		g.NrOfColumns = 3;
 		Set("b,10,x", "a,9,y", "c,2,z", "d,100,w");
 		for (int c = 1; c <= 3; c++) g.set_Header(c, new TNameStrType(new ShortString(new[] { "Name", "Value", "Note" }[c - 1], 50).Data));
@@ -260,7 +260,7 @@ public class ReportListViewTests : IDisposable
 				TDateTimePicker d5 = (TDateTimePicker) ctl("DtPick5");
 				seen = string.Join("|", l.Style, l.Items.Count, l.DropDownCount, l.ItemIndex, c2.Style, c2.Text, ro.Enabled, i4.InputFormat, i4.Text, d5.Format, d5.DateTime.ToString("yyyy-MM-dd"), pwd.Text.Length, h7.InputFormat, h7.Text);
 				l.ItemIndex = 2; c2.Text = "green"; i4.Text = "7x"; d5.DateTime = new DateTime(2021, 3, 5); pwd.Text = "secret";
-				TControl b = Enumerable.Range(0, dlg.ControlCount).Select(dlg.get_Controls).OfType<TSpeedButton>().Single(k => k.Caption == (ok ? "OK" : "Cancel"));
+				TControl b = Enumerable.Range(0, TComponentHelper.get_ComponentCount(dlg)).Select(i => TComponentHelper.get_Components(dlg, i)).OfType<TSpeedButton>().Single(k => k.Caption == (ok ? "OK" : "Cancel"));
 				Call(dlg.Window, "OnMouseDown", new WF.MouseEventArgs(WF.MouseButtons.Left, 1, b.Left + 5, b.Top + 5, 0));
 				Call(dlg.Window, "OnMouseUp", new WF.MouseEventArgs(WF.MouseButtons.Left, 1, b.Left + 5, b.Top + 5, 0));
 			};

@@ -13,7 +13,7 @@ public class SmithChartTests
 	{
 		var c = new TSmithChart(null) { Parent = new TForm(null) };
 		c.SetBounds(0, 0, w, h);
-		c.Parent.Show();
+		c.Parent.Visible = true;
 		WF.Application.DoEvents();
 		return c;
 	}
@@ -123,16 +123,15 @@ public class SmithChartTests
 		Assert.Equal(new[] { typeof(TContourPlot), typeof(EvdaRix.TBoxPlot), typeof(TalleRel.TPlot3D), typeof(MideVio.TScale), typeof(DorbeRix.TColorScale), typeof(CyvaLia.TScaleGauge) },
 			made.Select(o => o.GetType()));
 		Assert.Equal(6, TComponentHelper.get_ComponentCount(form));
-		form.Show();
+		form.Visible = true;
 		foreach (TCustomRChart p in made.Take(2))
 		{
 			p.Parent = form;
 			p.SetBounds(0, 0, 300, 200);
 			WF.Application.DoEvents();
 			p.SuppressPaint = false;
-			var b = new TBitmap(300, 200);
-			p.PaintTo(b.Canvas, 0, 0);
-			Assert.Equal(new[] { TColor.clBlack, TColor.clWhite }, new[] { b.Canvas.get_Pixels(49, 100), b.Canvas.get_Pixels(100, 100) });
+			Bitmap b = ChartExportTests.Shot(p);
+			Assert.Equal(new[] { TColor.clBlack, TColor.clWhite }, new[] { ColorConv.FromColor(b.GetPixel(49, 100)), ColorConv.FromColor(b.GetPixel(100, 100)) });
 		}
 	}
 }
