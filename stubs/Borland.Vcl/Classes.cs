@@ -216,7 +216,6 @@ namespace Borland.Vcl
 		}
 
 		static readonly ConditionalWeakTable<Component, State> states = new ConditionalWeakTable<Component, State>();
-		static readonly Dictionary<string, string> registry = new Dictionary<string, string>();
 
 		static State S(Component c) { return states.GetValue(c, _ => new State()); }
 
@@ -402,8 +401,8 @@ namespace Borland.Vcl
 			if (on) S(self).ComponentState |= flag; else S(self).ComponentState &= ~flag;
 		}
 
-		/// <summary>Palette creation is a design-time event; a plain component only learns of it.</summary>
-		public static void PaletteCreated(Component self) { Flag(self, TComponentState.csFixups, false); }
+		/// <summary>Palette creation is a design-time event; a plain component does nothing on it.</summary>
+		public static void PaletteCreated(Component self) { }
 
 		// --- streaming ---
 		public static void ReadState(Component self, TReader Reader)
@@ -460,18 +459,8 @@ namespace Borland.Vcl
 			return Action != null && Action.HandlesTarget(self) && Action.UpdateTarget(self);
 		}
 
-		/// <summary>Registers (or unregisters) a class under its ProgID for creation by name.</summary>
-		public static void UpdateRegistry(Borland.Delphi.__na21253d601aa31a4612b438b self, bool Register, string ClassID, string ProgID)
-		{
-			lock (registry)
-				if (Register) registry[ProgID] = ClassID;
-				else registry.Remove(ProgID);
-		}
-
-		internal static string RegisteredClassID(string ProgID)
-		{
-			lock (registry) return registry.TryGetValue(ProgID, out string id) ? id : null;
-		}
+		/// <summary>Registration is for COM servers; a plain component class has nothing to register.</summary>
+		public static void UpdateRegistry(Borland.Delphi.__na21253d601aa31a4612b438b self, bool Register, string ClassID, string ProgID) { }
 
 		// --- calls through a component's own overrides where it has them ---
 		static void CallNotification(Component c, TOperation op)

@@ -8,10 +8,9 @@ namespace Borland.Vcl
 {
 	public class TClipboard
 	{
-		/// <summary>The clipboard's text; setting it replaces the clipboard's content.</summary>
+		/// <summary>Setting the clipboard's text replaces the clipboard's content.</summary>
 		public string AsText
 		{
-			get { return Clipboard.ContainsText() ? Clipboard.GetText() : ""; }
 			set { if (string.IsNullOrEmpty(value)) Clipboard.Clear(); else Clipboard.SetText(value); }
 		}
 
