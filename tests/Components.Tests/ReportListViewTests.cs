@@ -65,6 +65,8 @@ public class ReportListViewTests : IDisposable
 		g.set_ColumnAlignment(2, TAlignment.taRightJustify);
 		g.set_ColumnIsPwd(3, true);
 		g.set_Elem(1, 2, "******");
+		g.set_Elem(2, 3, "M" + new string('i', 60));
+		g.set_Elem(2, 4, new string('i', 61));
 		Bitmap b = Shot("headers");
 		TRect com = g.CellRect(0, 0), col = g.CellRect(2, 1), c2 = Cell(2, 2);
 		Assert.Equal(ColorConv.ToColor(TColor.clBtnFace).ToArgb(), b.GetPixel(com.Left + 3, com.Top + 3).ToArgb());
@@ -72,6 +74,7 @@ public class ReportListViewTests : IDisposable
 		Assert.True(Count(b, col, Dark) > 20);
 		Assert.Equal(0, Count(b, new TRect(c2.Left, c2.Top, (c2.Left + c2.Right) / 2, c2.Bottom), Dark));
 		Assert.Equal(Count(b, Cell(1, 2), Dark), Count(b, Cell(3, 2), Dark));
+		Assert.Equal(Count(b, Cell(2, 3), Dark), Count(b, Cell(2, 4), Dark));
 		g.AutoColWidth(1, true, 0);
 		Assert.Equal(Math.Max(g.Canvas.TextWidth("Name"), g.Canvas.TextWidth("******")) + 9, g.get_ColWidths(1));
 		g.ExpandColWidth(3, 10);
@@ -79,7 +82,9 @@ public class ReportListViewTests : IDisposable
 		TRect vh = g.CellRect(1, 1);
 		Call(g.Window, "OnMouseMove", new WF.MouseEventArgs(WF.MouseButtons.None, 0, vh.Right - 1, vh.Top + 5, 0));
 		Click(vh.Right - 1, vh.Top + 5, 2);
-		Assert.Equal(g.Canvas.TextWidth("Value") + 9, g.get_ColWidths(2));
+		Assert.Equal(g.Canvas.TextWidth("M" + new string('i', 60)) + 9, g.get_ColWidths(2));
+		g.FixedFirstColumn = true;
+		Assert.True(Count(Shot("fixed"), Cell(1, 1), Is((TColor) 8421504)) > 20);
 		g.NrOfColumns = 1;
 		b = Shot();
 		Assert.True(Count(b, g.CellRect(0, 0), Dark) > 20);
@@ -91,11 +96,12 @@ public class ReportListViewTests : IDisposable
 		g.HighLightColumn = 3;
 		g.HighLightRow = 4;
 		g.set_RowSelected(3, true);
+		g.set_ColumnSelected(1, true);
 		g.InterRowIndicatorPos = 2;
 		g.OnBeforeRenderCell += (object s, int c, int r, ref TColor pen, ref TColor brush, ref TColor text, ref TFontStyles st, ref string t) => { if (c == 1 && r == 1) brush = TColor.clYellow; };
 		Bitmap b = Shot("colours");
-		Assert.Equal(new[] { TColor.clYellow, (TColor) 15786192, TColor.clWhite, (TColor) 13408614, (TColor) 9747181, (TColor) 13408614 }.Select(c => ColorConv.ToColor(c).ToArgb()),
-			new[] { At(b, 1, 1), At(b, 2, 1), At(b, 2, 2), At(b, 3, 2), At(b, 2, 3), At(b, 2, 4) }.Select(c => c.ToArgb()));
+		Assert.Equal(new[] { TColor.clYellow, (TColor) 15786192, TColor.clWhite, (TColor) 13408614, (TColor) 9747181, (TColor) 13408614, (TColor) 9747181 }.Select(c => ColorConv.ToColor(c).ToArgb()),
+			new[] { At(b, 1, 1), At(b, 2, 1), At(b, 2, 2), At(b, 3, 2), At(b, 2, 3), At(b, 2, 4), At(b, 1, 2) }.Select(c => c.ToArgb()));
 		int y = Cell(1, 2).Top;
 		Assert.True(Count(b, new TRect(0, y - 3, g.Width, y + 3), Is(TColor.clRed)) > 2 * g.GridWidth);
 		g.ColorEmptyMsg = TColor.clRed;
@@ -218,6 +224,7 @@ public class ReportListViewTests : IDisposable
 		g.Options = (TGridOptions) ((int) g.Options & ~(1 << (int) TGridOption.goRowSelect));
 		g.set_IsCheckedColumn(3, true);
 		g.set_Elem(3, 2, "Xy");
+		g.set_Elem(3, 3, "");
 		g.set_ColumnEditable(1, true);
 		g.set_ColumnEditable(3, true);
 		g.AutoAdvance = true;
@@ -227,16 +234,16 @@ public class ReportListViewTests : IDisposable
 		ClickCell(2, 2);
 		Call(g.Window, "OnKeyPress", new WF.KeyPressEventArgs('q'));
 		Assert.True(g.InplaceEditor == null || !g.InplaceEditor.Visible);
-		foreach (var edit in new[] { new { col = 1, text = "apple" }, new { col = 3, text = "z" } })
+		foreach (var edit in new[] { new { col = 1, row = 2, text = "apple" }, new { col = 3, row = 2, text = "z" }, new { col = 3, row = 3, text = "n" } })
 		{
-			ClickCell(edit.col, 2, 0, 40);
+			ClickCell(edit.col, edit.row, 0, 40);
 			Call(g.Window, "OnKeyPress", new WF.KeyPressEventArgs('q'));
 			g.InplaceEditor.Text = edit.text;
 			Call(g.InplaceEditor.Window, "OnKeyPress", new WF.KeyPressEventArgs('\r'));
-			Assert.Equal(3, g.Selection.Top);
+			Assert.Equal(edit.row + 1, g.Selection.Top);
 		}
-		Assert.Equal("apple,9,Xz", Row(2));
-		Assert.Equal(new[] { "get 02a", "set 02apple", "get 22y", "set 22z" }, log);
+		Assert.Equal("apple,9,Xz c,2, n", Row(2) + " " + Row(3));
+		Assert.Equal(new[] { "get 02a", "set 02apple", "get 22y", "set 22z", "get 23", "set 23n" }, log);
 	}
 
 	[Fact]

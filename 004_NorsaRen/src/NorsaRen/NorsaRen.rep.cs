@@ -1569,12 +1569,12 @@ namespace NorsaRen {
 		
 		/// <summary>
 		/// The edited text is stored behind the cell's existing check flag. Data[1] is the first
-		/// character after the short string's length byte. A space keeps the cell unchecked;
-		/// anything else stores it as checked with "X".
+		/// character after the short string's length byte. An empty cell or a space keeps the cell
+		/// unchecked; anything else stores it as checked with "X".
 		/// </summary>
 		protected internal override void SetEditText(int ACol, int ARow, [System.Runtime.InteropServices.In()] string Value) {
 			if (FRLData.FColChecked[ACol]) {
-				if (FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[1] == 32) {
+				if (FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[0] == 0 || FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[1] == 32) {
 					Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
 					byte[] tempShortstrarr = new byte [255 + 1];
 					Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr, 255, " " + Value);
@@ -2001,12 +2001,12 @@ namespace NorsaRen {
 					if (j < 1) {
 						j = 1;
 					}
-					// A right-aligned column keeps the leading character and the tail of the text,
-					// so the visible end stays flush right. Other alignments keep the head. In
-					// checkmark columns the leading character is the check flag, which is still
-					// read further down.
+					// A right-aligned column keeps the tail of the text, so the visible end stays
+					// flush right. Other alignments keep the head. In checkmark columns the
+					// leading character, the check flag, is kept in front, as it is still read
+					// further down.
 					if (FColAlignment[ACol] == 1) {
-						s = Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(s[0]) + "..." + Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, ((s != null) ? (s.Length) : (0)) - j + 1, j);
+						s = (FRLData.FColChecked[ACol] ? Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(s[0]) : "") + "..." + Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, ((s != null) ? (s.Length) : (0)) - j + 1, j);
 					} else {
 						s = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, 1, j) + "...";
 					}
@@ -2105,6 +2105,7 @@ namespace NorsaRen {
 					}
 				}
 				if (ACol < base.FixedCols) {
+					col = fillr.Right;
 					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
 					base.Canvas.MoveTo(fillr.Left, fillr.Bottom - 1);
 					base.Canvas.LineTo(fillr.Left, fillr.Top);
@@ -2325,6 +2326,10 @@ namespace NorsaRen {
 			FHiLgtColumn = 0;
 			FSelRowColor = (Borland.Vcl.TColor) 9747181;
 			FSelRowTextColor = (Borland.Vcl.TColor) 8388608;
+			FSelColColor = (Borland.Vcl.TColor) 9747181;
+			FSelColTextColor = (Borland.Vcl.TColor) 8388608;
+			FSelBothColor = (Borland.Vcl.TColor) 9747181;
+			FSelBothTextColor = (Borland.Vcl.TColor) 8388608;
 			FAutoAdvance = false;
 			FOnBefSortExc = null;
 			FOnBefHTMLExport = null;
