@@ -34,14 +34,14 @@ namespace Borland.Vcl
 
 		internal static Color ToGdiColor(TColor c) { return ColorConv.ToColor(c); }
 
-		/// <summary>The GDI+ font for a VCL font, sized in pixels: Size points at the font's PixelsPerInch.</summary>
+		/// <summary>The GDI+ font for a VCL font, sized in pixels: Size points at the resolution Size was set at.</summary>
 		internal static Font ToGdiFont(TFont f)
 		{
-			return new Font(string.IsNullOrEmpty(f.Name) ? "Arial" : f.Name, Math.Max(1f, f.Size * f.PixelsPerInch / 72f), (FontStyle)((int)f.Style & 15), GraphicsUnit.Pixel);
+			return new Font(string.IsNullOrEmpty(f.Name) ? "Arial" : f.Name, Math.Max(1f, f.Size * f.FSizePPI / 72f), (FontStyle)((int)f.Style & 15), GraphicsUnit.Pixel);
 		}
 		Font GdiFont()
 		{
-			string key = FFont.Name + "|" + FFont.Size + "|" + FFont.PixelsPerInch + "|" + (int)FFont.Style;
+			string key = FFont.Name + "|" + FFont.Size + "|" + FFont.FSizePPI + "|" + (int)FFont.Style;
 			if (key != FGdiKey) { FGdiFont?.Dispose(); FGdiFont = ToGdiFont(FFont); FGdiKey = key; }
 			return FGdiFont;
 		}

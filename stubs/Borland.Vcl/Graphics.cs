@@ -88,20 +88,23 @@ namespace Borland.Vcl
 		int FSize = 8;
 		TColor FColor = TColor.clWindowText;
 		TFontStyles FStyle;
+		/// <summary>The resolution Size converts at; as in the VCL, changing it keeps the font's pixel height.</summary>
 		public int PixelsPerInch = 96;
+		/// <summary>The resolution at which Size was last set (or assigned): the pixel height is Size points at it.</summary>
+		internal int FSizePPI = 96;
 
 		public string Name { get { return FName; } set { if (FName != value) { FName = value; Changed(); } } }
 		/// <summary>Size in points.</summary>
-		public int Size { get { return FSize; } set { if (FSize != value) { FSize = value; Changed(); } } }
+		public int Size { get { return FSize; } set { FSizePPI = PixelsPerInch; if (FSize != value) { FSize = value; Changed(); } } }
 		/// <summary>Height in pixels; negative, as in the VCL, for the character height.</summary>
-		public int Height { get { return -(FSize * PixelsPerInch + 36) / 72; } }
+		public int Height { get { return -(FSize * FSizePPI + 36) / 72; } }
 		public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; Changed(); } } }
 		public TFontStyles Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
 
 		public void Assign(object Source)
 		{
 			if (!(Source is TFont f)) { TPersistentHelper.Assign(this, Source); return; }
-			FName = f.FName; FSize = f.FSize; FColor = f.FColor; FStyle = f.FStyle;
+			FName = f.FName; FSize = f.FSize; FColor = f.FColor; FStyle = f.FStyle; FSizePPI = PixelsPerInch;
 			Changed();
 		}
 	}

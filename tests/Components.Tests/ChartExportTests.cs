@@ -183,22 +183,26 @@ public class ChartExportTests
 	{
 		var c = Chart();
 		TPrinter prn = Borland.Vcl.Units.Printers.Printer();
+		int px = 0, py = 0;
+		c.R2M(1, 3, 3, ref px, ref py);
 		c.PrintIt(1, false);
 		Assert.Single(prn.Pages);
-		prn.Pages[0].Save("/tmp/export-page.png");
-		// 300 dpi: 3.125 times the screen size, 938 x 625 with the plot area (50,16)..(927,592)
-		Assert.Equal(Color.Yellow.ToArgb(), prn.Pages[0].GetPixel(50 + 263, 16 + 403).ToArgb());
-		Assert.Equal(Color.Black.ToArgb(), prn.Pages[0].GetPixel(49, 300).ToArgb());
-		Assert.Equal(Color.White.ToArgb(), prn.Pages[0].GetPixel(940, 300).ToArgb());
+		Bitmap pg = prn.Pages[0];
+		pg.Save("/tmp/export-page.png");
+		// 300 dpi: the chart as the screen shows it, 3.125 times as large (texts and lines too)
+		Assert.Equal(new[] { Color.Yellow, Color.Black, Color.Black, Color.White }.Select(k => k.ToArgb()),
+			new[] { pg.GetPixel((int)(px * 3.125), (int)(py * 3.125)), pg.GetPixel(154, 300), pg.GetPixel(155, 300), pg.GetPixel(940, 300) }.Select(k => k.ToArgb()));
+		// the caption "Export" is as tall as 8 points are at 300 dpi
+		int rows = Enumerable.Range(0, 50).Count(r => Enumerable.Range(156, 200).Any(k => pg.GetPixel(k, r).ToArgb() == Color.Black.ToArgb()));
+		Assert.InRange(rows, 20, 40);
 
 		prn.BeginDoc();
 		int x = 100, y = 200;
 		c.CopyToOpenPrinter(ref x, ref y, 0.5, false);
 		prn.EndDoc();
 		Assert.Equal(new[] { 1, 569, 512 }, new[] { prn.Pages.Count, x, y });
-		Assert.Equal(Color.Yellow.ToArgb(), prn.Pages[0].GetPixel(100 + 50 + 122, 200 + 16 + 185).ToArgb());
-		Assert.Equal(Color.Black.ToArgb(), prn.Pages[0].GetPixel(100 + 49, 300).ToArgb());
-		Assert.Equal(Color.White.ToArgb(), prn.Pages[0].GetPixel(571, 300).ToArgb());
+		Assert.Equal(new[] { Color.Yellow, Color.Black, Color.White }.Select(k => k.ToArgb()),
+			new[] { prn.Pages[0].GetPixel(100 + (int)(px * 1.5625), 200 + (int)(py * 1.5625)), prn.Pages[0].GetPixel(177, 300), prn.Pages[0].GetPixel(571, 300) }.Select(k => k.ToArgb()));
 	}
 
 	[Fact]

@@ -20,7 +20,7 @@ namespace EvsaDex
 		{
 			ABitmap.Width = Width;
 			ABitmap.Height = Height;
-			DrawChart(ABitmap.Canvas, 0, 0, 0, 0, BlkWhite);
+			DrawChart(ABitmap.Canvas, 0, 0, BlkWhite);
 			if (BlkWhite)
 				for (int x = 0; x < Width; x++)
 					for (int y = 0; y < Height; y++)
@@ -96,7 +96,7 @@ namespace EvsaDex
 			TMetafileCanvas mc = new TMetafileCanvas(mf, IntPtr.Zero);
 			try
 			{
-				DrawChart(mc, 0, 0, 0, 0, BlkWhite);
+				DrawChart(mc, 0, 0, BlkWhite);
 			}
 			finally
 			{
@@ -120,15 +120,27 @@ namespace EvsaDex
 		/// <summary>
 		/// Draws the chart on the page of the open print job with its top left corner at (x, y)
 		/// in printer pixels, ScaleF times the size it has on the screen (at the printer's
-		/// resolution: ScaleF 1 prints it as large as the screen shows it). x and y come back as
-		/// the bottom right corner, where further output can go.
+		/// resolution: ScaleF 1 prints it as large as the screen shows it, its texts, lines and
+		/// rims included: the chart is drawn as on the screen onto the page scaled by that factor).
+		/// x and y come back as the bottom right corner, where further output can go.
 		/// </summary>
 		protected internal void CopyToOpenPrinter(ref int x, ref int y, double ScaleF, bool BlkWhite)
 		{
 			TPrinter prn = Printers.Printer();
 			double f = ScaleF * Windows.GetDeviceCaps(prn.Handle, Windows.LOGPIXELSY) / Forms.Screen.PixelsPerInch;
 			int w = (int)Math.Round(Width * f), h = (int)Math.Round(Height * f);
-			DrawChart(prn.Canvas, x, y, w, h, BlkWhite);
+			System.Drawing.Graphics g = prn.Canvas.Handle;
+			System.Drawing.Drawing2D.GraphicsState st = g.Save();
+			g.TranslateTransform(x, y);
+			g.ScaleTransform((float)f, (float)f);
+			try
+			{
+				DrawChart(prn.Canvas, 0, 0, BlkWhite);
+			}
+			finally
+			{
+				g.Restore(st);
+			}
 			x = x + w;
 			y = y + h;
 		}

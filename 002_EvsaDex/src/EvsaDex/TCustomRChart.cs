@@ -110,7 +110,7 @@ namespace EvsaDex
 		internal TJointLayers FJointLayers;
 		internal List<TTextLabel> FTextLabels = new List<TTextLabel>();
 		internal TrcChartItem[] FItems;
-		internal int FNumItems, FAllocSize, FShownItems, FOutW, FOutH;
+		internal int FNumItems, FAllocSize, FShownItems;
 		internal TDrawContext FDC;
 		internal int FActiveLayer, FDataTag, FShadowWidth, FCaptionPosX, FCaptionPosY;
 		internal byte FClassDefault, FLineWidth;
@@ -256,10 +256,8 @@ namespace EvsaDex
 
 		// ----------------------------------------------------------------- geometry
 
-		internal int ChartW { get { return FOutW > 0 ? FOutW : Width; } }
-		internal int ChartH { get { return FOutH > 0 ? FOutH : Height; } }
-		internal int PlotW { get { return Math.Max(2, ChartW - RcLRim - RcRRim); } }
-		internal int PlotH { get { return Math.Max(2, ChartH - RcTRim - RcBRim); } }
+		internal int PlotW { get { return Math.Max(2, Width - RcLRim - RcRRim); } }
+		internal int PlotH { get { return Math.Max(2, Height - RcTRim - RcBRim); } }
 
 		/// <summary>Where v lies on a scale: 0 at RangeLow, 1 at RangeHigh (logarithmic axes in decades).</summary>
 		internal static double Frac(TScaleProps sc, double v)
@@ -849,14 +847,13 @@ namespace EvsaDex
 
 		/// <summary>
 		/// Draws the whole chart as the window shows it (frame, scales, plot area with InitGraf and
-		/// the items, cross-hairs and labels) onto cv at (PosX, PosY), at AWidth x AHeight pixels
-		/// (0: the control's size), in colour or only in black and white. Export draws through this.
+		/// the items, cross-hairs and labels) onto cv at (PosX, PosY), in colour or only in black and
+		/// white. Export draws through this.
 		/// </summary>
-		protected internal void DrawChart(TCanvas cv, int PosX, int PosY, int AWidth, int AHeight, bool BlkWhite)
+		protected internal void DrawChart(TCanvas cv, int PosX, int PosY, bool BlkWhite)
 		{
-			int ow = FOutW, oh = FOutH;
 			bool obw = FBlkWhite;
-			FOutW = AWidth; FOutH = AHeight; FBlkWhite = BlkWhite;
+			FBlkWhite = BlkWhite;
 			try
 			{
 				DrawChartFrame(cv, PosX, PosY);
@@ -871,7 +868,7 @@ namespace EvsaDex
 			}
 			finally
 			{
-				FOutW = ow; FOutH = oh; FBlkWhite = obw;
+				FBlkWhite = obw;
 			}
 		}
 
@@ -969,7 +966,7 @@ namespace EvsaDex
 
 		internal void DrawChartFrame(TCanvas cv, int ox, int oy)
 		{
-			int W = ChartW, H = ChartH, pl = ox + RcLRim, pt = oy + RcTRim, pr = pl + PlotW, pb = pt + PlotH;
+			int W = Width, H = Height, pl = ox + RcLRim, pt = oy + RcTRim, pr = pl + PlotW, pb = pt + PlotH;
 			Fill(cv, ox, oy, ox + W, oy + H, BC(FWindColor));
 			if (FShadowWidth > 0)
 			{
