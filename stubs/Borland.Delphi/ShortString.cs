@@ -15,7 +15,6 @@ namespace Borland.Delphi
 
 		public override string ToString() { return Units.System.__n433a4fb8f6cf7cb9320e9275(Data); }
 
-		public static implicit operator string(ShortString s) { return s.ToString(); }
 		public static implicit operator ShortString(string s) { return new ShortString(s); }
 	}
 }

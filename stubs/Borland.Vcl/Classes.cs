@@ -109,7 +109,7 @@ namespace Borland.Vcl
 	public enum TComponentState
 	{
 		csLoading = 1, csReading = 2, csWriting = 4, csDestroying = 8, csDesigning = 16, csAncestor = 32,
-		csUpdating = 64, csFixups = 128, csFreeNotification = 256, csInline = 512, csDesignInstance = 1024
+		csUpdating = 64, csFreeNotification = 256, csInline = 512, csDesignInstance = 1024
 	}
 
 	public delegate void TGetChildProc(Component Child);

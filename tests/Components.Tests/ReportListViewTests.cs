@@ -148,7 +148,7 @@ public class ReportListViewTests : IDisposable
 		ClickCell(3, 3, 0, 8);
 		ClickCell(3, 5, 0, 40);
 		Assert.Equal(new[] { "True 3 2", "True 3 3" }, changes);
-		Assert.Equal(new[] { "Xy", "X" }, new[] { (string) g.get_Elem(3, 2), (string) g.get_Elem(3, 3) });
+		Assert.Equal(new[] { "Xy", "X" }, new[] { g.get_Elem(3, 2).ToString(), g.get_Elem(3, 3).ToString() });
 		Assert.Equal(new[] { 4, 1, 0 }, new[] { g.CountCheckedElemsInCol(3), g.CountCheckedElemsInRow(1), g.CountCheckedElemsInRow(5) });
 		Bitmap b = Shot("checks");
 		Assert.True(Count(b, Cell(3, 1), Dark) > Count(b, Cell(3, 5), Dark) + 10);
@@ -157,7 +157,7 @@ public class ReportListViewTests : IDisposable
 		g.SetAllCheckmarksOfCol(3, true);
 		Assert.Equal(5, g.CountCheckedElemsInCol(3));
 		g.set_ElemChecked(3, 1, false);
-		Assert.Equal(" x", (string) g.get_Elem(3, 1));
+		Assert.Equal(" x", g.get_Elem(3, 1).ToString());
 		g.CommonHeaderVisible = true;
 		g.Height = 110;
 		g.TopRow = 3;
@@ -212,7 +212,7 @@ public class ReportListViewTests : IDisposable
 		Assert.Equal(new object[] { 100, TAlignment.taRightJustify, 4 }, new object[] { g.get_ColWidths(1), g.get_ColumnAlignment(2), g.ColCount });
 		var h = new TReportListView(form) { Parent = form };
 		h.Assign(g);
-		Assert.Equal(new object[] { "z,10,x", 4, 4, TColor.clAqua, TAlignment.taRightJustify }, new object[] { string.Join(",", Enumerable.Range(1, 3).Select(c => (string) h.get_Elem(c, 1))), h.NrOfRows, h.NrOfColumns, h.ColorBkgdShaded, h.get_ColumnAlignment(2) });
+		Assert.Equal(new object[] { "z,10,x", 4, 4, TColor.clAqua, TAlignment.taRightJustify }, new object[] { string.Join(",", Enumerable.Range(1, 3).Select(c => h.get_Elem(c, 1).ToString())), h.NrOfRows, h.NrOfColumns, h.ColorBkgdShaded, h.get_ColumnAlignment(2) });
 		data = 0;
 		h.set_Elem(1, 1, "q");
 		Assert.Equal(1, data);
@@ -278,7 +278,7 @@ public class ReportListViewTests : IDisposable
 		Assert.Equal("x,y,z", Row(2));
 		Assert.Equal((int) TModalResult.mrOk, edit(true));
 		Assert.Equal("csDropDownList|3|5|-1|csDropDown|y|False|itInt|0002|dd.MM.yyyy|2000-01-01|12|itHex|02", seen);
-		Assert.Equal(new[] { "c", "green", "z", "7", "05.03.2021", "secret", "02" }, Enumerable.Range(1, 7).Select(c => (string) g.get_Elem(c, 2)));
+		Assert.Equal(new[] { "c", "green", "z", "7", "05.03.2021", "secret", "02" }, Enumerable.Range(1, 7).Select(c => g.get_Elem(c, 2).ToString()));
 	}
 
 	[Fact]
@@ -323,7 +323,7 @@ public class ReportListViewTests : IDisposable
 			for (int c = 1; c <= 3; c++) g.set_Elem(c, r, rows[r - 1].Split(',')[c - 1]);
 	}
 
-	string Row(int r) { return string.Join(",", Enumerable.Range(1, 3).Select(c => (string) g.get_Elem(c, r))); }
+	string Row(int r) { return string.Join(",", Enumerable.Range(1, 3).Select(c => g.get_Elem(c, r).ToString())); }
 	string Rows() { return string.Join(" ", Enumerable.Range(1, g.NrOfRows).Select(Row)); }
 
 	Bitmap Shot(string name = null)
