@@ -138,6 +138,10 @@ public class ChartTests
 		c.Isometric = true;
 		Assert.Equal((c.Scale1X.RangeHigh - c.Scale1X.RangeLow) / 239, (c.Scale1Y.RangeHigh - c.Scale1Y.RangeLow) / 151, 9);
 		Assert.Equal(new[] { 0.0, 10 }, new[] { c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
+		double[] iso = Rng(c, 1);
+		c.SetBounds(0, 0, 300, 300);
+		c.SetBounds(0, 0, 300, 200);
+		Assert.Equal(iso, Rng(c, 1), new Tol());
 		c.Isometric = false;
 		c.JointLayers.L02xControlledBy = 1;
 		c.SetRange(1, 0, 0, 50, 50);
@@ -231,7 +235,7 @@ public class ChartTests
 		c.OnDataRendered += (object s, ref TCanvas cv, int top, int left) => log.Add("data");
 		var b = Shot(c, "chart-layout");
 		Assert.Equal(new[] { "tick", "scales", "before 0,0", "data" }, log);
-		int[] inner = Pix(c, 1, 0, 0), outer = Pix(c, 1, 1.5, 1.5);
+		int[] inner = Pix(c, 1, 0, 0), outer = Pix(c, 1, 2, -2);
 		Assert.Equal(new[] { TColor.clYellow, TColor.clRed, TColor.clNavy, BtnFace }, new[] { Px(b, inner[0], inner[1]), Px(b, outer[0], outer[1]), Px(b, 253, 163), Px(b, 280, 192) });
 	}
 
