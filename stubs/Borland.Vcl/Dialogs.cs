@@ -20,14 +20,13 @@ namespace Borland.Vcl
 	{
 		DateTime FDateTime = Clamp(DateTime.Now);
 		string FFormat = "";
-		public TNotifyEvent OnChange;
 
 		public TDateTimePicker(Component AOwner) : base(AOwner) { FParentColor = false; SetBounds(0, 0, 186, 21); }
 		protected internal override WF.Control CreateWindowHandle()
 		{
 			var p = new WF.DateTimePicker { Value = FDateTime };
 			SetFormat(p);
-			p.ValueChanged += (s, e) => { FDateTime = p.Value; OnChange?.Invoke(this); };
+			p.ValueChanged += (s, e) => FDateTime = p.Value;
 			return p;
 		}
 		/// <summary>The new window is given the control's (empty) text, which puts a WinForms picker on

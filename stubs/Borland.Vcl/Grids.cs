@@ -392,17 +392,6 @@ namespace Borland.Vcl
 			ClampInView(ACol, ARow);
 			Invalidate();
 		}
-		/// <summary>The wheel moves the current cell a row down or up, as VCL grids do.</summary>
-		protected internal override bool DoMouseWheelDown(TShiftState Shift, TPoint MousePos)
-		{
-			if (!base.DoMouseWheelDown(Shift, MousePos) && FCurrent.Y < FRowCount - 1) MoveCurrent(FCurrent.X, FCurrent.Y + 1, true);
-			return true;
-		}
-		protected internal override bool DoMouseWheelUp(TShiftState Shift, TPoint MousePos)
-		{
-			if (!base.DoMouseWheelUp(Shift, MousePos) && FCurrent.Y > FFixedRows) MoveCurrent(FCurrent.X, FCurrent.Y - 1, true);
-			return true;
-		}
 		void ClampInView(int ACol, int ARow)
 		{
 			int left = FTopLeft.X, top = FTopLeft.Y;
