@@ -50,5 +50,4 @@ namespace Borland.Delphi
 namespace Borland.Delphi.System { }
 namespace Borland.Delphi.SysUtils { }
 namespace Borland.Delphi.Classes { }
-namespace Borland.Vcl.Types { }
 namespace Borland.Vcl.Types2 { }
