@@ -158,22 +158,40 @@ public class ChartTests
 		public int GetHashCode(double a) { return 0; }
 	}
 
+	// Whether b shows the lines of s (and nothing else) centred at cx, 25 pixels either side,
+	// the first with its top at y: as a scale writes them in its font on the window colour.
+	static bool Shows(TBitmap b, int cx, int y, string s)
+	{
+		var r = new TBitmap { Width = b.Width, Height = b.Height };
+		r.Canvas.Brush.Color = TColor.clBtnFace;
+		r.Canvas.FillRect(new TRect(0, 0, b.Width, b.Height));
+		foreach (string t in s.Split('\n'))
+		{
+			int th = r.Canvas.TextHeight("0");
+			r.Canvas.TextOut(cx - r.Canvas.TextWidth(t) / 2, y, t);
+			for (int i = cx - 25; i < cx + 25; i++)
+				for (int j = y; j < y + th; j++)
+					if (Px(r, i, j) != Px(b, i, j))
+						return false;
+			y += th;
+		}
+		return true;
+	}
+
 	[Fact]
 	public void AxisSettingsPlaceTheScaleAndRuleItsRangeAndLabels()
 	{
 		var c = NewChart();
 		var sx = c.Scale1X;
-		double step; int dec;
-		TCustomRChart.TickValues(sx, out step, out dec);
-		Assert.Equal("0.2", TCustomRChart.TickLabel(sx, 0.2, step, dec, 1, 0));
+		Assert.True(Shows(Shot(c, "chart-axis"), Pix(c, 1, 0.2, 0)[0], 176, "0.2"));
 		sx.DecPlaces = 3;
-		TCustomRChart.TickValues(sx, out step, out dec);
-		Assert.Equal("0.200", TCustomRChart.TickLabel(sx, 0.2, step, dec, 1, 0));
+		Assert.True(Shows(Shot(c, "chart-decplaces"), Pix(c, 1, 0.2, 0)[0], 176, "0.200"));
 		c.Scale1X.ScaleLocation = TScaleLocationHoriz.slTop;
 		var b = Shot(c, "chart-top");
 		int x = Pix(c, 1, 0.2, 0)[0];
 		Assert.Equal(new[] { TColor.clBlack, BtnFace }, new[] { Px(b, x, 12), Px(b, x, 172) });
 		Assert.Equal(TScaleType.sctXT, c.Scale1X.ScaleType);
+		c.Scale1X.ScaleLocation = TScaleLocationHoriz.slBottom;
 		c.Scale1Y.MinRange = 10;
 		c.SetRange(1, 0, 0, 10, 1);
 		Assert.Equal(new[] { -4.5, 5.5 }, new[] { c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
@@ -191,8 +209,8 @@ public class ChartTests
 		sx.LabelType = TFigType.ftUserText;
 		sx.UserTickText = "a|b|c";
 		c.SetRange(1, 0, 1, 4, 1000);
-		double[] u = TCustomRChart.TickValues(sx, out step, out dec);
-		Assert.Equal(new[] { "a", "b", "c" }, Array.ConvertAll(u, v => TCustomRChart.TickLabel(sx, v, step, dec, 0, 0)));
+		b = Shot(c, "chart-usertext");
+		Assert.True(Shows(b, Pix(c, 1, 1, 1)[0], 176, "a") && Shows(b, Pix(c, 1, 3, 1)[0], 176, "c") && Shows(b, Pix(c, 1, 4, 1)[0] - 20, 176, ""));
 		var top = new TScalePropsHoriz { Caption = "copied", ScaleLocation = TScaleLocationHoriz.slBottom };
 		c.Scale2X = top;
 		Assert.True(c.Scale2X != top && c.Scale2X.Caption == "copied" && c.Scale2X.ScaleType == TScaleType.sctXB);
@@ -204,10 +222,10 @@ public class ChartTests
 		sx.DateFormat.DateForTime = TDateForTime.dtOnePerDay;
 		double day = new DateTime(2026, 12, 14).ToOADate();
 		c.SetRange(1, day, 1, day + 0.5, 1000);
-		double[] t = TCustomRChart.TickValues(sx, out step, out dec);
-		Assert.Equal(3.0 / 24, step, 9);
-		Assert.Equal(new[] { "00:00\n14.12.2026", "03:00" }, new[] { TCustomRChart.TickLabel(sx, t[0], step, dec, 0, 0), TCustomRChart.TickLabel(sx, t[1], step, dec, 1, t[0]) });
-		Shot(c, "chart-dates");
+		c.MarginBottom = 44;
+		b = Shot(c, "chart-dates");
+		Assert.True(Shows(b, Pix(c, 1, day, 1)[0], 164, "00:00\n14.12.2026"));
+		Assert.True(Shows(b, Pix(c, 1, day + 0.125, 1)[0], 164, "03:00\n"));
 	}
 
 	[Fact]
