@@ -185,6 +185,7 @@ public class ChartExportTests
 		TPrinter prn = Borland.Vcl.Units.Printers.Printer();
 		int px = 0, py = 0;
 		c.R2M(1, 3, 3, ref px, ref py);
+		SmithChartTests.Smith(360, 300).PrintIt(1, false);
 		c.PrintIt(1, false);
 		Assert.Single(prn.Pages);
 		Bitmap pg = prn.Pages[0];
@@ -192,9 +193,10 @@ public class ChartExportTests
 		// 300 dpi: the chart as the screen shows it, 3.125 times as large (texts and lines too)
 		Assert.Equal(new[] { Color.Yellow, Color.Black, Color.Black, Color.White }.Select(k => k.ToArgb()),
 			new[] { pg.GetPixel((int)(px * 3.125), (int)(py * 3.125)), pg.GetPixel(154, 300), pg.GetPixel(155, 300), pg.GetPixel(940, 300) }.Select(k => k.ToArgb()));
-		// the caption "Export" is as tall as 8 points are at 300 dpi
-		int rows = Enumerable.Range(0, 50).Count(r => Enumerable.Range(156, 200).Any(k => pg.GetPixel(k, r).ToArgb() == Color.Black.ToArgb()));
-		Assert.InRange(rows, 20, 40);
+		// the x axis's tick labels end where the screen's do, 3.125 times as far down (also after a
+		// Smith chart, which leaves the printer's font at the printer's resolution)
+		Func<int, int, int> ink = (y0, y1) => Enumerable.Range(y0, y1 - y0).Count(r => Enumerable.Range(0, 940).Any(k => pg.GetPixel(k, r).ToArgb() == Color.Black.ToArgb()));
+		Assert.Equal(new[] { true, true }, new[] { ink(550, 600) > 20, ink(600, 700) == 0 });
 
 		prn.BeginDoc();
 		int x = 100, y = 200;

@@ -133,6 +133,9 @@ namespace EvsaDex
 			System.Drawing.Drawing2D.GraphicsState st = g.Save();
 			g.TranslateTransform(x, y);
 			g.ScaleTransform((float)f, (float)f);
+			// fonts in screen pixels too, whatever resolution the printer's font was left at
+			int ppi = prn.Canvas.Font.PixelsPerInch;
+			prn.Canvas.Font.PixelsPerInch = Forms.Screen.PixelsPerInch;
 			try
 			{
 				DrawChart(prn.Canvas, 0, 0, BlkWhite);
@@ -140,6 +143,7 @@ namespace EvsaDex
 			finally
 			{
 				g.Restore(st);
+				prn.Canvas.Font.PixelsPerInch = ppi;
 			}
 			x = x + w;
 			y = y + h;
