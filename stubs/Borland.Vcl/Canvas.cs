@@ -167,7 +167,6 @@ namespace Borland.Vcl
 		internal Bitmap FBmp;
 		int FW, FH;
 		TBitmapCanvas FCanvas;
-		public TBitmap() { }
 		/// <summary>The bitmap's pixels as a System.Drawing.Bitmap.</summary>
 		public Bitmap Bmp { get { if (FBmp == null) SetSize(0, 0); return FBmp; } }
 		public TCanvas Canvas { get { if (FBmp == null) SetSize(0, 0); return FCanvas ?? (FCanvas = new TBitmapCanvas(this)); } }
