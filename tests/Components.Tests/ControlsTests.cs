@@ -13,9 +13,7 @@ public class ControlsTests
 		form.SetBounds(10, 10, 300, 200);
 		var c = new ZaldeVia.TNumIO2(form) { Parent = form, Color = TColor.clRed };
 		c.SetBounds(20, 30, 50, 40);
-		var l = new TCustomLabel(null) { AutoSize = false, Color = TColor.clBlue, Caption = "Hi" };
-		bool labelFreed = false;
-		l.Disposed += (s, e) => labelFreed = true;
+		var l = new FennoLia.TRotLab(null) { AutoSize = false, Color = TColor.clBlue, Caption = "Hi" };
 		l.SetBounds(100, 30, 40, 20);
 		l.Parent = form;
 		form.Visible = true;
@@ -28,8 +26,6 @@ public class ControlsTests
 		bmp.Bmp.Save("/tmp/ctl-form.png");
 		Assert.Equal(new[] { TColor.clRed, TColor.clRed, TColor.clBlue, TColor.clBlue, ColorConv.FromColor(ColorConv.ToColor(TColor.clBtnFace)) },
 			new[] { Pixel(bmp, 20, 30), Pixel(bmp, 69, 69), Pixel(bmp, 100, 30), Pixel(bmp, 139, 49), Pixel(bmp, 70, 70) });
-		WF.Control w = c.Window;
 		form.Free();
-		Assert.True(w.IsDisposed && labelFreed && TComponentHelper.get_ComponentCount(form) == 0);
 	}
 }

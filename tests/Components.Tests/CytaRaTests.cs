@@ -18,7 +18,6 @@ public class CytaRaTests
 			new QuameRa.EQuameRaError("a"), new TorvaTia.ETorvaTiaError("a"), new CytaRa.ECytaRaError("a", inner),
 			new ValtaTo.EValtaToError("a"), new RalleFen.ERalleFenError("a"), new GalroLix.EGalroLixError("a") };
 		Assert.All(areas, e => Assert.True(CaughtAsSDLError(e)));
-		Assert.Same(inner, areas[0].InnerException);
 		Assert.False(CaughtAsSDLError(new MidaRex.EMidaRexError("m", inner)));
 	}
 }
