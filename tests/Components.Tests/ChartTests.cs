@@ -350,6 +350,13 @@ public class ChartTests
 		Assert.Equal(new[] { lo[0], lo[1], hi[0], hi[1] }, new[] { xl, yl, xh, yh });
 		Assert.Equal(new double[] { 0, 10, 0, 10 }, Rng(c, 1));
 		Assert.Single(bands.FindAll(b => b[0] == 1));
+		// a box aborted while it is drawn gives nothing
+		c.MouseBox(ref xl, ref yl, ref xh, ref yh);
+		c.WMMouseDown(M(100, 100));
+		c.WMMouseMove(M(140, 70));
+		c.MouseBoxAbort();
+		c.WMMouseUp(M(140, 70));
+		Assert.False(c.MouseBox(ref xl, ref yl, ref xh, ref yh));
 	}
 
 	[Fact]
