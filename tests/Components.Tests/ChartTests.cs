@@ -214,6 +214,8 @@ public class ChartTests
 		var top = new TScalePropsHoriz { Caption = "copied", ScaleLocation = TScaleLocationHoriz.slBottom };
 		c.Scale2X = top;
 		Assert.True(c.Scale2X != top && c.Scale2X.Caption == "copied" && c.Scale2X.ScaleType == TScaleType.sctXB);
+		c.Scale2Y = new TScalePropsVert { Caption = "new" };
+		Assert.True(c.Scale2Y.Caption == "new" && c.Scale2Y.ScaleType == TScaleType.sctYL);
 		sx.LabelType = TFigType.ftDateTime;
 		sx.DateFormat.DateOrder = TDateOrder.doDDMMYY;
 		sx.DateFormat.YearLength = TYearLength.ylYYYY;
