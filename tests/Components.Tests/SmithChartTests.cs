@@ -129,7 +129,6 @@ public class SmithChartTests
 			p.Parent = form;
 			p.SetBounds(0, 0, 300, 200);
 			WF.Application.DoEvents();
-			p.SuppressPaint = false;
 			Bitmap b = ChartExportTests.Shot(p);
 			Assert.Equal(new[] { TColor.clBlack, TColor.clWhite }, new[] { ColorConv.FromColor(b.GetPixel(49, 100)), ColorConv.FromColor(b.GetPixel(100, 100)) });
 		}
