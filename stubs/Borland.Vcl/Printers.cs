@@ -1,7 +1,8 @@
 // Stand-in for the Borland VCL.NET runtime: the printer (Borland.Vcl.Printers). There is no
 // spooler here: each page of a print job is a white A4 bitmap at 300 dpi, drawn through the
 // printer's canvas (whose Graphics is its Handle); the caller gets the pages of the last job
-// back from Pages.
+// back from Pages. Before the first job the canvas draws on a single pixel at 300 dpi: enough to
+// answer the printer's resolution and measure texts.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,6 +12,7 @@ namespace Borland.Vcl
 	public class TPrinter
 	{
 		private Bitmap FPage;
+		private Bitmap FBlank;
 		private TCanvas FCanvas;
 		private bool FPrinting;
 		/// <summary>The pages of the current or last print job, in order.</summary>
@@ -18,14 +20,14 @@ namespace Borland.Vcl
 
 		public TPrinter()
 		{
-			FPage = NewBitmap();
+			FBlank = NewBitmap(1, 1);
 			FCanvas = new TCanvas();
-			FCanvas.SetHandle(Graphics.FromImage(FPage), true);
+			FCanvas.SetHandle(Graphics.FromImage(FBlank), true);
 		}
 
-		private static Bitmap NewBitmap()
+		private static Bitmap NewBitmap(int w, int h)
 		{
-			var b = new Bitmap(2480, 3508, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+			var b = new Bitmap(w, h, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 			b.SetResolution(300, 300);
 			using (var g = Graphics.FromImage(b))
 				g.Clear(Color.White);
@@ -42,11 +44,13 @@ namespace Borland.Vcl
 			Pages.Clear();
 			FPrinting = true;
 			NextPage();
+			FBlank?.Dispose();
+			FBlank = null;
 		}
 
 		private void NextPage()
 		{
-			FPage = NewBitmap();
+			FPage = NewBitmap(2480, 3508);
 			Pages.Add(FPage);
 			FCanvas.SetHandle(Graphics.FromImage(FPage), true);
 		}
