@@ -84,6 +84,7 @@ namespace Borland.Vcl
 		internal TSizeConstraints FConstraints;
 		internal TCursor FCursor, FDragCursor = (TCursor)(-12);
 		internal TBiDiMode FBiDiMode;
+		internal TControlCanvas FCanvas;
 		public TControlState ControlState;
 		public TDragMode DragMode;
 		public TDragKind DragKind;
@@ -234,6 +235,11 @@ namespace Borland.Vcl
 		public TCursor Cursor { get { return FCursor; } set { FCursor = value; UpdateCursor(); } }
 		internal virtual void UpdateCursor() { }
 		public TCursor DragCursor { get { return FDragCursor; } set { FDragCursor = value; } }
+
+		/// <summary>The canvas of the controls that have one (created on first use).</summary>
+		internal TControlCanvas ControlCanvas { get { return FCanvas ?? (FCanvas = new TControlCanvas(this)); } }
+		/// <summary>Runs paint with the control's canvas drawing on g.</summary>
+		internal void PaintWithCanvas(Graphics g, Action paint) { ControlCanvas.Borrow(g, paint); }
 
 		public virtual void Invalidate() { InvalidateArea(); }
 		/// <summary>Repaints the control now.</summary>
@@ -398,7 +404,6 @@ namespace Borland.Vcl
 
 		internal readonly List<TControl> FControls = new List<TControl>();
 		internal WF.Control FWindow;
-		internal TControlCanvas FCanvas;
 		bool FSettingBounds, FCtl3D = true, FParentCtl3D = true, FDoubleBuffered, FAligning;
 		TControl FMouseControl, FCaptureControl;
 		TTabOrder FTabOrder = (TTabOrder)(-1);
@@ -671,18 +676,13 @@ namespace Borland.Vcl
 				if (!(c is TGraphicControl gc) || !c.FVisible || c.FWidth <= 0 || c.FHeight <= 0) continue;
 				if (!g.ClipBounds.IntersectsWith(new RectangleF(c.FLeft, c.FTop, c.FWidth, c.FHeight))) continue;
 				var st = g.Save();
-				try { g.TranslateTransform(c.FLeft, c.FTop); g.IntersectClip(new Rectangle(0, 0, c.FWidth, c.FHeight)); gc.PaintOn(g); }
+				try { g.TranslateTransform(c.FLeft, c.FTop); g.IntersectClip(new Rectangle(0, 0, c.FWidth, c.FHeight)); gc.PaintWithCanvas(g, gc.Paint); }
 				finally { g.Restore(st); }
 			}
 		}
 		/// <summary>Paints the control's own content on g: controls with a canvas run Paint on it; a
 		/// plain windowed control has none (its window fills its background).</summary>
 		internal virtual void PaintWindow(Graphics g) { }
-		internal void PaintWithCanvas(Graphics g, Action paint)
-		{
-			if (FCanvas == null) FCanvas = new TControlCanvas(this);
-			FCanvas.Borrow(g, paint);
-		}
 	}
 
 	/// <summary>The window of a TWinControl: a plain WinForms control that leaves painting and input to its control.</summary>
@@ -709,7 +709,7 @@ namespace Borland.Vcl
 			public __ne1bc425ae503256f31391d25() { FInstanceTypeHandle = typeof(TCustomControl).TypeHandle; FClassParent = TWinControlClass.__nb235c1e93c71e7796b98d39c; }
 		}
 		public TCustomControl(Component AOwner) : base(AOwner) { }
-		public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TControlCanvas(this)); } }
+		public TCanvas Canvas { get { return ControlCanvas; } }
 		internal override void PaintWindow(Graphics g) { PaintWithCanvas(g, Paint); }
 		/// <summary>Draws the control; this one fills the client area with Color.</summary>
 		protected internal virtual void Paint() { Canvas.Brush.Color = FColor; Canvas.Brush.Style = TBrushStyle.bsSolid; Canvas.FillRect(ClientRect); }
@@ -724,10 +724,8 @@ namespace Borland.Vcl
 			public static new __n1c5ec5da141d933a6ea26611 __nb235c1e93c71e7796b98d39c = new __n1c5ec5da141d933a6ea26611();
 			public __n1c5ec5da141d933a6ea26611() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; FClassParent = TControlClass.__nb235c1e93c71e7796b98d39c; }
 		}
-		internal TControlCanvas FCanvas;
 		public TGraphicControl(Component AOwner) : base(AOwner) { }
-		public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TControlCanvas(this)); } }
-		internal void PaintOn(Graphics g) { if (FCanvas == null) FCanvas = new TControlCanvas(this); FCanvas.Borrow(g, Paint); }
+		public TCanvas Canvas { get { return ControlCanvas; } }
 		/// <summary>Draws the control; at design time this one marks its bounds with a dashed frame.</summary>
 		protected internal virtual void Paint()
 		{

@@ -29,7 +29,7 @@ namespace Borland.Vcl
 			SetFormBorder(f);
 			return f;
 		}
-		public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TControlCanvas(this)); } }
+		public TCanvas Canvas { get { return ControlCanvas; } }
 
 		public TFormBorderStyle BorderStyle { get { return FBorderStyle; } set { FBorderStyle = value; if (FWindow is WF.Form f) SetFormBorder(f); } }
 		void SetFormBorder(WF.Form f)
