@@ -733,7 +733,6 @@ namespace Borland.Vcl
 			Canvas.Pen.Style = TPenStyle.psDash; Canvas.Brush.Style = TBrushStyle.bsClear;
 			Canvas.Rectangle(0, 0, FWidth, FHeight);
 		}
-		public override void Invalidate() { InvalidateArea(); }
 		internal override void BoundsChanged() { FCanvas?.FreeHandle(); }
 		internal override void ParentWindowChanged() { FCanvas?.FreeHandle(); }
 	}
