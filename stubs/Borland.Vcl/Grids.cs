@@ -504,11 +504,8 @@ namespace Borland.Vcl
 		int SizingColAt(int X, int Y)
 		{
 			if (!Has(TGridOption.goColSizing) || Y < 0 || Y >= FixedExt(true)) return -1;
-			for (int c = 0; c < FColCount; c++)
-			{
-				int x = CellPos(false, c);
-				if (x >= 0 && Math.Abs(X - (x + Ext(false, c))) <= SizeZone) return c;
-			}
+			foreach (var c in Shown(false))
+				if (c.P >= 0 && Math.Abs(X - (c.P + Ext(false, c.I))) <= SizeZone) return c.I;
 			return -1;
 		}
 		/// <summary>A left press on a column border in the fixed rows starts sizing that column (goColSizing);
