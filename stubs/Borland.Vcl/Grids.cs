@@ -118,15 +118,17 @@ namespace Borland.Vcl
 			return -1;
 		}
 		/// <summary>The end of the drawn cells (their last line included), at most the client extent.</summary>
-		int Boundary(bool v)
+		int Boundary(bool v) { return Boundary(v, Shown(v)); }
+		int Boundary(bool v, System.Collections.Generic.List<(int I, int P)> l)
 		{
-			var l = Shown(v);
 			return l.Count == 0 ? 0 : Math.Min(ClientExt(v), l[l.Count - 1].P + Ext(v, l[l.Count - 1].I) + LineW);
 		}
 		int CoordAt(bool v, int p)
 		{
-			if (p < 0 || p >= Boundary(v)) return -1;
-			foreach (var c in Shown(v)) if (p < c.P + Ext(v, c.I) + LineW) return c.I;
+			if (p < 0) return -1;
+			var l = Shown(v);
+			if (p >= Boundary(v, l)) return -1;
+			foreach (var c in l) if (p < c.P + Ext(v, c.I) + LineW) return c.I;
 			return -1;
 		}
 		/// <summary>How many scrolling cells from the first visible one fit wholly into the client area.</summary>
