@@ -117,35 +117,11 @@ namespace Borland.Vcl
 	[AttributeUsage(AttributeTargets.All)]
 	public sealed class TComponentNameAttribute : Attribute { }
 
-	/// <summary>Base of readers and writers of component state.</summary>
-	public class TFiler
-	{
-		/// <summary>Property values by component name and property name.</summary>
-		protected internal readonly Dictionary<string, Dictionary<string, object>> Store;
-		public TFiler(Dictionary<string, Dictionary<string, object>> store) { Store = store; }
-	}
-
-	/// <summary>Writes a component's name and tag into the shared store.</summary>
-	public class TWriter : TFiler
-	{
-		public TWriter(Dictionary<string, Dictionary<string, object>> store) : base(store) { }
-		public void WriteData(Component Instance)
-		{
-			string name = TComponentHelper.GetName(Instance);
-			Store[name] = new Dictionary<string, object> { { "Name", name }, { "Tag", TComponentHelper.GetTag(Instance) } };
-		}
-	}
-
-	/// <summary>Reads back what a TWriter stored for a component of the same name.</summary>
-	public class TReader : TFiler
-	{
-		public TReader(Dictionary<string, Dictionary<string, object>> store) : base(store) { }
-		public void ReadData(Component Instance)
-		{
-			if (Store.TryGetValue(TComponentHelper.GetName(Instance), out var props))
-				TComponentHelper.SetTag(Instance, props["Tag"]);
-		}
-	}
+	/// <summary>Readers and writers of component state. Nothing here streams components, so these
+	/// only name the parameter types of the streaming hooks (DefineProperties, ReadState, WriteState).</summary>
+	public class TFiler { }
+	public class TWriter : TFiler { }
+	public class TReader : TFiler { }
 
 	/// <summary>An action that a component can be asked to execute or update.</summary>
 	public class TBasicAction : Component
@@ -404,26 +380,10 @@ namespace Borland.Vcl
 		/// <summary>Palette creation is a design-time event; a plain component does nothing on it.</summary>
 		public static void PaletteCreated(Component self) { }
 
-		// --- streaming ---
-		public static void ReadState(Component self, TReader Reader)
-		{
-			Flag(self, TComponentState.csReading, true);
-			Reader.ReadData(self);
-			Flag(self, TComponentState.csReading, false);
-		}
-
-		public static void WriteState(Component self, TWriter Writer)
-		{
-			Flag(self, TComponentState.csWriting, true);
-			Writer.WriteData(self);
-			Flag(self, TComponentState.csWriting, false);
-		}
-
-		/// <summary>Name and Tag are the only properties a plain component streams itself.</summary>
-		public static void DefineProperties(Component self, TFiler Filer)
-		{
-			if (Filer is TWriter w) w.WriteData(self);
-		}
+		// --- streaming: no reader or writer is ever made, so a plain component has nothing to do ---
+		public static void ReadState(Component self, TReader Reader) { }
+		public static void WriteState(Component self, TWriter Writer) { }
+		public static void DefineProperties(Component self, TFiler Filer) { }
 
 		/// <summary>Hands each owned component that has no parent control to Proc.</summary>
 		public static void GetChildren(Component self, TGetChildProc Proc, Component Root)
