@@ -82,7 +82,7 @@ namespace Borland.Vcl
 		internal TAlign FAlign;
 		internal TAnchors FAnchors = TAnchors.akLeft | TAnchors.akTop;
 		internal TSizeConstraints FConstraints;
-		internal TCursor FCursor, FDragCursor = (TCursor)(-12);
+		internal TCursor FCursor, FDragCursor = Units.Controls.crDrag;
 		internal TBiDiMode FBiDiMode;
 		internal TControlCanvas FCanvas;
 		public TControlState ControlState;
@@ -321,7 +321,7 @@ namespace Borland.Vcl
 			if (DragObj.DragTarget != null && t != DragObj.DragTarget) DragObj.DragTarget.DragOver(this, sp, TDragState.dsDragLeave);
 			bool accept = t != null && t.DragOver(this, sp, t == DragObj.DragTarget ? TDragState.dsDragMove : TDragState.dsDragEnter);
 			DragObj.DragTarget = t;
-			TScreen.SetCursor(accept ? FDragCursor : (TCursor)(-13));
+			TScreen.SetCursor(accept ? FDragCursor : Units.Controls.crNoDrop);
 		}
 		bool DragOver(TControl src, TPoint sp, TDragState st)
 		{
@@ -740,13 +740,11 @@ namespace Borland.Vcl
 
 namespace Borland.Vcl.Units
 {
-	/// <summary>The controls unit's cursor constants.</summary>
+	/// <summary>The controls unit's cursor constants that are used (TScreen.ToGdiCursor maps the
+	/// other standard cursor values too).</summary>
 	public static class Controls
 	{
-		public const TCursor crDefault = 0, crNone = (TCursor)(-1), crArrow = (TCursor)(-2), crCross = (TCursor)(-3), crIBeam = (TCursor)(-4),
-			crSize = (TCursor)(-22), crSizeNESW = (TCursor)(-6), crSizeNS = (TCursor)(-7), crSizeNWSE = (TCursor)(-8), crSizeWE = (TCursor)(-9),
-			crUpArrow = (TCursor)(-10), crHourGlass = (TCursor)(-11), crDrag = (TCursor)(-12), crNoDrop = (TCursor)(-13), crHSplit = (TCursor)(-14),
-			crVSplit = (TCursor)(-15), crMultiDrag = (TCursor)(-16), crSQLWait = (TCursor)(-17), crNo = (TCursor)(-18), crAppStart = (TCursor)(-19),
-			crHelp = (TCursor)(-20), crHandPoint = (TCursor)(-21), crSizeAll = (TCursor)(-22);
+		public const TCursor crDefault = 0, crHourGlass = (TCursor)(-11), crDrag = (TCursor)(-12), crNoDrop = (TCursor)(-13),
+			crHSplit = (TCursor)(-14), crHandPoint = (TCursor)(-21);
 	}
 }

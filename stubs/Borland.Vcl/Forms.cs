@@ -100,7 +100,7 @@ namespace Borland.Vcl
 		internal static void SetCursor(TCursor c)
 		{
 			WF.Cursor.Current = ToGdiCursor(c);
-			foreach (WF.Form f in WF.Application.OpenForms) f.Cursor = ToGdiCursor(c == 0 && f is VclForm v ? v.VclControl.Cursor : c);
+			foreach (WF.Form f in WF.Application.OpenForms) f.Cursor = ToGdiCursor(c == Units.Controls.crDefault && f is VclForm v ? v.VclControl.Cursor : c);
 		}
 		internal static WF.Cursor ToGdiCursor(TCursor c)
 		{
