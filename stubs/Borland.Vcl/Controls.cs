@@ -542,7 +542,7 @@ namespace Borland.Vcl
 		}
 		internal void RealignChild(TControl c) { if (c.FAlign != TAlign.alNone) AlignControls(); }
 
-		internal override void VisibleChanged() { base.VisibleChanged(); if (FWindow != null && !(this is TForm)) FWindow.Visible = FVisible; }
+		internal override void VisibleChanged() { base.VisibleChanged(); if (FWindow != null) FWindow.Visible = FVisible; }
 		internal override void EnabledChanged() { if (FWindow != null) FWindow.Enabled = FEnabled; }
 		internal override void SetColor(TColor Value) { base.SetColor(Value); ColorFontToWindow(); }
 		internal override void FontWasChanged() { ColorFontToWindow(); }
