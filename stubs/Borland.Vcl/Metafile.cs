@@ -146,7 +146,7 @@ namespace Borland.Vcl
 		{
 			for (int kind = 0; kind < 3; kind++)
 				if (FSlot[kind] >= 0)
-					FMetafile.Rec(0x01F0, FSlot[kind]);
+					Delete(FSlot[kind]);
 			FSlot = new[] { -1, -1, -1 };
 			FreeHandle();
 		}
