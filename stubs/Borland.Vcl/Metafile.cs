@@ -151,10 +151,10 @@ namespace Borland.Vcl
 			FreeHandle();
 		}
 
+		/// <summary>The COLORREF of a colour, system colours resolved.</summary>
 		private static int Ref(TColor c)
 		{
-			Color k = ColorConv.ToColor(c);
-			return k.R | k.G << 8 | k.B << 16;
+			return (int) ColorConv.FromColor(ColorConv.ToColor(c));
 		}
 
 		/// <summary>Creates an object in the lowest free slot, selects it and deletes the object
