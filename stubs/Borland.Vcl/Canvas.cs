@@ -32,8 +32,6 @@ namespace Borland.Vcl
 		public TBrush Brush { get { return FBrush; } }
 		public TFont Font { get { return FFont; } set { FFont.Assign(value); } }
 
-		internal static Color ToGdiColor(TColor c) { return ColorConv.ToColor(c); }
-
 		/// <summary>The GDI+ font for a VCL font, sized in pixels: Size points at the resolution Size was set at.</summary>
 		internal static Font ToGdiFont(TFont f)
 		{
@@ -104,7 +102,7 @@ namespace Borland.Vcl
 		public virtual void TextOut(int X, int Y, string Text)
 		{
 			int w = TextWidth(Text);
-			if (FBrush.Style == TBrushStyle.bsSolid) using (var b = new SolidBrush(ToGdiColor(FBrush.Color))) Handle.FillRectangle(b, X, Y, w, TextHeight(Text));
+			if (FBrush.Style == TBrushStyle.bsSolid) using (var b = new SolidBrush(ColorConv.ToColor(FBrush.Color))) Handle.FillRectangle(b, X, Y, w, TextHeight(Text));
 			DrawText(Text, X, Y);
 			PenPos = new TPoint(X + w, Y);
 		}
@@ -115,7 +113,7 @@ namespace Borland.Vcl
 			try
 			{
 				Handle.IntersectClip(new Rectangle(R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top));
-				if (FBrush.Style != TBrushStyle.bsClear) using (var b = new SolidBrush(ToGdiColor(FBrush.Color))) Handle.FillRectangle(b, R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top);
+				if (FBrush.Style != TBrushStyle.bsClear) using (var b = new SolidBrush(ColorConv.ToColor(FBrush.Color))) Handle.FillRectangle(b, R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top);
 				DrawText(Text, X, Y);
 			}
 			finally { Handle.Restore(st); }
@@ -123,12 +121,12 @@ namespace Borland.Vcl
 		void DrawText(string s, int x, int y)
 		{
 			if (string.IsNullOrEmpty(s)) return;
-			using (var b = new SolidBrush(ToGdiColor(FFont.Color))) Handle.DrawString(s, GdiFont(), b, x, y, Fmt);
+			using (var b = new SolidBrush(ColorConv.ToColor(FFont.Color))) Handle.DrawString(s, GdiFont(), b, x, y, Fmt);
 		}
 
 		public virtual void Draw(int X, int Y, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, new TRect(X, Y, X + Graphic.Width, Y + Graphic.Height)); }
 		public virtual void StretchDraw(TRect Rect, TGraphic Graphic) { if (Graphic != null && !Graphic.Empty) Graphic.Draw(this, Rect); }
-		public virtual void set_Pixels(int X, int Y, TColor Value) { using (var b = new SolidBrush(ToGdiColor(Value))) Handle.FillRectangle(b, X, Y, 1, 1); }
+		public virtual void set_Pixels(int X, int Y, TColor Value) { using (var b = new SolidBrush(ColorConv.ToColor(Value))) Handle.FillRectangle(b, X, Y, 1, 1); }
 	}
 
 	/// <summary>The canvas of a control: it draws on the control's window (graphic controls on their

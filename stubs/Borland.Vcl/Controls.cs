@@ -549,8 +549,8 @@ namespace Borland.Vcl
 		internal void ColorFontToWindow()
 		{
 			if (FWindow == null) return;
-			FWindow.BackColor = TCanvas.ToGdiColor(FColor);
-			FWindow.ForeColor = TCanvas.ToGdiColor(FFont.Color);
+			FWindow.BackColor = ColorConv.ToColor(FColor);
+			FWindow.ForeColor = ColorConv.ToColor(FFont.Color);
 			FWindow.Font = TCanvas.ToGdiFont(FFont);
 		}
 		internal override void TextChanged() { if (FWindow != null && FWindow.Text != FText) FWindow.Text = FText; base.TextChanged(); }
