@@ -133,8 +133,8 @@ namespace EvsaDex
 		internal TScaleTickDrawnEvent FOnScaleTickDrawn;
 
 		/// <summary>
-		/// Painting stays off (FSuppressPaint) until the window exists; the subclasses' CreateWnd
-		/// turns it on. Layer 1 shows its scales at the bottom and left, layer 2 hides them.
+		/// Painting stays off (FSuppressPaint) until the window exists; CreateWnd turns it on.
+		/// Layer 1 shows its scales at the bottom and left, layer 2 hides them.
 		/// </summary>
 		public TCustomRChart(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
@@ -887,6 +887,12 @@ namespace EvsaDex
 				GrafBmp.Width = PlotW;
 				GrafBmp.Height = PlotH;
 			}
+		}
+
+		protected internal override void CreateWnd()
+		{
+			base.CreateWnd();
+			FSuppressPaint = false;
 		}
 
 		public override void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
