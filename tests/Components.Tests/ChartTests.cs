@@ -124,12 +124,12 @@ public class ChartTests
 		c.FindMinMax(1, 2, -100, 100, 100, ref x0, ref y0, ref x1, ref y1);
 		Assert.Equal(new double[] { 3, -1, 5, 8 }, new[] { x0, y0, x1, y1 });
 		c.AutoRange(1, 10);
-		Assert.Equal(new[] { 0.6, 5.4, -1.9, 8.9 }, new[] { c.Scale1X.RangeLow, c.Scale1X.RangeHigh, c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
+		Assert.Equal(new[] { 0.6, 5.4, -1.9, 8.9 }, Rng(c, 1), new Tol());
 		c.AutoRangeXOnly(1, 0, 20);
-		Assert.Equal(new[] { -7.0, 13, -1.9, 8.9 }, new[] { c.Scale1X.RangeLow, c.Scale1X.RangeHigh, c.Scale1Y.RangeLow, c.Scale1Y.RangeHigh }, new Tol());
+		Assert.Equal(new[] { -7.0, 13, -1.9, 8.9 }, Rng(c, 1), new Tol());
 		Assert.Equal(TLayerSet.Layer1, c.FindUsedLayers());
 		c.SetEqualRange(TLayerSet.Layer1 | TLayerSet.Layer2);
-		Assert.Equal(new[] { -7.0, 13, -1.9, 8.9 }, new[] { c.Scale2X.RangeLow, c.Scale2X.RangeHigh, c.Scale2Y.RangeLow, c.Scale2Y.RangeHigh }, new Tol());
+		Assert.Equal(new[] { -7.0, 13, -1.9, 8.9 }, Rng(c, 2), new Tol());
 		int[] p = Pix(c, 1, 3, 4);
 		double rx = 0, ry = 0;
 		c.M2R(1, p[0], p[1], ref rx, ref ry);
@@ -146,7 +146,7 @@ public class ChartTests
 		c.JointLayers.L02xControlledBy = 1;
 		c.SetRange(1, 0, 0, 50, 50);
 		c.SetRange(2, 7, 7, 9, 9);
-		Assert.Equal(new[] { 0.0, 50, 7, 9 }, new[] { c.Scale2X.RangeLow, c.Scale2X.RangeHigh, c.Scale2Y.RangeLow, c.Scale2Y.RangeHigh }, new Tol());
+		Assert.Equal(new[] { 0.0, 50, 7, 9 }, Rng(c, 2), new Tol());
 		Assert.Throws<EEvsaDexError>(() => c.JointLayers.L01xControlledBy = 2);
 	}
 

@@ -137,9 +137,7 @@ namespace EvsaDex
 		/// <summary>Copies the settings of ch into the chart's own cross-hair.</summary>
 		internal void SetCH(int chnum, TCrossHair ch)
 		{
-			TCrossHair c = CH(chnum);
-			c.FPosX = ch.PosX; c.FPosY = ch.PosY; c.FColor = ch.Color; c.FMode = ch.Mode; c.FLineType = ch.LineType; c.FLineWid = ch.LineWid; c.FLayer = ch.Layer;
-			c.Changed();
+			CH(chnum).Assign(ch);
 		}
 
 		[Browsable(true)] protected internal TCrossHair CrossHair1 { get { return FCrossHair[0]; } set { SetCH(1, value); } }
@@ -186,7 +184,6 @@ namespace EvsaDex
 			FTextLabels.Add(tl);
 			SetTextLabel(FTextLabels.Count, PosX, PosY, TxtColor, Txt, PropertyTemplate);
 			tl.OnChange += OverlayChanged;
-			OverlayChanged(this);
 			return FTextLabels.Count;
 		}
 
@@ -519,10 +516,7 @@ namespace EvsaDex
 					M2R(Math.Max(1, Math.Min(MaxLayers, tl.Layer)), lx, ly, ref lrx, ref lry);
 					bool ax = tl.AttachToData == TTxtLblAttachMode.tlamBoth || tl.AttachToData == TTxtLblAttachMode.tlamXOnly;
 					bool ay = tl.AttachToData == TTxtLblAttachMode.tlamBoth || tl.AttachToData == TTxtLblAttachMode.tlamYOnly;
-					TNotifyEvent ev = tl.get_OnChange();
-					tl.set_OnChange(null);
-					tl.PosX = ax ? lrx : lx;
-					tl.set_OnChange(ev);
+					tl.FPosX = ax ? lrx : lx;
 					tl.PosY = ay ? lry : ly;
 					if (FOnTextLabelMove != null)
 						FOnTextLabelMove(this, tl);

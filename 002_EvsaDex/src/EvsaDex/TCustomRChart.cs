@@ -101,7 +101,7 @@ namespace EvsaDex
 		internal TScalePropsVert[] FScalePropsY;
 		internal TCrossHair[] FCrossHair;
 		internal TBitmap ChartBmp, GrafBmp;
-		internal bool FSuppressPaint, FAutoRedraw, FIsometric, FTransparentItems, FBlkWhite, FInSync;
+		internal bool FSuppressPaint, FAutoRedraw, FIsometric, FTransparentItems, FBlkWhite;
 		internal GridStyleType RcGridStyle;
 		internal double RcGridDx, RcGridDy;
 		internal int RcLRim, RcRRim, RcTRim, RcBRim;
@@ -166,10 +166,9 @@ namespace EvsaDex
 			FBakGndImg = new TBakGndImg(this);
 			FBakGndImg.OnChange += SettingChanged;
 			FJointLayers = new TJointLayers(this);
-			FJointLayers.OnChange += JointChanged;
+			FJointLayers.OnChange += ScaleChanged;
 			FAllocSize = 1000;
 			FItems = new TrcChartItem[FAllocSize];
-			FDC.f = 1;
 			FActiveLayer = 1;
 			FLineWidth = 1;
 			FPenStyle = TPenStyle.psSolid;
@@ -218,18 +217,11 @@ namespace EvsaDex
 			Redraw();
 		}
 
-		internal void JointChanged(object Sender)
-		{
-			SyncJoints();
-			Redraw();
-		}
-
 		/// <summary>Every joined axis takes its master's range.</summary>
 		internal void SyncJoints()
 		{
-			if (FInSync || FJointLayers == null)
+			if (FJointLayers == null)
 				return;
-			FInSync = true;
 			for (int i = 1; i <= MaxLayers; i++)
 			{
 				int mx = FJointLayers.GetControlledLayerX(i), my = FJointLayers.GetControlledLayerY(i);
@@ -238,7 +230,6 @@ namespace EvsaDex
 				if (my != i)
 					CopyRange(FScalePropsY[my - 1], FScalePropsY[i - 1]);
 			}
-			FInSync = false;
 		}
 
 		static void CopyRange(TScaleProps src, TScaleProps dst)
@@ -275,12 +266,7 @@ namespace EvsaDex
 		/// <summary>The value at the fraction f of a scale (the inverse of Frac).</summary>
 		internal static double Val(TScaleProps sc, double f)
 		{
-			if (sc.FLogAx)
-			{
-				double lo = Math.Log10(Math.Max(sc.FRangeLow, Units.EvsaDex.SmallPosNum)), hi = Math.Log10(Math.Max(sc.FRangeHigh, Units.EvsaDex.SmallPosNum));
-				return Math.Pow(10, lo + f * (hi - lo));
-			}
-			return sc.FRangeLow + f * (sc.FRangeHigh - sc.FRangeLow);
+			return ValOf(sc.FRangeLow, sc.FRangeHigh, sc.FLogAx, f);
 		}
 
 		/// <summary>The pixel offset of v within a scale of span pixels; vertical scales grow upwards.</summary>
@@ -301,8 +287,8 @@ namespace EvsaDex
 		protected internal void M2R(int Layer, int xin, int yin, ref double xout, ref double yout)
 		{
 			int l = LayIx(Layer);
-			xout = Val(FScalePropsX[l], (xin - RcLRim) / (double)(PlotW - 1));
-			yout = Val(FScalePropsY[l], 1 - (yin - RcTRim) / (double)(PlotH - 1));
+			xout = Val(FScalePropsX[l], FracX(xin));
+			yout = Val(FScalePropsY[l], FracY(yin));
 		}
 
 		/// <summary>Converts data coordinates of a layer into a pixel position of the control (rims included).</summary>
@@ -372,16 +358,7 @@ namespace EvsaDex
 		/// <summary>Gives every layer equal units per pixel on x and y, widening the shorter side about its centre.</summary>
 		internal void MakeIsometric()
 		{
-			for (int l = 0; l < MaxLayers; l++)
-			{
-				TScaleProps sx = FScalePropsX[l], sy = FScalePropsY[l];
-				if (sx.FLogAx || sy.FLogAx)
-					continue;
-				double k = Math.Max(Math.Abs(sx.FRangeHigh - sx.FRangeLow) / (PlotW - 1), Math.Abs(sy.FRangeHigh - sy.FRangeLow) / (PlotH - 1));
-				double cx = (sx.FRangeLow + sx.FRangeHigh) / 2, cy = (sy.FRangeLow + sy.FRangeHigh) / 2;
-				sx.FRangeLow = cx - k * (PlotW - 1) / 2; sx.FRangeHigh = cx + k * (PlotW - 1) / 2;
-				sy.FRangeLow = cy - k * (PlotH - 1) / 2; sy.FRangeHigh = cy + k * (PlotH - 1) / 2;
-			}
+			KeepIsometric(PlotW, PlotH);
 		}
 
 		/// <summary>
@@ -628,11 +605,16 @@ namespace EvsaDex
 		[Browsable(false)] protected internal TrcItem TypeOfFirstItem { get { return FNumItems > 0 ? FItems[0].Element : TrcItem.tkNone; } }
 		[Browsable(false)] protected internal TrcItem TypeOfLastItem { get { return FNumItems > 0 ? FItems[FNumItems - 1].Element : TrcItem.tkNone; } }
 
-		/// <summary>Whether an item is of the kind (tkEverything: any, tkNotMoveTo: any but the pen moves) and of the class.</summary>
+		/// <summary>Whether an element is of the kind (tkEverything: any, tkNotMoveTo: any but the pen moves).</summary>
+		internal static bool IsKind(TrcItem kind, TrcItem e)
+		{
+			return kind == TrcItem.tkEverything || kind == e || kind == TrcItem.tkNotMoveTo && e != TrcItem.tkMoveTo && e != TrcItem.tkMoveRelPix;
+		}
+
+		/// <summary>Whether an item is of the kind and of the class.</summary>
 		internal static bool Matches(ref TrcChartItem it, TrcItem kind, byte cls)
 		{
-			bool k = kind == TrcItem.tkEverything || kind == it.Element || kind == TrcItem.tkNotMoveTo && it.Element != TrcItem.tkMoveTo && it.Element != TrcItem.tkMoveRelPix;
-			return k && it.ItemClass == cls;
+			return IsKind(kind, it.Element) && it.ItemClass == cls;
 		}
 
 		internal int ItemIx(int Item)
@@ -647,7 +629,7 @@ namespace EvsaDex
 		{
 			int n = 0;
 			for (int i = 0; i < FNumItems; i++)
-				if (it == TrcItem.tkEverything || FItems[i].Element == it || it == TrcItem.tkNotMoveTo && FItems[i].Element != TrcItem.tkMoveTo && FItems[i].Element != TrcItem.tkMoveRelPix)
+				if (IsKind(it, FItems[i].Element))
 					n++;
 			return n;
 		}
@@ -921,7 +903,7 @@ namespace EvsaDex
 				TScaleProps sx = FScalePropsX[l], sy = FScalePropsY[l];
 				if (sx.FLogAx || sy.FLogAx)
 					continue;
-				double k = Math.Max(Math.Abs(sx.FRangeHigh - sx.FRangeLow) / (ow - 1), Math.Abs(sy.FRangeHigh - sy.FRangeLow) / (oh - 1)) * Math.Min(ow - 1, oh - 1) / Math.Min(PlotW - 1, PlotH - 1);
+				double k = Math.Max(Math.Abs(sx.FRangeHigh - sx.FRangeLow) / (ow - 1), Math.Abs(sy.FRangeHigh - sy.FRangeLow) / (oh - 1)) * ((double)Math.Min(ow - 1, oh - 1) / Math.Min(PlotW - 1, PlotH - 1));
 				double cx = (sx.FRangeLow + sx.FRangeHigh) / 2, cy = (sy.FRangeLow + sy.FRangeHigh) / 2;
 				sx.FRangeLow = cx - k * (PlotW - 1) / 2; sx.FRangeHigh = cx + k * (PlotW - 1) / 2;
 				sy.FRangeLow = cy - k * (PlotH - 1) / 2; sy.FRangeHigh = cy + k * (PlotH - 1) / 2;
@@ -955,7 +937,7 @@ namespace EvsaDex
 		{
 			cv.Pen.Color = PC(c);
 			cv.Pen.Style = ps;
-			cv.Pen.Width = Math.Max(1, (int)Math.Round(w * FDC.f));
+			cv.Pen.Width = Math.Max(1, w);
 			cv.Pen.Mode = TPenMode.pmCopy;
 		}
 
@@ -1133,7 +1115,7 @@ namespace EvsaDex
 			}
 			if (sc.FLogAx && sc.FDecPlaces < 0)
 				dec = Math.Max(0, (int)Math.Ceiling(-Math.Log10(v) - 1e-9));
-			return v.ToString("F" + dec, CultureInfo.InvariantCulture);
+			return Units.EvsaDex.RCSpecStrf(v, 0, dec);
 		}
 
 		internal static string DateText(TDTLabel f, DateTime d)
@@ -1195,7 +1177,6 @@ namespace EvsaDex
 				default: a0 = pl + pw + pos; dir = 1; break;
 			}
 			SetPen(cv, sc.FColorScale, TPenStyle.psSolid, 1);
-			cv.Font.Assign(sc.FFont);
 			cv.Font.Color = PC(sc.FFont.Color);
 			cv.Brush.Style = TBrushStyle.bsClear;
 			int th = cv.TextHeight("0");
@@ -1433,8 +1414,8 @@ namespace EvsaDex
 			FDC.cv = cv;
 			if (StartItem == 0)
 			{
-				FDC.PosX = FDC.LastMoveToX = PosX;
-				FDC.PosY = FDC.LastMoveToY = PosY + PlotH - 1;
+				FDC.PosX = PosX;
+				FDC.PosY = PosY + PlotH - 1;
 			}
 			for (int i = StartItem; i < src.FNumItems; i++)
 				DrawItem(ref src.FItems[i], PosX - RcLRim, PosY - RcTRim);
@@ -1464,7 +1445,7 @@ namespace EvsaDex
 			switch (it.Element)
 			{
 				case TrcItem.tkMoveTo:
-					FDC.PosX = FDC.LastMoveToX = x; FDC.PosY = FDC.LastMoveToY = y;
+					FDC.PosX = x; FDC.PosY = y;
 					return;
 				case TrcItem.tkMoveRelPix:
 					FDC.PosX += it.dx; FDC.PosY += it.dy;
@@ -1491,7 +1472,7 @@ namespace EvsaDex
 					Ln(cv, x2, y2, x2 + 1, y2);
 					if (it.Element == TrcItem.tkArrow && (x2 != x || y2 != y))
 					{
-						double a = Math.Atan2(y2 - y, x2 - x), h = it.dx * FDC.f;
+						double a = Math.Atan2(y2 - y, x2 - x), h = it.dx;
 						TPoint[] head = { new TPoint(x2, y2), new TPoint((int)Math.Round(x2 - h * Math.Cos(a - 0.4)), (int)Math.Round(y2 - h * Math.Sin(a - 0.4))), new TPoint((int)Math.Round(x2 - h * Math.Cos(a + 0.4)), (int)Math.Round(y2 - h * Math.Sin(a + 0.4))) };
 						cv.Brush.Style = TBrushStyle.bsSolid;
 						cv.Brush.Color = PC(it.Color);
@@ -1572,7 +1553,7 @@ namespace EvsaDex
 		/// <summary>A bar with its front in the fill colour and its top and side Depth pixels deep at Angle degrees, darker.</summary>
 		internal void DrawBar(TCanvas cv, int x1, int y1, int x2, int y2, TrcChartItem it)
 		{
-			double a = it.dy * Math.PI / 180, d = it.dx * FDC.f;
+			double a = it.dy * Math.PI / 180, d = it.dx;
 			int ddx = (int)Math.Round(d * Math.Cos(a)), ddy = (int)Math.Round(d * Math.Sin(a));
 			TColor c = it.FillColor;
 			System.Drawing.Color sc = ColorConv.ToColor(c);
@@ -1595,7 +1576,7 @@ namespace EvsaDex
 		/// </summary>
 		internal void DrawMark(TCanvas cv, int x, int y, int mk, TrcChartItem it)
 		{
-			int s = Math.Max(1, (int)Math.Round(3 * FDC.f));
+			int s = 3;
 			bool filled = mk >= 7 && mk <= 10;
 			cv.Brush.Style = filled || !it.Transparent ? TBrushStyle.bsSolid : TBrushStyle.bsClear;
 			cv.Brush.Color = filled ? PC(it.Color) : BC(it.FillColor);
@@ -1721,7 +1702,7 @@ namespace EvsaDex
 					FJointLayers.SetControlledLayerX(i, value.GetControlledLayerX(i));
 					FJointLayers.SetControlledLayerY(i, value.GetControlledLayerY(i));
 				}
-				JointChanged(this);
+				ScaleChanged(this);
 			}
 		}
 
