@@ -328,9 +328,7 @@ public class ReportListViewTests : IDisposable
 
 	Bitmap Shot(string name = null)
 	{
-		WF.Control w = g.Window;
-		var b = new Bitmap(w.Width, w.Height);
-		w.DrawToBitmap(b, new Rectangle(0, 0, w.Width, w.Height));
+		Bitmap b = ChartExportTests.Shot(g);
 		if (name != null) b.Save("/tmp/rlv-" + name + ".png");
 		return b;
 	}
