@@ -33,9 +33,6 @@ namespace GalmeRix
 			TComponentHelper.Create(this, AOwner);
 		}
 		
-		public int NrOfColumns { get { return FColAttrib.Length - 1; } }
-		public int NrOfRows { get { return FRows.Count; } }
-		
 		/// <summary>New cells are empty and new attributes 0; cells beyond the new size are dropped.</summary>
 		public void Resize(int NrCols, int NrRows)
 		{
@@ -90,16 +87,13 @@ namespace GalmeRix
 		[System.Runtime.CompilerServices.SpecialName]
 		public ShortString get_Elem(int ACol, int ARow)
 		{
-			ShortString Result = default(ShortString);
-			Result.Data = new byte[255 + 1];
-			Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref Result.Data, 255, At(ARow).Cells[ACol] ?? "");
-			return Result;
+			return new ShortString(At(ARow).Cells[ACol]);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public void set_Elem(int ACol, int ARow, ShortString Value)
 		{
-			At(ARow).Cells[ACol] = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Value.Data);
+			At(ARow).Cells[ACol] = Value.ToString();
 			Changed();
 		}
 		
