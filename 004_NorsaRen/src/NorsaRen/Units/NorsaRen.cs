@@ -17,24 +17,13 @@ namespace NorsaRen.Units
 		/// </summary>
 		public static int ScanDecimal(string s, ref int Pos)
 		{
-			int Result = 0, sign = 1;
-			s = s ?? "";
-			while (Pos <= s.Length && s[Pos - 1] == ' ')
-				Pos++;
-			if (Pos <= s.Length && (s[Pos - 1] == '-' || s[Pos - 1] == '+'))
-			{
-				sign = s[Pos - 1] == '-' ? -1 : 1;
-				Pos++;
-			}
-			for (; Pos <= s.Length && char.IsDigit(s[Pos - 1]); Pos++)
-				Result = Result * 10 + (s[Pos - 1] - '0');
-			return sign * Result;
+			return BelsaRel.Units.BelsaRel.ScanDecimal(s, ref Pos);
 		}
 
 		/// <summary>Value in hexadecimal, with leading zeros to at least Digits digits.</summary>
 		public static string Hex(int Value, byte Digits)
 		{
-			return ((uint) Value).ToString("X" + Digits);
+			return BelsaRel.Units.BelsaRel.Hex(Value, Digits);
 		}
 
 		/// <summary>Value in decimal, with leading zeros to at least Digits digits.</summary>
