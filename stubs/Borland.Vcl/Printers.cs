@@ -11,7 +11,6 @@ namespace Borland.Vcl
 {
 	public class TPrinter
 	{
-		private Bitmap FPage;
 		private Bitmap FBlank;
 		private TCanvas FCanvas;
 		private bool FPrinting;
@@ -50,9 +49,9 @@ namespace Borland.Vcl
 
 		private void NextPage()
 		{
-			FPage = NewBitmap(2480, 3508);
-			Pages.Add(FPage);
-			FCanvas.SetHandle(Graphics.FromImage(FPage), true);
+			Bitmap page = NewBitmap(2480, 3508);
+			Pages.Add(page);
+			FCanvas.SetHandle(Graphics.FromImage(page), true);
 		}
 
 		public void EndDoc()
