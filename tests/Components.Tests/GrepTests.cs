@@ -32,6 +32,7 @@ public class GrepTests
 	[InlineData("a]", 6, "mismatch of set brackets")]
 	[InlineData("[-a]", 7, "minus not allowed here")]
 	[InlineData("[ab]-x", 7, "minus not allowed here")]
+	[InlineData("[a-", 7, "minus not allowed here")]
 	[InlineData("a)", 8, "mismatch of group brackets")]
 	[InlineData("a**", 9, "*, ?, + have to be applied to groups or sets only")]
 	public void CompileReportsErrors(string re, int code, string text)

@@ -67,8 +67,8 @@ namespace EvraNix
         FregExp[i - 1].ValidFrom = 0;
       };
       Char CurToken;
-      // The loop ends at the end of the pattern, at the first error, or once $ has been read.
-      while (LenRegExp <= (regexp?.Length ?? 0) && (FError == 0 && PrevCRPhase != ParseState.phEnd))
+      // The loop ends at the end of the pattern or at the first error; a character after $ is error 3.
+      while (LenRegExp <= (regexp?.Length ?? 0) && FError == 0)
       {
         CurToken = regexp[LenRegExp - 1];
         if (CurToken == '\\' && LenRegExp == regexp.Length) regexp += "\\"; // a trailing \ stands for itself
@@ -335,9 +335,15 @@ namespace EvraNix
             {
               // A range takes the character after - as its end and marks every code from the
               // previous member up to it. A reversed range is swapped, so "[z-a]" equals "[a-z]".
-              // The range end is read literally, with no escape handling.
+              // The range end is read literally, with no escape handling. A - that ends the
+              // pattern has no range end and gives error 7.
               case '-':
                 LenRegExp++;
+                if (LenRegExp > regexp.Length)
+                  {
+                    FError = 7;
+                    break;
+                  };
                 RangeEnd = regexp[LenRegExp - 1];
                 if (RangeEnd < LastToken)
                   {
