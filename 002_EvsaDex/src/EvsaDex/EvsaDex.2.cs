@@ -97,7 +97,9 @@ namespace EvsaDex
 		///<remarks> <para>Internal - Not user accessible.</para></remarks>
 		internal void SetDTFormat(BelsaRel.TDTLabel dtf)
 		{
-			FDTFormat = dtf;
+			// The settings are copied; the scale keeps its own label, which Dispose frees.
+			FDTFormat.TimeFormat = dtf.TimeFormat; FDTFormat.DateSeparator = dtf.DateSeparator; FDTFormat.TimeSeparator = dtf.TimeSeparator;
+			FDTFormat.YearLength = dtf.YearLength; FDTFormat.MonthName = dtf.MonthName; FDTFormat.DateForTime = dtf.DateForTime; FDTFormat.DateOrder = dtf.DateOrder;
 			Changed();
 		}
 

@@ -558,9 +558,8 @@ namespace EvsaDex
                     (Dest as TJointLayers).FMasterLayerX[i - 1] = FMasterLayerX[i - 1];
                     (Dest as TJointLayers).FMasterLayerY[i - 1] = FMasterLayerY[i - 1];
                 }
-                // Raises the change event on the source object, not on the destination that
-                // received the values.
-                Changed();
+                // Raises the change event on the destination that received the values.
+                (Dest as TJointLayers).Changed();
             }
             else
                 TPersistentHelper.AssignTo(this, Dest);
