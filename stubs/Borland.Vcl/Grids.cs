@@ -515,6 +515,7 @@ namespace Borland.Vcl
 		/// the current cell, or a double click on it, shows the editor.</summary>
 		protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
 		{
+			HideEditor(); // a click first writes back and closes the in-place editor
 			if (CanFocus() && !Focused()) SetFocus();
 			if (Button == TMouseButton.mbLeft)
 			{

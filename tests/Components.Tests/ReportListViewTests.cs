@@ -163,6 +163,8 @@ public class ReportListViewTests : IDisposable
 		g.TopRow = 3;
 		ClickCell(3, 2, 0, 8);
 		Assert.False(g.get_ElemChecked(3, 2));
+		ClickCell(3, 4, 0, 8); // the partly shown row scrolls into view and is the one toggled
+		Assert.Equal(new[] { false, true }, new[] { g.get_ElemChecked(3, 4), g.get_ElemChecked(3, 5) });
 	}
 
 	[Fact]
@@ -244,6 +246,17 @@ public class ReportListViewTests : IDisposable
 		}
 		Assert.Equal("apple,9,Xz c,2, n", Row(2) + " " + Row(3));
 		Assert.Equal(new[] { "get 02a", "set 02apple", "get 22y", "set 22z", "get 23", "set 23n" }, log);
+		ClickCell(1, 4, 0, 40);
+		Call(g.Window, "OnKeyPress", new WF.KeyPressEventArgs('q'));
+		g.InplaceEditor.Text = "aa";
+		TRect h = g.CellRect(0, 0);
+		Click((h.Left + h.Right) / 2, h.Top + 5); // the open edit is written back before the rows are sorted
+		Assert.Equal("aa,100,w apple,9,Xz", Row(1) + " " + Row(2));
+		g.ColumnHeadersVisible = false;
+		ClickCell(1, 2, 0, 40);
+		Key(WF.Keys.Up);
+		Call(g.Window, "OnKeyPress", new WF.KeyPressEventArgs('q'));
+		Assert.True(g.InplaceEditor.Visible); // the first data row is editable with no header row above it
 	}
 
 	[Fact]

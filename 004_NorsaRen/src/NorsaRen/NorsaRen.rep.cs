@@ -1659,13 +1659,13 @@ namespace NorsaRen {
 		}
 		
 		/// <summary>
-		/// goEditing is switched on every selection: off in row 0, and otherwise on only for
-		/// columns marked editable. OnSelectCell is called directly and may veto the selection,
+		/// goEditing is switched on every selection: off in the header rows, and otherwise on only
+		/// for columns marked editable. OnSelectCell is called directly and may veto the selection,
 		/// which is allowed by default.
 		/// </summary>
 		protected internal override bool SelectCell(int ACol, int ARow) {
 			bool tempRealOut = default(bool);
-			if (ARow == 0) {
+			if (ARow < base.FixedRows) {
 				Options = (Borland.Vcl.TGridOptions) ((int) Options & ~(1 << (int) Borland.Vcl.TGridOption.goEditing));
 			} else {
 				if (FColumnEditable[ACol]) {
@@ -1710,9 +1710,12 @@ namespace NorsaRen {
 		
 		/// <summary>
 		/// Only left clicks inside the painted grid area are handled here. They are handled after
-		/// base processing has updated Selection.
+		/// base processing has updated Selection; the clicked cell is taken before it, as base
+		/// processing scrolls a partly visible cell into view.
 		/// </summary>
 		protected internal override void MouseDown(Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, int X, int Y) {
+			Borland.Vcl.TGridCoord hit = base.MouseCoord(X, Y);
+			Borland.Vcl.TRect hitRect = base.CellRect(hit.X, hit.Y);
 			base.MouseDown(Button, Shift, X, Y);
 			if (X > 0 && Y > 0 && X < base.GridWidth && Y < base.GridHeight && Button == TMouseButton.mbLeft) {
 				int index = 0;
@@ -1727,7 +1730,7 @@ namespace NorsaRen {
 				Borland.Vcl.TCursor old_cursor = default(Borland.Vcl.TCursor);
 				int tmpColSortOrder = 0;
 				string ts = default(string);
-				Coord2 = base.MouseCoord(X, Y);
+				Coord2 = hit;
 				// A click on the column header row sorts by that column. A click within 4 px of a
 				// column border is skipped instead, because it starts a column resize.
 				if (Coord2.Y == 0 && FColHdVis && !FComHdVis || Coord2.Y == 1 && FColHdVis && FComHdVis) {
@@ -1768,7 +1771,7 @@ namespace NorsaRen {
 					} else {
 						Options = (Borland.Vcl.TGridOptions) ((int) Options & ~(1 << (int) Borland.Vcl.TGridOption.goEditing));
 					}
-					cellp = base.CellRect(Coord2.X, Coord2.Y);
+					cellp = hitRect;
 					// A click within 18 px of the cell's left edge in a checkmark column toggles
 					// the flag, unless checkmarks are read-only. An empty cell toggles only when
 					// ShowEmptyCheckBoxes is on, and it becomes "X". OnCheckedChange receives the
