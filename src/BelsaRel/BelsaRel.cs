@@ -269,7 +269,7 @@ namespace BelsaRel
 		[ComVisible(false)]
 		public partial class TDTLabelMetaclass : ClassReference
 		{
-			internal static TDTLabelMetaclass ca;
+			internal static TDTLabelMetaclass Instance;
 			
 			public TDTLabelMetaclass() { FInstanceTypeHandle = typeof(TDTLabel).TypeHandle; }
 			
@@ -285,7 +285,7 @@ namespace BelsaRel
 			/// </summary>
 			static TDTLabelMetaclass()
 			{
-				ca = new TDTLabel.TDTLabelMetaclass();
+				Instance = new TDTLabel.TDTLabelMetaclass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TDTLabel).TypeHandle);
 			}
 		}
@@ -585,7 +585,7 @@ namespace BelsaRel
 		[ComVisible(false)]
 		public partial class TCrossHairMetaclass : ClassReference
 		{
-			internal static TCrossHairMetaclass cb;
+			internal static TCrossHairMetaclass Instance;
 			
 			public TCrossHairMetaclass() { FInstanceTypeHandle = typeof(TCrossHair).TypeHandle; }
 			
@@ -601,7 +601,7 @@ namespace BelsaRel
 			/// </summary>
 			static TCrossHairMetaclass()
 			{
-				cb = new TCrossHair.TCrossHairMetaclass();
+				Instance = new TCrossHair.TCrossHairMetaclass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TCrossHair).TypeHandle);
 			}
 		}

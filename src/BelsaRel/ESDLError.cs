@@ -16,15 +16,15 @@ namespace BelsaRel
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class __n98bb00ea74d3c6507e2b0f6c : Borland.Delphi.ClassReference
+		public class ESDLErrorClass : Borland.Delphi.ClassReference
 		{
-			public static __n98bb00ea74d3c6507e2b0f6c __nb235c1e93c71e7796b98d39c;
+			public static ESDLErrorClass Instance;
 
-			public __n98bb00ea74d3c6507e2b0f6c() { FInstanceTypeHandle = typeof(ESDLError).TypeHandle; }
+			public ESDLErrorClass() { FInstanceTypeHandle = typeof(ESDLError).TypeHandle; }
 
-			static __n98bb00ea74d3c6507e2b0f6c()
+			static ESDLErrorClass()
 			{
-				__nb235c1e93c71e7796b98d39c = new ESDLError.__n98bb00ea74d3c6507e2b0f6c();
+				Instance = new ESDLError.ESDLErrorClass();
 			}
 		}
 	}

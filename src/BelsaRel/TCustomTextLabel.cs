@@ -131,7 +131,7 @@ namespace BelsaRel
 				{
 					if ((value[i - 1] < 32) && ((value[i - 1]) != '\n'))
 					{
-						Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1( ref value, i - 1, ' ');
+						Borland.Delphi.Units.System.SetChar( ref value, i - 1, ' ');
 					}
 					i ++;
 				}
@@ -497,36 +497,36 @@ namespace BelsaRel
 			if (CreateHeader)
 			{
 				OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("<?xml version=\"1.0\"?>", 0).WriteLn();
-				Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+				Borland.Delphi.Units.System.IOTest();
 			}
 			OutFile.WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("<!-- TCustomTextLabel / GARLETOR Component Suite -->", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("<custtextlbl sig=\"SDLCSuite\" vers=\"1.0\" id=\"", 0).WriteWideString(DataID, 0).WriteWideString("\">", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			// Most attribute values here are written without quotes. Only id, font name and style
 			// are quoted.
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <posxy x=", 0).WriteFloat(FPosX, 12, -2).WriteWideString(" y=", 0).WriteFloat(FPosY, 12, -2).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <caption>", 0).WriteWideString(FCaption, 0).WriteWideString("</caption>", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			// Colours are written as six hex digits after '$'. The reader parses each back from
 			// its own attribute name, so the order of brd, bg and shdw does not matter.
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <colors brd=$", 0).WriteWideString(Units.BelsaRel.Hex((int) FColorBrd, 6), 0).WriteWideString(" bg=$", 0).WriteWideString(Units.BelsaRel.Hex((int) FColorBkg, 6), 0).WriteWideString(" shdw=$", 0).WriteWideString(Units.BelsaRel.Hex((int) FColorShadow, 6), 0).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <shadowofs dx=", 0).WriteWideString(Borland.Vcl.Units.SysUtils.IntToStr(FXShadow), 0).WriteWideString(" dy=", 0).WriteWideString(Borland.Vcl.Units.SysUtils.IntToStr(FYShadow), 0).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <layer val=", 0).WriteWideString(Borland.Vcl.Units.SysUtils.IntToStr(FLayer), 0).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <transparent val=", 0).WriteWideString(Units.BelsaRel.BoolToStr(FTransPar, 3), 0).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <visible val=", 0).WriteWideString(Units.BelsaRel.BoolToStr(FVisible, 3), 0).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <alignment horiz=", 0).WriteWideString(Units.BelsaRel.xmlAlignment[(int) FAlignment], 0).WriteWideString(" vert=", 0).WriteWideString(Units.BelsaRel.xmlVerticalAlignment[(byte) FVertAlign], 0).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <attachmode val=", 0).WriteWideString(Units.BelsaRel.xmlTxtLblAttachMode[(byte) FAttachDat], 0).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			// Style bits 1, 2, 4 and 8 map to xmlFontStyle[0..3] in that order. Each name is added
 			// with a leading blank, so bold plus italic gives " " + name0 + " " + name1 before the
 			// first character is removed.
@@ -551,14 +551,14 @@ namespace BelsaRel
 			// always the blank added in front of the first name.
 			if ((styles?.Length ?? 0) > 0)
 			{
-				Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53( ref styles, 1, 1);
+				Borland.Delphi.Units.System.Delete( ref styles, 1, 1);
 			}
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <font name=\"", 0).WriteWideString(FFont.Name, 0).WriteWideString("\" size=", 0).WriteInteger(FFont.Size, 0).WriteWideString(" color=$", 0).WriteWideString(Units.BelsaRel.Hex((int) FFont.Color, 6), 0).WriteWideString(" style=\"", 0).WriteWideString(styles, 0).WriteWideString("\" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("  <style val=", 0).WriteWideString(Units.BelsaRel.xmlTxtLblMode[(byte) FMode], 0).WriteWideString(" />", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			OutFile.WriteWideString(Units.BelsaRel.MultiChar(' ', Indent), 0).WriteWideString("</custtextlbl>", 0).WriteLn();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 		}
 		
 		/// <summary>
@@ -587,7 +587,7 @@ namespace BelsaRel
 			{
 				s = InFile.ReadWideString();
 				InFile.ReadLn();
-				Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+				Borland.Delphi.Units.System.IOTest();
 				s = Borland.Vcl.Units.SysUtils.LowerCase(s);
 				found = Borland.Delphi.Units.System.Pos("<custtextlbl", s) > 0;
 				if (found)
@@ -596,7 +596,7 @@ namespace BelsaRel
 				}
 				// An empty DataID skips the id check, so the first suite-signed label block in the
 				// file is taken.
-				if (found && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(DataID, "") != 0))
+				if (found && (Borland.Delphi.Units.System.CompareStr(DataID, "") != 0))
 				{
 					// DataID empty = identity not relevant
 					id = "";
@@ -607,9 +607,9 @@ namespace BelsaRel
 						// value. endPos is the second quote counted from i, which is the closing
 						// quote. For id="ab" this gives a length of 2.
 						int endPos = Units.BelsaRel.NumberedPos("\"", s, i, 2, false);
-						id = Units.BelsaRel.StripLTBlanks(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, i + 4, endPos - i - 4));
+						id = Units.BelsaRel.StripLTBlanks(Borland.Delphi.Units.System.Copy(s, i + 4, endPos - i - 4));
 					}
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(id, DataID) != 0)
+					if (Borland.Delphi.Units.System.CompareStr(id, DataID) != 0)
 					found = false;
 				}
 				if (found)
@@ -617,7 +617,7 @@ namespace BelsaRel
 					break;
 				}
 				iseof = InFile.Eof();
-				Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+				Borland.Delphi.Units.System.IOTest();
 			}
 			while (!iseof);
 			// When no matching block is found, nothing is changed, no change is signalled, and the
@@ -700,7 +700,7 @@ namespace BelsaRel
 							break;
 					}
 					iseof = InFile.Eof();
-					Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+					Borland.Delphi.Units.System.IOTest();
 				}
 				// A single notification covers the whole load. It also fires when the block ends
 				// without its closing tag and the result is false.
@@ -839,7 +839,7 @@ namespace BelsaRel
 		[CLSCompliant(false)]
 		public partial class TCustomTextLabelClass : Borland.Delphi.ClassReference
 		{
-			internal static TCustomTextLabelClass cd;
+			internal static TCustomTextLabelClass Instance;
 			
 			public TCustomTextLabelClass() :
 				base()
@@ -851,7 +851,7 @@ namespace BelsaRel
 			
 			static TCustomTextLabelClass()
 			{
-				cd = new TCustomTextLabel.TCustomTextLabelClass();
+				Instance = new TCustomTextLabel.TCustomTextLabelClass();
 				RuntimeHelpers.RunClassConstructor(typeof(TCustomTextLabel).TypeHandle);
 			}
 			
@@ -883,7 +883,7 @@ namespace BelsaRel
 			XmlTag i = default(XmlTag);
 			Instring = Borland.Vcl.Units.SysUtils.LowerCase(Instring);
 			i = XmlTag.xmlPosXY;
-			while (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Instring, XmlTagIds.xmlCLblTagIds[(byte) i]) != 0) && ((byte) (i) < 12)))
+			while (((Borland.Delphi.Units.System.CompareStr(Instring, XmlTagIds.xmlCLblTagIds[(byte) i]) != 0) && ((byte) (i) < 12)))
 			{
 				i = (XmlTag) ((byte) (i) + 1);
 			}
@@ -907,26 +907,26 @@ namespace BelsaRel
 			contents = "";
 			char ch = default(char);
 			ch = InFile.ReadWideChar();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			atEof = InFile.Eof();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			while ((!atEof) && (ch != '<'))
 			{
 				ch = InFile.ReadWideChar();
-				Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+				Borland.Delphi.Units.System.IOTest();
 				atEof = InFile.Eof();
-				Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+				Borland.Delphi.Units.System.IOTest();
 			}
 			s = "";
 			atEof = InFile.Eof();
-			Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+			Borland.Delphi.Units.System.IOTest();
 			while ((!atEof) && (ch != '>'))
 			{
 				ch = InFile.ReadWideChar();
-				Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
-				s = s + Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(ch);
+				Borland.Delphi.Units.System.IOTest();
+				s = s + Borland.Delphi.Units.System.CharToStr(ch);
 				atEof = InFile.Eof();
-				Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+				Borland.Delphi.Units.System.IOTest();
 			}
 			// For a self-closing tag such as "posxy x=1 y=2 />", attrib takes the text between the
 			// first blank and the trailing "/>". Cutting s from that blank onward leaves only the
@@ -934,8 +934,8 @@ namespace BelsaRel
 			if (Borland.Delphi.Units.System.Pos("/>", s) > 0)
 			{
 				i = Borland.Delphi.Units.System.Pos(" ", s);
-				attrib = Units.BelsaRel.StripLTBlanks(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, i + 1, (s?.Length ?? 0) - i - 2));
-				Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53( ref s, i, (s?.Length ?? 0) - i + 1);
+				attrib = Units.BelsaRel.StripLTBlanks(Borland.Delphi.Units.System.Copy(s, i + 1, (s?.Length ?? 0) - i - 2));
+				Borland.Delphi.Units.System.Delete( ref s, i, (s?.Length ?? 0) - i + 1);
 				result = IdentifyXmlTag(s);
 			}
 			else
@@ -945,31 +945,31 @@ namespace BelsaRel
 				i = Borland.Delphi.Units.System.Pos(" ", s);
 				if (i > 0)
 				{
-					attrib = Units.BelsaRel.StripLTBlanks(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, i + 1, (s?.Length ?? 0) - i - 1));
-					Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53( ref s, i, (s?.Length ?? 0) - i);
+					attrib = Units.BelsaRel.StripLTBlanks(Borland.Delphi.Units.System.Copy(s, i + 1, (s?.Length ?? 0) - i - 1));
+					Borland.Delphi.Units.System.Delete( ref s, i, (s?.Length ?? 0) - i);
 				}
-				Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53( ref s, s?.Length ?? 0, 1);
+				Borland.Delphi.Units.System.Delete( ref s, s?.Length ?? 0, 1);
 				result = IdentifyXmlTag(s);
 				ch = ' ';
 				atEof = InFile.Eof();
-				Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+				Borland.Delphi.Units.System.IOTest();
 				// Contents run through the next '>'. For "<caption>Hi</caption>" this reads
 				// "Hi</caption>". The cut from "</" leaves "Hi>", and removing the last character
 				// gives "Hi".
 				while ((!atEof) && (ch != '>'))
 				{
 					ch = InFile.ReadWideChar();
-					Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
-					contents = contents + Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(ch);
+					Borland.Delphi.Units.System.IOTest();
+					contents = contents + Borland.Delphi.Units.System.CharToStr(ch);
 					atEof = InFile.Eof();
-					Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+					Borland.Delphi.Units.System.IOTest();
 				}
 				i = Borland.Delphi.Units.System.Pos("</", contents);
 				if (i > 0)
 				{
-					Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53( ref contents, i, (contents?.Length ?? 0) - i);
+					Borland.Delphi.Units.System.Delete( ref contents, i, (contents?.Length ?? 0) - i);
 				}
-				Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53( ref contents, contents?.Length ?? 0, 1);
+				Borland.Delphi.Units.System.Delete( ref contents, contents?.Length ?? 0, 1);
 			}
 			return result;
 		}

@@ -12,7 +12,7 @@ namespace BelvoRo
     [Borland.Delphi.TUnitName("BelvoRo")]
     public partial class EBelvoRoError : BelsaRel.ESDLError
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class EBelvoRoErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+        [CLSCompliant(false)][ComVisible(false)]public partial class EBelvoRoErrorClass : BelsaRel.ESDLError.ESDLErrorClass
         {
             public static EBelvoRoErrorClass Instance;
 
@@ -23,7 +23,7 @@ namespace BelvoRo
                 : base()
             {
                 FInstanceTypeHandle = typeof(EBelvoRoError).TypeHandle;
-                FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+                FClassParent = BelsaRel.ESDLError.ESDLErrorClass.Instance;
             }
 
             static EBelvoRoErrorClass()
@@ -36,19 +36,19 @@ namespace BelvoRo
             /// These overloads mirror the exception constructors, from no arguments up to a message
             /// with an inner exception.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object CreateInstance()
             {
                 object result = new EBelvoRoError();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message)
+            public virtual object CreateInstance(string message)
             {
                 object result = new EBelvoRoError(message);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object CreateInstance(string message, System.Exception innerException)
             {
                 object result = new EBelvoRoError(message, innerException);
                 return result;
@@ -74,7 +74,7 @@ namespace BelvoRo
     [Borland.Delphi.TUnitName("BelvoRo")]
     public partial class TNTabEd : TCustomGrid
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class TNTabEdClass : TCustomGrid.__n3f72c0076b3c2d4af8a16424
+        [CLSCompliant(false)][ComVisible(false)]public partial class TNTabEdClass : TCustomGrid.TCustomGridClass
         {
             public static TNTabEdClass Instance;
 
@@ -85,7 +85,7 @@ namespace BelvoRo
                 : base()
             {
                 FInstanceTypeHandle = typeof(TNTabEd).TypeHandle;
-                FClassParent = TCustomGrid.__n3f72c0076b3c2d4af8a16424.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TCustomGrid.TCustomGridClass.Instance;
             }
 
             static TNTabEdClass()
@@ -97,7 +97,7 @@ namespace BelvoRo
             /// <summary>
             /// Creates the grid with the given owner component.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result = new TNTabEd(AOwner);
                 return result;

@@ -13,7 +13,7 @@ namespace EvsaDex
 	/// Container class for the scale settings (left, right, top, or bottom).
 	///</summary>
 	[Borland.Delphi.TUnitNameAttribute("EvsaDex")]
-	public partial class TScaleProps : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public partial class TScaleProps : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.IPersistent
 	{
 		/// <summary>
 		/// Throws OverflowException for infinite or NaN results, so range arithmetic never stores a
@@ -705,7 +705,7 @@ namespace EvsaDex
 		}
 
 		///<remarks> <para>Do not use!</para></remarks>
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+		void Borland.Vcl.IPersistent.AssignTo(System.MarshalByRefObject Dest)
 		{
 			AssignTo(Dest);
 		}
@@ -717,7 +717,7 @@ namespace EvsaDex
 		}
 
 		///<remarks> <para>Do not use!</para></remarks>
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+		void Borland.Vcl.IPersistent.DefineProperties(Borland.Vcl.TFiler Filer)
 		{
 			DefineProperties(Filer);
 		}
@@ -729,7 +729,7 @@ namespace EvsaDex
 		}
 
 		///<remarks> <para>Do not use!</para></remarks>
-		System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.IPersistent.GetOwner()
 		{
 			return GetOwner();
 		}
@@ -757,8 +757,8 @@ namespace EvsaDex
 			TObjectHelper.Free(this);
 		}
 
-		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.ClassReference))]
+		public Borland.Delphi.ClassReference ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -778,8 +778,8 @@ namespace EvsaDex
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
-		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaTScaleProps Self)
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.ClassReference))]
+		public static Borland.Delphi.ClassReference ClassParent(MetaTScaleProps Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -793,7 +793,7 @@ namespace EvsaDex
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool InheritsFrom(
 			MetaTScaleProps Self,
-			Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+			Borland.Delphi.ClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -834,7 +834,7 @@ namespace EvsaDex
 		}
 
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-		public partial class MetaTScaleProps : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class MetaTScaleProps : Borland.Delphi.ClassReference
 		{
 			public MetaTScaleProps()
 			{
@@ -849,7 +849,7 @@ namespace EvsaDex
 			}
 
 			// METHODS
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object CreateInstance()
 			{
 				return new TScaleProps();
 			}
@@ -924,7 +924,7 @@ namespace EvsaDex
 			}
 
 			// METHODS
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object CreateInstance()
 			{
 				return new TScalePropsVert();
 			}
@@ -941,12 +941,12 @@ namespace TalleRel
 	public partial class TPlot3D : Borland.Vcl.TCustomControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
-		public partial class MetaTPlot3D : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		public partial class MetaTPlot3D : Borland.Vcl.TCustomControl.TCustomControlClass
 		{
 			public MetaTPlot3D()
 			{
 				FInstanceTypeHandle = typeof(TPlot3D).TypeHandle;
-				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TCustomControl.TCustomControlClass.Instance;
 			}
 
 			static MetaTPlot3D()
@@ -956,7 +956,7 @@ namespace TalleRel
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TPlot3D(AOwner);
 			}
@@ -973,12 +973,12 @@ namespace MideVio
 	public partial class TScale : Borland.Vcl.TCustomControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
-		public partial class MetaTScale : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		public partial class MetaTScale : Borland.Vcl.TCustomControl.TCustomControlClass
 		{
 			public MetaTScale()
 			{
 				FInstanceTypeHandle = typeof(TScale).TypeHandle;
-				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TCustomControl.TCustomControlClass.Instance;
 			}
 
 			static MetaTScale()
@@ -988,7 +988,7 @@ namespace MideVio
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TScale(AOwner);
 			}
@@ -1002,12 +1002,12 @@ namespace DorbeRix
 	public partial class TColorScale : Borland.Vcl.TCustomControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
-		public partial class MetaTColorScale : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		public partial class MetaTColorScale : Borland.Vcl.TCustomControl.TCustomControlClass
 		{
 			public MetaTColorScale()
 			{
 				FInstanceTypeHandle = typeof(TColorScale).TypeHandle;
-				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TCustomControl.TCustomControlClass.Instance;
 			}
 
 			static MetaTColorScale()
@@ -1017,7 +1017,7 @@ namespace DorbeRix
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TColorScale(AOwner);
 			}
@@ -1034,12 +1034,12 @@ namespace EvsaDex
 	public partial class EEvsaDexError : BelsaRel.ESDLError
 	{
 		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
-		public partial class MetaEEvsaDexError : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+		public partial class MetaEEvsaDexError : BelsaRel.ESDLError.ESDLErrorClass
 		{
 			public MetaEEvsaDexError()
 			{
 				FInstanceTypeHandle = typeof(EEvsaDexError).TypeHandle;
-				FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+				FClassParent = BelsaRel.ESDLError.ESDLErrorClass.Instance;
 			}
 
 			static MetaEEvsaDexError()
@@ -1049,17 +1049,17 @@ namespace EvsaDex
 			}
 
 			// METHODS
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object CreateInstance()
 			{
 				return new EEvsaDexError();
 			}
 
-			public virtual object __n44d8890f883820620ec58307(string message)
+			public virtual object CreateInstance(string message)
 			{
 				return new EEvsaDexError(message);
 			}
 
-			public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+			public virtual object CreateInstance(string message, System.Exception innerException)
 			{
 				return new EEvsaDexError(message, innerException);
 			}
@@ -1073,12 +1073,12 @@ namespace EvsaDex
 	public partial class TCustomRChart : Borland.Vcl.TCustomControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
-		public partial class MetaTCustomRChart : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		public partial class MetaTCustomRChart : Borland.Vcl.TCustomControl.TCustomControlClass
 		{
 			public MetaTCustomRChart()
 			{
 				FInstanceTypeHandle = typeof(TCustomRChart).TypeHandle;
-				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TCustomControl.TCustomControlClass.Instance;
 			}
 
 			static MetaTCustomRChart()
@@ -1088,7 +1088,7 @@ namespace EvsaDex
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TCustomRChart(AOwner);
 			}
@@ -1107,7 +1107,7 @@ namespace EvsaDex
 			public MetaTTextLabel()
 			{
 				FInstanceTypeHandle = typeof(TTextLabel).TypeHandle;
-				FClassParent = BelsaRel.TCustomTextLabel.TCustomTextLabelClass.cd;
+				FClassParent = BelsaRel.TCustomTextLabel.TCustomTextLabelClass.Instance;
 			}
 
 			static MetaTTextLabel()
@@ -1117,7 +1117,7 @@ namespace EvsaDex
 			}
 
 			// METHODS
-			protected internal virtual object __n44d8890f883820620ec58307()
+			protected internal virtual object CreateInstance()
 			{
 				return new TTextLabel();
 			}
@@ -1145,7 +1145,7 @@ namespace EvsaDex
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TRChart(AOwner);
 			}
@@ -1173,7 +1173,7 @@ namespace EvsaDex
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TSmithChart(AOwner);
 			}
@@ -1202,7 +1202,7 @@ namespace EvsaDex
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TContourPlot(AOwner);
 			}
@@ -1224,7 +1224,7 @@ namespace EvdaRix
 			public MetaTBoxPlotLabel()
 			{
 				FInstanceTypeHandle = typeof(TBoxPlotLabel).TypeHandle;
-				FClassParent = BelsaRel.TCustomTextLabel.TCustomTextLabelClass.cd;
+				FClassParent = BelsaRel.TCustomTextLabel.TCustomTextLabelClass.Instance;
 			}
 
 			static MetaTBoxPlotLabel()
@@ -1234,7 +1234,7 @@ namespace EvdaRix
 			}
 
 			// METHODS
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object CreateInstance()
 			{
 				return new TBoxPlotLabel();
 			}
@@ -1263,7 +1263,7 @@ namespace EvdaRix
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TBoxPlot(AOwner);
 			}
@@ -1277,12 +1277,12 @@ namespace CyvaLia
 	public partial class TScaleGauge : Borland.Vcl.TCustomControl
 	{
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-		public partial class MetaTScaleGauge : Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25
+		public partial class MetaTScaleGauge : Borland.Vcl.TCustomControl.TCustomControlClass
 		{
 			public MetaTScaleGauge()
 			{
 				FInstanceTypeHandle = typeof(TScaleGauge).TypeHandle;
-				FClassParent = Borland.Vcl.TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TCustomControl.TCustomControlClass.Instance;
 			}
 
 			static MetaTScaleGauge()
@@ -1292,7 +1292,7 @@ namespace CyvaLia
 			}
 
 			// METHODS
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
 				return new TScaleGauge(AOwner);
 			}

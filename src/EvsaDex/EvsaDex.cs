@@ -16,7 +16,7 @@ namespace EvsaDex
     /*                                               */
     /*************************************************/
     /// <summary>Settings of the background image and the background area of a chart.</summary>
-    public class TBakGndImg : MarshalByRefObject, IDisposable, __n55dcf512b8b3d981086a5e3e
+    public class TBakGndImg : MarshalByRefObject, IDisposable, IPersistent
     {
         private TNotifyEvent FOnChange;
         private String FName;
@@ -308,21 +308,21 @@ namespace EvsaDex
 
         protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
 
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
+        void IPersistent.AssignTo(MarshalByRefObject Dest)
         {
             this.AssignTo(Dest);
         }
 
         protected internal virtual void DefineProperties(TFiler Filer) { TPersistentHelper.DefineProperties(this, Filer); }
 
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+        void IPersistent.DefineProperties(TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
 
         protected internal virtual MarshalByRefObject GetOwner() { return TPersistentHelper.GetOwner(this); }
 
-        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+        MarshalByRefObject IPersistent.GetOwner()
         {
             return this.GetOwner();
         }
@@ -335,11 +335,11 @@ namespace EvsaDex
 
         new public void Free() { TObjectHelper.Free(this); }
 
-        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        new public __na21253d601aa31a4612b438b ClassType() { return TObjectHelper.ClassType(this); }
+        [return: TAliasTypeAttribute(typeof(ClassReference))]
+        new public ClassReference ClassType() { return TObjectHelper.ClassType(this); }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TBakGndImgMeta : __na21253d601aa31a4612b438b
+        public class TBakGndImgMeta : ClassReference
         {
             public static TBakGndImgMeta Instance;
 
@@ -356,7 +356,7 @@ namespace EvsaDex
                 RuntimeHelpers.RunClassConstructor(typeof(TBakGndImg).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public virtual object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result;
                 result = new TBakGndImg(AOwner);
@@ -379,10 +379,10 @@ namespace EvsaDex
         }
 
         [TMethod(4u)]
-        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        /*PUBLIC*/public static __na21253d601aa31a4612b438b ClassParent(TBakGndImgMeta Self)
+        [return: TAliasTypeAttribute(typeof(ClassReference))]
+        /*PUBLIC*/public static ClassReference ClassParent(TBakGndImgMeta Self)
         {
-            __na21253d601aa31a4612b438b Result = TObjectHelper.ClassParent(Self);
+            ClassReference Result = TObjectHelper.ClassParent(Self);
             return Result;
         }
 
@@ -394,7 +394,7 @@ namespace EvsaDex
         }
 
         [TMethod(4u)]
-        /*PUBLIC*/public static bool InheritsFrom(TBakGndImgMeta Self,__na21253d601aa31a4612b438b AClass)
+        /*PUBLIC*/public static bool InheritsFrom(TBakGndImgMeta Self,ClassReference AClass)
         {
             bool Result = TObjectHelper.InheritsFrom(Self, AClass);
             return Result;
@@ -433,7 +433,7 @@ namespace EvsaDex
     /*                                               */
     /*************************************************/
     /// <summary>Object that joints the axis scales.</summary>
-    public class TJointLayers : MarshalByRefObject, IDisposable, __n55dcf512b8b3d981086a5e3e
+    public class TJointLayers : MarshalByRefObject, IDisposable, IPersistent
     {
         private TNotifyEvent FOnChange;
         private System.ComponentModel.Component FOwner;
@@ -487,11 +487,11 @@ namespace EvsaDex
                     if (FMasterLayerX[i - 1] == Index && i != Index)
                         s = s + SysUtils.IntToStr(i) + ", ";
                 }
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, System.String.Empty) != 0)
+                if (Borland.Delphi.Units.System.CompareStr(s, System.String.Empty) != 0)
                 {
                     // Removes the trailing separator added after the last number, e.g. "2, "
                     // becomes "2".
-                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref s, (s == null ? 0 : s.Length) - 1, 2);
+                    Borland.Delphi.Units.System.Delete(ref s, (s == null ? 0 : s.Length) - 1, 2);
                     throw new EEvsaDexError("Layer " + SysUtils.IntToStr(Index) + " is joined by other layers (" + s + ")");
                 }
                 // The X range of the destination is copied into layer Index while its own Y range
@@ -525,9 +525,9 @@ namespace EvsaDex
                     if (FMasterLayerY[i - 1] == Index && i != Index)
                         s = s + SysUtils.IntToStr(i) + ", ";
                 }
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, System.String.Empty) != 0)
+                if (Borland.Delphi.Units.System.CompareStr(s, System.String.Empty) != 0)
                 {
-                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref s, (s == null ? 0 : s.Length) - 1, 2);
+                    Borland.Delphi.Units.System.Delete(ref s, (s == null ? 0 : s.Length) - 1, 2);
                     throw new EEvsaDexError("Layer " + SysUtils.IntToStr(Index) + " is joined by other layers (" + s + ")");
                 }
                 FMasterLayerY[Index - 1] = Value;
@@ -565,7 +565,7 @@ namespace EvsaDex
                 TPersistentHelper.AssignTo(this, Dest);
         }
 
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
+        void IPersistent.AssignTo(MarshalByRefObject Dest)
         {
             this.AssignTo(Dest);
         }
@@ -701,14 +701,14 @@ namespace EvsaDex
 
         protected internal virtual void DefineProperties(TFiler Filer) { TPersistentHelper.DefineProperties(this, Filer); }
 
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+        void IPersistent.DefineProperties(TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
 
         protected internal virtual MarshalByRefObject GetOwner() { return TPersistentHelper.GetOwner(this); }
 
-        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+        MarshalByRefObject IPersistent.GetOwner()
         {
             return this.GetOwner();
         }
@@ -721,11 +721,11 @@ namespace EvsaDex
 
         new public void Free() { TObjectHelper.Free(this); }
 
-        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        new public __na21253d601aa31a4612b438b ClassType() { return TObjectHelper.ClassType(this); }
+        [return: TAliasTypeAttribute(typeof(ClassReference))]
+        new public ClassReference ClassType() { return TObjectHelper.ClassType(this); }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TJointLayersMeta : __na21253d601aa31a4612b438b
+        public class TJointLayersMeta : ClassReference
         {
             public static TJointLayersMeta Instance;
 
@@ -742,7 +742,7 @@ namespace EvsaDex
                 RuntimeHelpers.RunClassConstructor(typeof(TJointLayers).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public virtual object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result;
                 result = new TJointLayers(AOwner);
@@ -765,10 +765,10 @@ namespace EvsaDex
         }
 
         [TMethod(4u)]
-        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        /*PUBLIC*/public static __na21253d601aa31a4612b438b ClassParent(TJointLayersMeta Self)
+        [return: TAliasTypeAttribute(typeof(ClassReference))]
+        /*PUBLIC*/public static ClassReference ClassParent(TJointLayersMeta Self)
         {
-            __na21253d601aa31a4612b438b Result = TObjectHelper.ClassParent(Self);
+            ClassReference Result = TObjectHelper.ClassParent(Self);
             return Result;
         }
 
@@ -780,7 +780,7 @@ namespace EvsaDex
         }
 
         [TMethod(4u)]
-        /*PUBLIC*/public static bool InheritsFrom(TJointLayersMeta Self,__na21253d601aa31a4612b438b AClass)
+        /*PUBLIC*/public static bool InheritsFrom(TJointLayersMeta Self,ClassReference AClass)
         {
             bool Result = TObjectHelper.InheritsFrom(Self, AClass);
             return Result;
@@ -896,7 +896,7 @@ namespace EvsaDex
                 RuntimeHelpers.RunClassConstructor(typeof(TScalePropsHoriz).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object CreateInstance()
             {
                 object result;
                 result = new TScalePropsHoriz();

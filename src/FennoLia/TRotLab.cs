@@ -12,7 +12,7 @@ namespace FennoLia
     [Borland.Delphi.TUnitName("FennoLia")]
     public partial class TRotLab : TCustomLabel
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class TRotLabClass : TCustomLabel.__ne448f6d6e8b33838cca74f44
+        [CLSCompliant(false)][ComVisible(false)]public partial class TRotLabClass : TCustomLabel.TCustomLabelClass
         {
             public static TRotLabClass Instance;
 
@@ -23,7 +23,7 @@ namespace FennoLia
                 : base()
             {
                 FInstanceTypeHandle = typeof(TRotLab).TypeHandle;
-                FClassParent = TCustomLabel.__ne448f6d6e8b33838cca74f44.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TCustomLabel.TCustomLabelClass.Instance;
             }
 
             /// <summary>
@@ -38,7 +38,7 @@ namespace FennoLia
             /// <summary>
             /// Creates the label with the given owner component.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result = new TRotLab(AOwner);
                 return result;

@@ -12,7 +12,7 @@ namespace FenraTo
     [Borland.Delphi.TUnitName("FenraTo")]
     public partial class TColSel : TCustomComboBox
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class TColSelClass : TCustomComboBox.__n3104e78f6207e6dcfe171d39
+        [CLSCompliant(false)][ComVisible(false)]public partial class TColSelClass : TCustomComboBox.TCustomComboBoxClass
         {
             public static TColSelClass Instance;
 
@@ -23,7 +23,7 @@ namespace FenraTo
                 : base()
             {
                 FInstanceTypeHandle = typeof(TColSel).TypeHandle;
-                FClassParent = TCustomComboBox.__n3104e78f6207e6dcfe171d39.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TCustomComboBox.TCustomComboBoxClass.Instance;
             }
 
             /// <summary>
@@ -38,7 +38,7 @@ namespace FenraTo
             /// <summary>
             /// Creates the picker with the given owner component.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result = new TColSel(AOwner);
                 return result;

@@ -10,7 +10,7 @@ namespace NorsaRen
     [Borland.Delphi.TUnitName("NorsaRen")]
     public partial class ESDLRLDataError : BelsaRel.ESDLError
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class ESDLRLDataErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+        [CLSCompliant(false)][ComVisible(false)]public partial class ESDLRLDataErrorClass : BelsaRel.ESDLError.ESDLErrorClass
         {
             /// <summary>
             /// Links the metaclass to the data error type and to its parent error metaclass.
@@ -19,7 +19,7 @@ namespace NorsaRen
                 : base()
             {
                 FInstanceTypeHandle = typeof(ESDLRLDataError).TypeHandle;
-                FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+                FClassParent = BelsaRel.ESDLError.ESDLErrorClass.Instance;
             }
 
             static ESDLRLDataErrorClass()
@@ -32,19 +32,19 @@ namespace NorsaRen
             /// These overloads mirror the three exception constructors, so an instance can be
             /// created from the class reference with any of them.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object CreateInstance()
             {
                 object result = new ESDLRLDataError();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message)
+            public virtual object CreateInstance(string message)
             {
                 object result = new ESDLRLDataError(message);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object CreateInstance(string message, System.Exception innerException)
             {
                 object result = new ESDLRLDataError(message, innerException);
                 return result;
@@ -55,7 +55,7 @@ namespace NorsaRen
     [Borland.Delphi.TUnitName("NorsaRen")]
     public partial class ENorsaRenError : BelsaRel.ESDLError
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class ENorsaRenErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+        [CLSCompliant(false)][ComVisible(false)]public partial class ENorsaRenErrorClass : BelsaRel.ESDLError.ESDLErrorClass
         {
             /// <summary>
             /// Links the metaclass to this unit's error type and to its parent error metaclass.
@@ -64,7 +64,7 @@ namespace NorsaRen
                 : base()
             {
                 FInstanceTypeHandle = typeof(ENorsaRenError).TypeHandle;
-                FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+                FClassParent = BelsaRel.ESDLError.ESDLErrorClass.Instance;
             }
 
             static ENorsaRenErrorClass()
@@ -76,19 +76,19 @@ namespace NorsaRen
             /// <summary>
             /// The parameterless overload creates an exception with the default message.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object CreateInstance()
             {
                 object result = new ENorsaRenError();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message)
+            public virtual object CreateInstance(string message)
             {
                 object result = new ENorsaRenError(message);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object CreateInstance(string message, System.Exception innerException)
             {
                 object result = new ENorsaRenError(message, innerException);
                 return result;

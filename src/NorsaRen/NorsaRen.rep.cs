@@ -133,7 +133,7 @@ namespace NorsaRen {
 		internal TNameStrType GetColName(int ColNr) {
 			TNameStrType tempRealOut = default(TNameStrType);
 			tempRealOut.Data = new byte [50 + 1];
-			Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref tempRealOut.Data, FRLData.GetColName(ColNr).Data, 50);
+			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetColName(ColNr).Data, 50);
 			return tempRealOut;
 		}
 		
@@ -171,7 +171,7 @@ namespace NorsaRen {
 		internal TColFmtString GetColumnFormat(int ColNr) {
 			TColFmtString tempRealOut = default(TColFmtString);
 			tempRealOut.Data = new byte [80 + 1];
-			Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref tempRealOut.Data, FRLData.GetColumnFormat(ColNr).Data, 80);
+			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetColumnFormat(ColNr).Data, 80);
 			return tempRealOut;
 		}
 		
@@ -190,7 +190,7 @@ namespace NorsaRen {
 		internal Borland.Delphi.ShortString GetElem(int ACol, int ARow) {
 			Borland.Delphi.ShortString tempRealOut = default(Borland.Delphi.ShortString);
 			tempRealOut.Data = new byte [255 + 1];
-			Borland.Delphi.Units.System.__n09688b0716ad84475c4fbc4d(ref tempRealOut.Data, FRLData.GetElem(ACol, ARow).Data);
+			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetElem(ACol, ARow).Data);
 			return tempRealOut;
 		}
 		
@@ -205,7 +205,7 @@ namespace NorsaRen {
 			Result = false;
 			if (FRLData.FColChecked[ACol - 1]) {
 				string tempStr = default(string);
-				tempStr = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRLData.Strings.get_Elem(ACol, ARow).Data);
+				tempStr = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol, ARow).Data);
 				if (((tempStr != null) ? (tempStr.Length) : (0)) > 0 && tempStr[0] != ' ') {
 					Result = true;
 				}
@@ -499,7 +499,7 @@ namespace NorsaRen {
 		}
 		
 		internal void SetCommonHeader(string val) {
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(val, FRLData.FCommonHeader) != 0) {
+			if (Borland.Delphi.Units.System.CompareStr(val, FRLData.FCommonHeader) != 0) {
 				FRLData.FCommonHeader = val;
 				Changed();
 				Paint();
@@ -524,30 +524,30 @@ namespace NorsaRen {
 				string tempStr = default(string);
 				Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
 				tempShortstr = FRLData.Strings.get_Elem(ACol, ARow);
-				tempStr = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(tempShortstr.Data);
+				tempStr = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
 				if (Value) {
 					if (((tempStr != null) ? (tempStr.Length) : (0)) == 0) {
 						tempStr = "X";
 					} else {
-						Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref tempStr, 0, 'X');
+						Borland.Delphi.Units.System.SetChar(ref tempStr, 0, 'X');
 					}
 				} else {
 					if (((tempStr != null) ? (tempStr.Length) : (0)) == 0) {
 						tempStr = " ";
 					} else {
-						Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref tempStr, 0, ' ');
+						Borland.Delphi.Units.System.SetChar(ref tempStr, 0, ' ');
 					}
 				}
 				Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
 				byte[] tempShortstrarr = new byte [255 + 1];
-				Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr, 255, tempStr);
+				Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, tempStr);
 				tempShortstr_2.Data = tempShortstrarr;
 				FRLData.Strings.set_Elem(ACol, ARow, tempShortstr_2);
 			}
 		}
 		
 		internal void SetEmptyMsg(string value) {
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(value, FEmptyMsg) != 0) {
+			if (Borland.Delphi.Units.System.CompareStr(value, FEmptyMsg) != 0) {
 				FEmptyMsg = value;
 				Paint();
 				ChangedSetup();
@@ -593,7 +593,7 @@ namespace NorsaRen {
 				}
 			} catch (System.Exception e) {
 				System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+				Borland.Delphi.Units.System.ExceptObject = EL;
 				throw new ENorsaRenError("Component \"" + Name + "\": not enough memory on heap");
 			}
 			try {
@@ -612,7 +612,7 @@ namespace NorsaRen {
 				}
 			} catch (System.Exception e) {
 				System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+				Borland.Delphi.Units.System.ExceptObject = EL;
 				throw new ENorsaRenError("Component \"" + Name + "\": not enough memory on heap");
 			}
 			try {
@@ -631,7 +631,7 @@ namespace NorsaRen {
 				}
 			} catch (System.Exception e) {
 				System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+				Borland.Delphi.Units.System.ExceptObject = EL;
 				throw new ENorsaRenError("Component \"" + Name + "\": not enough memory on heap");
 			}
 			Paint();
@@ -858,7 +858,7 @@ namespace NorsaRen {
 		internal void SetColumnFormat(int ColNr, TColFmtString DefValue) {
 			DefValue.Data = (byte[]) (DefValue.Data.Clone());
 			if (ColNr >= 1 && ColNr <= FRLData.FNrOfCols) {
-				Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref FRLData.FColumnFormat[ColNr - 1].Data, DefValue.Data, 80);
+				Borland.Delphi.Units.System.AssignShortString(ref FRLData.FColumnFormat[ColNr - 1].Data, DefValue.Data, 80);
 				Changed();
 				Paint();
 			}
@@ -1036,7 +1036,7 @@ namespace NorsaRen {
 			LHSpace = 0;
 			for (i = 1; i <= FRLData.FNrOfCols; i++) {
 				int tmpwid = 0;
-				tmpwid = ContainerForm.Canvas.TextWidth(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetColName(i).Data));
+				tmpwid = ContainerForm.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(GetColName(i).Data));
 				if (tmpwid > LHSpace) {
 					LHSpace = tmpwid;
 				}
@@ -1056,7 +1056,7 @@ namespace NorsaRen {
 				// combo 120 px wide with items a, b and c and 5 drop-down lines. Without a bracket
 				// pair the type stays "s". OnRequestEditFormat may replace the format for each
 				// cell before it is parsed.
-				s = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetColumnFormat(i).Data);
+				s = Borland.Delphi.Units.System.ShortStringToString(GetColumnFormat(i).Data);
 				if (FOnRequestEdFmt != null) {
 					FOnRequestEdFmt(this, i, Row, ref s);
 				}
@@ -1066,17 +1066,17 @@ namespace NorsaRen {
 					tempStr = Borland.Delphi.Units.System.Pos("[", s);
 					tempStr2 = Borland.Delphi.Units.System.Pos("]", s);
 					if (tempStr2 > tempStr) {
-						giventype = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, tempStr + 1, tempStr2 - tempStr - 1);
+						giventype = Borland.Delphi.Units.System.Copy(s, tempStr + 1, tempStr2 - tempStr - 1);
 					}
 					if (giventype[0] == '#') {
 						ReadOnly = true;
-						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref giventype, 1, 1);
+						Borland.Delphi.Units.System.Delete(ref giventype, 1, 1);
 					}
-					Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref s, 1, tempStr2);
+					Borland.Delphi.Units.System.Delete(ref s, 1, tempStr2);
 					tempStr = Borland.Delphi.Units.System.Pos("[", s);
 					tempStr2 = Borland.Delphi.Units.System.Pos("]", s);
-					tf = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, tempStr + 1, tempStr2 - tempStr - 1);
-					Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref s, 1, tempStr2);
+					tf = Borland.Delphi.Units.System.Copy(s, tempStr + 1, tempStr2 - tempStr - 1);
+					Borland.Delphi.Units.System.Delete(ref s, 1, tempStr2);
 					tempStr = 1;
 					RWid = NorsaRen.Units.NorsaRen.ScanDecimal(tf, ref tempStr);
 					if (RWid <= 0) {
@@ -1098,7 +1098,7 @@ namespace NorsaRen {
 				// decides how a value is read back and which controls are freed. Tag decides which
 				// column receives the value.
 				ColLabel.Name = "runtime_rlre_Label" + Borland.Vcl.Units.SysUtils.IntToStr(i);
-				ColLabel.Caption = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetColName(i).Data) + ":";
+				ColLabel.Caption = Borland.Delphi.Units.System.ShortStringToString(GetColName(i).Data) + ":";
 				ColLabel.AutoSize = false;
 				ColLabel.Width = LHSpace;
 				ColLabel.Alignment = TAlignment.taRightJustify;
@@ -1133,8 +1133,8 @@ namespace NorsaRen {
 					while ((s) != null && (s).Length > 0) {
 						int tempStr_2 = 0;
 						tempStr_2 = Borland.Delphi.Units.System.Pos("|", s);
-						cb.Items.Add(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, 1, tempStr_2 - 1));
-						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref s, 1, tempStr_2);
+						cb.Items.Add(Borland.Delphi.Units.System.Copy(s, 1, tempStr_2 - 1));
+						Borland.Delphi.Units.System.Delete(ref s, 1, tempStr_2);
 					}
 					int tempStr_3 = 0;
 					tempStr_3 = Borland.Delphi.Units.System.Pos(":", giventype);
@@ -1146,14 +1146,14 @@ namespace NorsaRen {
 					switch (giventype[0]) {
 					case 'c':
 					{
-						cb.Text = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetElem(i, Row).Data);
+						cb.Text = Borland.Delphi.Units.System.ShortStringToString(GetElem(i, Row).Data);
 					}
 					break;
 					case 'l':
 					{
 						// A list-only combo shows the cell value only when it is one of the items;
 						// otherwise nothing is selected.
-						cb.ItemIndex = cb.Items.IndexOf(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetElem(i, Row).Data));
+						cb.ItemIndex = cb.Items.IndexOf(Borland.Delphi.Units.System.ShortStringToString(GetElem(i, Row).Data));
 					}
 					break;
 					}
@@ -1182,9 +1182,9 @@ namespace NorsaRen {
 					// cell value, or the default when the cell is empty, is parsed with that
 					// format and lgGerman, and res receives the parse status. An empty cell with no
 					// default leaves the picker at its initial value.
-					t = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(giventype, 2, 255);
-					w = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetElem(i, Row).Data);
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(w, "") != 0) {
+					t = Borland.Delphi.Units.System.Copy(giventype, 2, 255);
+					w = Borland.Delphi.Units.System.ShortStringToString(GetElem(i, Row).Data);
+					if (Borland.Delphi.Units.System.CompareStr(w, "") != 0) {
 						reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(w, t, BelsaRel.TLanguage.lgGerman, ref res);
 					} else {
 						if (((s != null) ? (s.Length) : (0)) > 0) {
@@ -1243,11 +1243,11 @@ namespace NorsaRen {
 					}
 					break;
 					}
-					w = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetElem(i, Row).Data);
+					w = Borland.Delphi.Units.System.ShortStringToString(GetElem(i, Row).Data);
 					// An empty cell shows the default from the format. If the default contains
 					// "rix" in any case, the row number is shown instead, formatted with a number
 					// read from the default starting at its fourth character.
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(w, "") == 0) {
+					if (Borland.Delphi.Units.System.CompareStr(w, "") == 0) {
 						int tempStr_4 = 4;
 						RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref tempStr_4);
 						if (Borland.Delphi.Units.System.Pos("rix", Borland.Vcl.Units.SysUtils.LowerCase(s)) > 0) {
@@ -1298,8 +1298,8 @@ namespace NorsaRen {
 					ed.Top = yoffset + 25 * (i - 1) + PosTop;
 					ed.Width = RWid;
 					ed.Name = "runtime_rlre_Edit" + Borland.Vcl.Units.SysUtils.IntToStr(i);
-					w = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetElem(i, Row).Data);
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(w, "") == 0) {
+					w = Borland.Delphi.Units.System.ShortStringToString(GetElem(i, Row).Data);
+					if (Borland.Delphi.Units.System.CompareStr(w, "") == 0) {
 						// An empty text cell whose default contains "$pwd$" gets a newly generated
 						// password. Its length is read starting at the sixth character, so
 						// "$pwd$12" gives a 12-character password.
@@ -1311,7 +1311,7 @@ namespace NorsaRen {
 							ed.Text = s;
 						}
 					} else {
-						ed.Text = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(GetElem(i, Row).Data);
+						ed.Text = Borland.Delphi.Units.System.ShortStringToString(GetElem(i, Row).Data);
 					}
 					if (ReadOnly) {
 						ed.Enabled = false;
@@ -1399,7 +1399,7 @@ namespace NorsaRen {
 					if (found) {
 						Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
 						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr, 255, newText);
+						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, newText);
 						tempShortstr.Data = tempShortstrarr;
 						SetElem(Convert.ToInt32(Borland.Vcl.TComponentHelper.get_Tag(comp)), Row, tempShortstr);
 					}
@@ -1428,8 +1428,8 @@ namespace NorsaRen {
 		/// </summary>
 		protected internal override void AssignTo(System.MarshalByRefObject Dest) {
 			if (Borland.Delphi.TObjectHelper.ClassType(Dest).InstanceType().IsInstanceOfType(this)) {
-				Borland.Vcl.__n55dcf512b8b3d981086a5e3e tempCastObj = default(Borland.Vcl.__n55dcf512b8b3d981086a5e3e);
-				tempCastObj = Borland.Delphi.Units.System.__n9fc26ddb90bb0e00129ae1f8((object) Dest, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.__n55dcf512b8b3d981086a5e3e;
+				Borland.Vcl.IPersistent tempCastObj = default(Borland.Vcl.IPersistent);
+				tempCastObj = Borland.Delphi.Units.System.AsHelper((object) Dest, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistent;
 				tempCastObj.Assign(this);
 			} else {
 				base.AssignTo(Dest);
@@ -1463,7 +1463,7 @@ namespace NorsaRen {
 					base.Canvas.Pen.Color = Color;
 					base.Canvas.Brush.Color = Color;
 					base.Canvas.Rectangle(0, rowht, base.Width, base.Height);
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FEmptyMsg, "") != 0) {
+					if (Borland.Delphi.Units.System.CompareStr(FEmptyMsg, "") != 0) {
 						Borland.Vcl.TRect r = default(Borland.Vcl.TRect);
 						r.Left = 0;
 						r.Top = rowht;
@@ -1555,10 +1555,10 @@ namespace NorsaRen {
 		/// </summary>
 		protected internal override string GetEditText(int ACol, int ARow) {
 			string tempRealOut = default(string);
-			tempRealOut = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
+			tempRealOut = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
 			if (FRLData.FColChecked[ACol]) {
 				if (((tempRealOut != null) ? (tempRealOut.Length) : (0)) > 0) {
-					Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref tempRealOut, 1, 1);
+					Borland.Delphi.Units.System.Delete(ref tempRealOut, 1, 1);
 				}
 			}
 			if (FOnGetEditText != null) {
@@ -1577,20 +1577,20 @@ namespace NorsaRen {
 				if (FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[0] == 0 || FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[1] == 32) {
 					Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
 					byte[] tempShortstrarr = new byte [255 + 1];
-					Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr, 255, " " + Value);
+					Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, " " + Value);
 					tempShortstr.Data = tempShortstrarr;
 					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr);
 				} else {
 					Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
 					byte[] tempShortstrarr_2 = new byte [255 + 1];
-					Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr_2, 255, "X" + Value);
+					Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr_2, 255, "X" + Value);
 					tempShortstr_2.Data = tempShortstrarr_2;
 					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr_2);
 				}
 			} else {
 				Borland.Delphi.ShortString tempShortstr_3 = default(Borland.Delphi.ShortString);
 				byte[] tempShortstrarr_3 = new byte [255 + 1];
-				Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr_3, 255, Value);
+				Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr_3, 255, Value);
 				tempShortstr_3.Data = tempShortstrarr_3;
 				FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr_3);
 			}
@@ -1777,24 +1777,24 @@ namespace NorsaRen {
 					// ShowEmptyCheckBoxes is on, and it becomes "X". OnCheckedChange receives the
 					// new state, the 1-based column and the data row.
 					if (FRLData.FColChecked[Coord2.X] && X - cellp.Left < 18 && !FROCheckMarks) {
-						ts = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRLData.Strings.get_Elem(Coord2.X + 1, Coord2.Y - FixedRows + 1).Data);
-						if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ts, "") != 0 || FShowEmptyCBx) {
+						ts = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(Coord2.X + 1, Coord2.Y - FixedRows + 1).Data);
+						if (Borland.Delphi.Units.System.CompareStr(ts, "") != 0 || FShowEmptyCBx) {
 							hasrowsel = false;
 							if (((ts != null) ? (ts.Length) : (0)) > 0 && ts[0] != ' ') {
 								hasrowsel = true;
 							}
 							if (hasrowsel) {
-								Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref ts, 0, ' ');
+								Borland.Delphi.Units.System.SetChar(ref ts, 0, ' ');
 							} else {
 								if (((ts != null) ? (ts.Length) : (0)) == 0) {
 									ts = "X";
 								} else {
-									Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref ts, 0, 'X');
+									Borland.Delphi.Units.System.SetChar(ref ts, 0, 'X');
 								}
 							}
 							Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
 							byte[] tempShortstrarr = new byte [255 + 1];
-							Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr, 255, ts);
+							Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
 							tempShortstr.Data = tempShortstrarr;
 							FRLData.Strings.set_Elem(Coord2.X + 1, Coord2.Y - FixedRows + 1, tempShortstr);
 							CheckStateHasChanged(!(hasrowsel), Coord2.X + 1, Coord2.Y - FixedRows + 1);
@@ -1909,7 +1909,7 @@ namespace NorsaRen {
 			// not carry over to the next cell.
 			base.Canvas.Font = Font;
 			if (ACol >= 0 && ARow >= base.FixedRows) {
-				s = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
+				s = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
 				// A password column always shows six asterisks, whatever the length of the stored
 				// text. The stored text itself is not changed.
 				if (FColumnIsPwd[ACol]) {
@@ -1998,7 +1998,7 @@ namespace NorsaRen {
 				// characters kept beside the "...". Example: a 100 px column without a box leaves
 				// 91 px. A 20-character text measuring 150 px then gives j = round(91 / 150 * 20 -
 				// 4) = 8. j never drops below 1.
-				w = base.Canvas.TextWidth(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, 2, ((s != null) ? (s.Length) : (0))));
+				w = base.Canvas.TextWidth(Borland.Delphi.Units.System.Copy(s, 2, ((s != null) ? (s.Length) : (0))));
 				if (w > get_ColWidths(ACol + 1) - 4 - 5 - ColW && w > 0) {
 					j = (int) System.Math.Round((double) (get_ColWidths(ACol + 1) - 4 - 5 - ColW) / (double) w * ((s != null) ? (s.Length) : (0)) - 4d);
 					if (j < 1) {
@@ -2009,9 +2009,9 @@ namespace NorsaRen {
 					// leading character, the check flag, is kept in front, as it is still read
 					// further down.
 					if (FColAlignment[ACol] == 1) {
-						s = (FRLData.FColChecked[ACol] ? Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(s[0]) : "") + "..." + Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, ((s != null) ? (s.Length) : (0)) - j + 1, j);
+						s = (FRLData.FColChecked[ACol] ? Borland.Delphi.Units.System.CharToStr(s[0]) : "") + "..." + Borland.Delphi.Units.System.Copy(s, ((s != null) ? (s.Length) : (0)) - j + 1, j);
 					} else {
-						s = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, 1, j) + "...";
+						s = Borland.Delphi.Units.System.Copy(s, 1, j) + "...";
 					}
 				}
 				base.Canvas.Pen.Width = 1;
@@ -2021,13 +2021,13 @@ namespace NorsaRen {
 				// before the text is drawn 16 px further right. An empty cell gets a box only when
 				// ShowEmptyCheckBoxes is on.
 				if (FRLData.FColChecked[ACol]) {
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, "") != 0 || FShowEmptyCBx) {
+					if (Borland.Delphi.Units.System.CompareStr(s, "") != 0 || FShowEmptyCBx) {
 						ARect.Left = ARect.Left + 16;
 						isChecked = false;
 						if (((s != null) ? (s.Length) : (0)) > 0 && s[0] != ' ') {
 							isChecked = true;
 						}
-						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref s, 1, 1);
+						Borland.Delphi.Units.System.Delete(ref s, 1, 1);
 						w = base.Canvas.TextWidth(s);
 						// Italic text gets 2 px more width, so its slanted last character is not
 						// clipped when the text is right-aligned or centred.
@@ -2177,7 +2177,7 @@ namespace NorsaRen {
 					if (ARow == 1 || (!FComHdVis && ARow == 0)) {
 						base.Canvas.Brush.Color = FColHdColor;
 						base.Canvas.Font.Color = FColHdTxtColor;
-						s = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRLData.FColName[ACol].Data);
+						s = Borland.Delphi.Units.System.ShortStringToString(FRLData.FColName[ACol].Data);
 						ColW = 0;
 						// The sort column reserves 13 px for the arrow before the header text is
 						// truncated. SortInd places the arrow 6 px past the end of the text. It is
@@ -2191,7 +2191,7 @@ namespace NorsaRen {
 							if (j < 1) {
 								j = 1;
 							}
-							s = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, 1, j) + "...";
+							s = Borland.Delphi.Units.System.Copy(s, 1, j) + "...";
 							w = base.Canvas.TextWidth(s);
 						}
 						if (((int) Font.Style & (1 << (int) Borland.Vcl.TFontStyle.fsItalic)) != 0) {
@@ -2373,9 +2373,9 @@ namespace NorsaRen {
 					}
 				} catch (System.Exception e) {
 					System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+					Borland.Delphi.Units.System.ExceptObject = EL;
 					Success = false;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+					Borland.Delphi.Units.System.ExceptObject = null;
 				}
 				try {
 					Array.Resize(ref FColumnEditable, System.Math.Max(0, FRLData.FNrOfCols));
@@ -2388,9 +2388,9 @@ namespace NorsaRen {
 					}
 				} catch (System.Exception e) {
 					System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+					Borland.Delphi.Units.System.ExceptObject = EL;
 					Success = false;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+					Borland.Delphi.Units.System.ExceptObject = null;
 				}
 				try {
 					Array.Resize(ref FColumnIsPwd, System.Math.Max(0, FRLData.FNrOfCols));
@@ -2403,9 +2403,9 @@ namespace NorsaRen {
 					}
 				} catch (System.Exception e) {
 					System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+					Borland.Delphi.Units.System.ExceptObject = EL;
 					Success = false;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+					Borland.Delphi.Units.System.ExceptObject = null;
 				}
 			}
 			if (!(Success)) {
@@ -2562,7 +2562,7 @@ namespace NorsaRen {
 					}
 				} catch (System.Exception e) {
 					System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+					Borland.Delphi.Units.System.ExceptObject = EL;
 					throw new ENorsaRenError("Component \"" + Name + "\": not enough memory on heap");
 				}
 				try {
@@ -2576,7 +2576,7 @@ namespace NorsaRen {
 					}
 				} catch (System.Exception e) {
 					System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+					Borland.Delphi.Units.System.ExceptObject = EL;
 					throw new ENorsaRenError("Component \"" + Name + "\": not enough memory on heap");
 				}
 				try {
@@ -2590,7 +2590,7 @@ namespace NorsaRen {
 					}
 				} catch (System.Exception e) {
 					System.Object EL = e is System.Runtime.CompilerServices.RuntimeWrappedException ? (System.Object) ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : (System.Object) e;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = EL;
+					Borland.Delphi.Units.System.ExceptObject = EL;
 					throw new ENorsaRenError("Component \"" + Name + "\": not enough memory on heap");
 				}
 				Paint();
@@ -2626,10 +2626,10 @@ namespace NorsaRen {
 					do {
 						if (Checked) {
 							byte[] tempShortstrarr = new byte [255 + 1];
-							Borland.Delphi.Units.System.__nad0af9d5e32e88671d49c42e(ref tempShortstrarr, 256, FRLData.Strings.get_Elem(ColNr, i).Data, 2, 256);
-							temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(tempShortstrarr)) + myextra;
+							Borland.Delphi.Units.System.CopyShortString(ref tempShortstrarr, 256, FRLData.Strings.get_Elem(ColNr, i).Data, 2, 256);
+							temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(tempShortstrarr)) + myextra;
 						} else {
-							temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRLData.Strings.get_Elem(ColNr, i).Data)) + myextra;
+							temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ColNr, i).Data)) + myextra;
 						}
 						if (temp > mymax) {
 							mymax = temp;
@@ -2645,7 +2645,7 @@ namespace NorsaRen {
 					if (((int) Font.Style & (1 << (int) Borland.Vcl.TFontStyle.fsItalic)) != 0) {
 						myextra = myextra + 2;
 					}
-					temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRLData.FColName[ColNr - 1].Data)) + myextra;
+					temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.FColName[ColNr - 1].Data)) + myextra;
 					if (temp > mymax) {
 						mymax = temp;
 					}
@@ -2780,7 +2780,7 @@ namespace NorsaRen {
 		public Borland.Delphi.ShortString get_Elem(int ACol, int ARow) {
 			Borland.Delphi.ShortString tempRealOut = default(Borland.Delphi.ShortString);
 			tempRealOut.Data = new byte [255 + 1];
-			Borland.Delphi.Units.System.__n09688b0716ad84475c4fbc4d(ref tempRealOut.Data, GetElem(ACol, ARow).Data);
+			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetElem(ACol, ARow).Data);
 			return tempRealOut;
 		}
 		
@@ -2909,7 +2909,7 @@ namespace NorsaRen {
 		public TColFmtString get_ColumnFormat(int ColNr) {
 			TColFmtString tempRealOut = default(TColFmtString);
 			tempRealOut.Data = new byte [80 + 1];
-			Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref tempRealOut.Data, GetColumnFormat(ColNr).Data, 80);
+			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetColumnFormat(ColNr).Data, 80);
 			return tempRealOut;
 		}
 		
@@ -2999,7 +2999,7 @@ namespace NorsaRen {
 		public TNameStrType get_Header(int ColNr) {
 			TNameStrType tempRealOut = default(TNameStrType);
 			tempRealOut.Data = new byte [50 + 1];
-			Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref tempRealOut.Data, GetColName(ColNr).Data, 50);
+			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetColName(ColNr).Data, 50);
 			return tempRealOut;
 		}
 		
@@ -3288,7 +3288,7 @@ namespace NorsaRen {
 				do {
 					foundnonempt = true;
 					for (iCol = 0; foundnonempt && iCol <= FRLData.NrOfColumns; iCol++) {
-						if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRLData.GetElem(iCol, tempFOR).Data), "") != 0) {
+						if (Borland.Delphi.Units.System.CompareStr(Borland.Delphi.Units.System.ShortStringToString(FRLData.GetElem(iCol, tempFOR).Data), "") != 0) {
 							foundnonempt = false;
 						}
 					}
@@ -3329,23 +3329,23 @@ namespace NorsaRen {
 				if ((FRLData.FNrOfRows - i) >= 0) {
 					do {
 						tempShortstr = FRLData.Strings.get_Elem(Column, i);
-						ts = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(tempShortstr.Data);
+						ts = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
 						if (Checked) {
 							if (((ts != null) ? (ts.Length) : (0)) == 0) {
 								ts = "X";
 							} else {
-								Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref ts, 0, 'X');
+								Borland.Delphi.Units.System.SetChar(ref ts, 0, 'X');
 							}
 						} else {
 							if (((ts != null) ? (ts.Length) : (0)) == 0) {
 								ts = " ";
 							} else {
-								Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref ts, 0, ' ');
+								Borland.Delphi.Units.System.SetChar(ref ts, 0, ' ');
 							}
 						}
 						Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
 						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr, 255, ts);
+						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
 						tempShortstr_2.Data = tempShortstrarr;
 						FRLData.Strings.set_Elem(Column, i, tempShortstr_2);
 						i++;
@@ -3371,19 +3371,19 @@ namespace NorsaRen {
 				if ((FRLData.FNrOfRows - i) >= 0) {
 					do {
 						tempShortstr = FRLData.Strings.get_Elem(Column, i);
-						ts = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(tempShortstr.Data);
+						ts = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
 						if (((ts != null) ? (ts.Length) : (0)) == 0) {
 							ts = "X";
 						} else {
 							if (ts[0] == 'X') {
-								Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref ts, 0, ' ');
+								Borland.Delphi.Units.System.SetChar(ref ts, 0, ' ');
 							} else {
-								Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref ts, 0, 'X');
+								Borland.Delphi.Units.System.SetChar(ref ts, 0, 'X');
 							}
 						}
 						Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
 						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref tempShortstrarr, 255, ts);
+						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
 						tempShortstr_2.Data = tempShortstrarr;
 						FRLData.Strings.set_Elem(Column, i, tempShortstr_2);
 						i++;

@@ -143,7 +143,7 @@ namespace NorsaRen
 				FColChecked[ColNr - 1] = Value;
 		}
 
-		string Cell(int ACol, int ARow) { return Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Strings.get_Elem(ACol, ARow).Data); }
+		string Cell(int ACol, int ARow) { return Borland.Delphi.Units.System.ShortStringToString(Strings.get_Elem(ACol, ARow).Data); }
 
 		bool Checked(int ACol, int ARow)
 		{

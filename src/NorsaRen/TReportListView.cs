@@ -13,22 +13,22 @@ namespace NorsaRen {
 
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class m : Borland.Vcl.TCustomDrawGrid.__nd639c3933e48f09e4af7cb90 {
-			public static TReportListView.m bn;
+		public class TReportListViewClass : Borland.Vcl.TCustomDrawGrid.TCustomDrawGridClass {
+			public static TReportListView.TReportListViewClass Instance;
 
-			public m() {
+			public TReportListViewClass() {
 				FInstanceTypeHandle = typeof(TReportListView).TypeHandle;
-				FClassParent = Borland.Vcl.TCustomDrawGrid.__nd639c3933e48f09e4af7cb90.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TCustomDrawGrid.TCustomDrawGridClass.Instance;
 			}
 
-			static m() {
-				bn = new TReportListView.m();
+			static TReportListViewClass() {
+				Instance = new TReportListView.TReportListViewClass();
 				// Forces TReportListView's static constructor to run when this class initializes,
 				// not at its own first access.
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TReportListView).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner) {
+			public override object CreateInstance(Component AOwner) {
 				// Builds the control for the given owner; the object return type comes from the
 				// overridden signature.
 				object Result = new TReportListView(AOwner);

@@ -103,7 +103,7 @@ namespace NorsaRen
 	   /// <summary>Returns the string value of TNameStrType</summary>
 	   public override string ToString()
 	   {
-	      string result = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Data);
+	      string result = Borland.Delphi.Units.System.ShortStringToString(Data);
 	      return result;
 	   }
 	   /// <summary>
@@ -111,7 +111,7 @@ namespace NorsaRen
 	   /// </summary>
 	   public string ToString(string AFormat, IFormatProvider AProvider)
 	   {
-	      string result = Borland.Delphi.Units.System.__nfec5edf5bb838e1b1db4365e(Data, AFormat, AProvider);
+	      string result = Borland.Delphi.Units.System.FormatShortString(Data, AFormat, AProvider);
 	      return result;
 	   }
 	}
@@ -143,12 +143,12 @@ namespace NorsaRen
 	   /// <summary>Returns the string value of TColFmtString</summary>
 	   public override string ToString()
 	   {
-	      string result = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Data);
+	      string result = Borland.Delphi.Units.System.ShortStringToString(Data);
 	      return result;
 	   }
 	   public string ToString(string AFormat, IFormatProvider AProvider)
 	   {
-	      string result = Borland.Delphi.Units.System.__nfec5edf5bb838e1b1db4365e(Data, AFormat, AProvider);
+	      string result = Borland.Delphi.Units.System.FormatShortString(Data, AFormat, AProvider);
 	      return result;
 	   }
 	}

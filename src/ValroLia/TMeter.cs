@@ -12,7 +12,7 @@ namespace ValroLia
     [Borland.Delphi.TUnitName("ValroLia")]
     public partial class TMeter : TGraphicControl
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class TMeterClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
+        [CLSCompliant(false)][ComVisible(false)]public partial class TMeterClass : TGraphicControl.TGraphicControlClass
         {
             public static TMeterClass Instance;
 
@@ -23,7 +23,7 @@ namespace ValroLia
                 : base()
             {
                 FInstanceTypeHandle = typeof(TMeter).TypeHandle;
-                FClassParent = TGraphicControl.__n1c5ec5da141d933a6ea26611.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TGraphicControl.TGraphicControlClass.Instance;
             }
 
             /// <summary>
@@ -38,7 +38,7 @@ namespace ValroLia
             /// <summary>
             /// Creates the meter with the given owner component.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result = new TMeter(AOwner);
                 return result;

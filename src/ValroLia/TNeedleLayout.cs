@@ -10,7 +10,7 @@ using Borland.Vcl;
 namespace ValroLia
 {
     [Borland.Delphi.TUnitName("ValroLia")]
-    public partial class TNeedleLayout : System.MarshalByRefObject, IDisposable, __n55dcf512b8b3d981086a5e3e
+    public partial class TNeedleLayout : System.MarshalByRefObject, IDisposable, IPersistent
     {
         internal int FSize1;
         internal int FBackShift1;
@@ -292,7 +292,7 @@ namespace ValroLia
         /// The explicit interface member forwards to the virtual method, so overrides in derived
         /// classes also apply when the object is called through the interface.
         /// </summary>
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+        void IPersistent.AssignTo(System.MarshalByRefObject Dest)
         {
             AssignTo(Dest);
         }
@@ -306,7 +306,7 @@ namespace ValroLia
             TPersistentHelper.DefineProperties(this, Filer);
         }
 
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+        void IPersistent.DefineProperties(TFiler Filer)
         {
             DefineProperties(Filer);
         }
@@ -316,7 +316,7 @@ namespace ValroLia
             return TPersistentHelper.GetOwner(this);
         }
 
-        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+        MarshalByRefObject IPersistent.GetOwner()
         {
             return GetOwner();
         }
@@ -345,13 +345,13 @@ namespace ValroLia
             TObjectHelper.Free(this);
         }
 
-        [return : Borland.Delphi.TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType()
+        [return : Borland.Delphi.TAliasType(typeof(ClassReference))]
+        public ClassReference ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
 
-        [CLSCompliant(false)][ComVisible(false)]public partial class TNeedleLayoutClass : __na21253d601aa31a4612b438b
+        [CLSCompliant(false)][ComVisible(false)]public partial class TNeedleLayoutClass : ClassReference
         {
             public static TNeedleLayoutClass Instance;
 
@@ -378,7 +378,7 @@ namespace ValroLia
             /// <summary>
             /// Creates a new instance with the parameterless constructor and returns it as object.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object CreateInstance()
             {
                 object result = new TNeedleLayout();
                 return result;
@@ -398,8 +398,8 @@ namespace ValroLia
         }
 
         [Borland.Delphi.TMethod(4)]
-        [return : Borland.Delphi.TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(TNeedleLayoutClass Self)
+        [return : Borland.Delphi.TAliasType(typeof(ClassReference))]
+        public static ClassReference ClassParent(TNeedleLayoutClass Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -411,7 +411,7 @@ namespace ValroLia
         }
 
         [Borland.Delphi.TMethod(4)]
-        public static bool InheritsFrom(TNeedleLayoutClass Self, __na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(TNeedleLayoutClass Self, ClassReference AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }

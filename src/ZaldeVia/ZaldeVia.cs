@@ -12,7 +12,7 @@ namespace ZaldeVia
     [Borland.Delphi.TUnitName("ZaldeVia")]
     public partial class TNumIO : TCustomEdit
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class TNumIOClass : TCustomEdit.__n06901dfa213556ccbfac644c
+        [CLSCompliant(false)][ComVisible(false)]public partial class TNumIOClass : TCustomEdit.TCustomEditClass
         {
             public static TNumIOClass Instance;
 
@@ -24,7 +24,7 @@ namespace ZaldeVia
                 : base()
             {
                 FInstanceTypeHandle = typeof(TNumIO).TypeHandle;
-                FClassParent = TCustomEdit.__n06901dfa213556ccbfac644c.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TCustomEdit.TCustomEditClass.Instance;
             }
 
             /// <summary>
@@ -41,7 +41,7 @@ namespace ZaldeVia
             /// Creates the edit control with the given owner component, which is passed through
             /// unchanged.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result = new TNumIO(AOwner);
                 return result;
@@ -57,7 +57,7 @@ namespace ZaldeVia
     [Borland.Delphi.TUnitName("ZaldeVia")]
     public partial class EZaldeVia2Error : BelsaRel.ESDLError
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class EZaldeVia2ErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+        [CLSCompliant(false)][ComVisible(false)]public partial class EZaldeVia2ErrorClass : BelsaRel.ESDLError.ESDLErrorClass
         {
             public static EZaldeVia2ErrorClass Instance;
 
@@ -68,7 +68,7 @@ namespace ZaldeVia
                 : base()
             {
                 FInstanceTypeHandle = typeof(EZaldeVia2Error).TypeHandle;
-                FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+                FClassParent = BelsaRel.ESDLError.ESDLErrorClass.Instance;
             }
 
             static EZaldeVia2ErrorClass()
@@ -81,19 +81,19 @@ namespace ZaldeVia
             /// These three overloads mirror the exception constructors: no arguments, a message
             /// only, and a message with an inner exception.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object CreateInstance()
             {
                 object result = new EZaldeVia2Error();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message)
+            public virtual object CreateInstance(string message)
             {
                 object result = new EZaldeVia2Error(message);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object CreateInstance(string message, System.Exception innerException)
             {
                 object result = new EZaldeVia2Error(message, innerException);
                 return result;
@@ -119,7 +119,7 @@ namespace ZaldeVia
     [Borland.Delphi.TUnitName("ZaldeVia")]
     public partial class TNumIO2 : TCustomControl
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class TNumIO2Class : TCustomControl.__ne1bc425ae503256f31391d25
+        [CLSCompliant(false)][ComVisible(false)]public partial class TNumIO2Class : TCustomControl.TCustomControlClass
         {
             public static TNumIO2Class Instance;
 
@@ -130,7 +130,7 @@ namespace ZaldeVia
                 : base()
             {
                 FInstanceTypeHandle = typeof(TNumIO2).TypeHandle;
-                FClassParent = TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TCustomControl.TCustomControlClass.Instance;
             }
 
             static TNumIO2Class()
@@ -142,7 +142,7 @@ namespace ZaldeVia
             /// <summary>
             /// Creates the control with the given owner component.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result = new TNumIO2(AOwner);
                 return result;

@@ -12,7 +12,7 @@ namespace ZenvaNia
     [Borland.Delphi.TUnitName("ZenvaNia")]
     public partial class EZenvaNiaError : BelsaRel.ESDLError
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class EZenvaNiaErrorClass : BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c
+        [CLSCompliant(false)][ComVisible(false)]public partial class EZenvaNiaErrorClass : BelsaRel.ESDLError.ESDLErrorClass
         {
             public static EZenvaNiaErrorClass Instance;
 
@@ -23,7 +23,7 @@ namespace ZenvaNia
                 : base()
             {
                 FInstanceTypeHandle = typeof(EZenvaNiaError).TypeHandle;
-                FClassParent = BelsaRel.ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c;
+                FClassParent = BelsaRel.ESDLError.ESDLErrorClass.Instance;
             }
 
             static EZenvaNiaErrorClass()
@@ -35,19 +35,19 @@ namespace ZenvaNia
             /// <summary>
             /// These overloads mirror the three exception constructors.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object CreateInstance()
             {
                 object result = new EZenvaNiaError();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message)
+            public virtual object CreateInstance(string message)
             {
                 object result = new EZenvaNiaError(message);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object CreateInstance(string message, System.Exception innerException)
             {
                 object result = new EZenvaNiaError(message, innerException);
                 return result;
@@ -73,7 +73,7 @@ namespace ZenvaNia
     [Borland.Delphi.TUnitName("ZenvaNia")]
     public partial class TRasterLab : TGraphicControl
     {
-        [CLSCompliant(false)][ComVisible(false)]public partial class TRasterLabClass : TGraphicControl.__n1c5ec5da141d933a6ea26611
+        [CLSCompliant(false)][ComVisible(false)]public partial class TRasterLabClass : TGraphicControl.TGraphicControlClass
         {
             public static TRasterLabClass Instance;
 
@@ -84,7 +84,7 @@ namespace ZenvaNia
                 : base()
             {
                 FInstanceTypeHandle = typeof(TRasterLab).TypeHandle;
-                FClassParent = TGraphicControl.__n1c5ec5da141d933a6ea26611.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TGraphicControl.TGraphicControlClass.Instance;
             }
 
             static TRasterLabClass()
@@ -96,7 +96,7 @@ namespace ZenvaNia
             /// <summary>
             /// Creates the label with the given owner component.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
                 object result = new TRasterLab(AOwner);
                 return result;

@@ -7,22 +7,17 @@ using System.Reflection;
 namespace Borland.Delphi
 {
 	/// <summary>The root of all class references: which type it creates and the parent class reference.</summary>
-	public class __na21253d601aa31a4612b438b
+	public class ClassReference
 	{
 		public RuntimeTypeHandle FInstanceTypeHandle;
-		public __na21253d601aa31a4612b438b FClassParent;
+		public ClassReference FClassParent;
 
 		public Type InstanceType() { return Type.GetTypeFromHandle(FInstanceTypeHandle); }
 	}
 
-	/// <summary>The same root under its other name; the runtime's own metaclasses derive from it.</summary>
-	public class ClassReference : __na21253d601aa31a4612b438b
-	{
-	}
-
 	public static class TObjectHelper
 	{
-		static readonly Dictionary<Type, __na21253d601aa31a4612b438b> metaOf = new Dictionary<Type, __na21253d601aa31a4612b438b>();
+		static readonly Dictionary<Type, ClassReference> metaOf = new Dictionary<Type, ClassReference>();
 
 		public static void Free(object self)
 		{
@@ -36,17 +31,17 @@ namespace Borland.Delphi
 			return MetaOf(self.GetType());
 		}
 
-		internal static __na21253d601aa31a4612b438b MetaOf(Type t)
+		internal static ClassReference MetaOf(Type t)
 		{
 			lock (metaOf)
 				if (metaOf.TryGetValue(t, out var known)) return known;
-			__na21253d601aa31a4612b438b found = null;
+			ClassReference found = null;
 			foreach (Type nested in t.GetNestedTypes(BindingFlags.Public | BindingFlags.NonPublic))
 			{
-				if (!typeof(__na21253d601aa31a4612b438b).IsAssignableFrom(nested)) continue;
+				if (!typeof(ClassReference).IsAssignableFrom(nested)) continue;
 				global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(nested.TypeHandle);
 				foreach (FieldInfo f in nested.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.FlattenHierarchy))
-					if (f.GetValue(null) is __na21253d601aa31a4612b438b m && m.GetType() == nested && m.InstanceType() == t)
+					if (f.GetValue(null) is ClassReference m && m.GetType() == nested && m.InstanceType() == t)
 						found = m;
 				if (found != null) break;
 			}
@@ -59,32 +54,32 @@ namespace Borland.Delphi
 			return found;
 		}
 
-		public static string ClassName(__na21253d601aa31a4612b438b self) { return self.InstanceType().Name; }
+		public static string ClassName(ClassReference self) { return self.InstanceType().Name; }
 
-		public static bool ClassNameIs(__na21253d601aa31a4612b438b self, string name)
+		public static bool ClassNameIs(ClassReference self, string name)
 		{
 			return string.Equals(ClassName(self), name, StringComparison.OrdinalIgnoreCase);
 		}
 
-		public static dynamic ClassParent(__na21253d601aa31a4612b438b self) { return self.FClassParent; }
+		public static dynamic ClassParent(ClassReference self) { return self.FClassParent; }
 
-		public static Type ClassInfo(__na21253d601aa31a4612b438b self) { return self.InstanceType(); }
+		public static Type ClassInfo(ClassReference self) { return self.InstanceType(); }
 
-		public static bool InheritsFrom(__na21253d601aa31a4612b438b self, __na21253d601aa31a4612b438b aClass)
+		public static bool InheritsFrom(ClassReference self, ClassReference aClass)
 		{
 			for (var c = self; c != null; c = c.FClassParent)
 				if (c.FInstanceTypeHandle.Equals(aClass.FInstanceTypeHandle)) return true;
 			return false;
 		}
 
-		public static MemberInfo MethodAddress(__na21253d601aa31a4612b438b self, string name)
+		public static MemberInfo MethodAddress(ClassReference self, string name)
 		{
 			foreach (MethodInfo m in self.InstanceType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static))
 				if (string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase)) return m;
 			return null;
 		}
 
-		public static string MethodName(__na21253d601aa31a4612b438b self, MemberInfo code)
+		public static string MethodName(ClassReference self, MemberInfo code)
 		{
 			return code != null && code.DeclaringType.IsAssignableFrom(self.InstanceType()) ? code.Name : "";
 		}

@@ -10,10 +10,10 @@ namespace Borland.Delphi
 		public ShortString(string s, int maxLen = 255)
 		{
 			Data = null;
-			Units.System.__nf957b88e6f47dace8bdf982e(ref Data, maxLen, s);
+			Units.System.StringToShortString(ref Data, maxLen, s);
 		}
 
-		public override string ToString() { return Units.System.__n433a4fb8f6cf7cb9320e9275(Data); }
+		public override string ToString() { return Units.System.ShortStringToString(Data); }
 
 		public static implicit operator ShortString(string s) { return new ShortString(s); }
 	}

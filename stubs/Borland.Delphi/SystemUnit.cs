@@ -10,8 +10,8 @@ namespace Borland.Delphi.Units
 	{
 		static global::System.Exception ioError;
 
-		/// <summary>ExceptObject: the exception being handled.</summary>
-		public static object __n27183e02080b4dd4d85181a9;
+		/// <summary>The exception being handled.</summary>
+		public static object ExceptObject;
 
 		internal static void SetIOError(global::System.Exception e) { if (ioError == null) ioError = e; }
 
@@ -22,8 +22,6 @@ namespace Borland.Delphi.Units
 			ioError = null;
 			if (e != null) throw new global::System.IO.IOException(e.Message, e);
 		}
-
-		public static void __n59b97438b7f5db8dad1b3afd() { IOTest(); }
 
 		// --- text files ---
 		public static void AssignFile(ref Text t, string fileName) { t = new Text(fileName); }
@@ -71,11 +69,8 @@ namespace Borland.Delphi.Units
 		public static int Ord(char c) { return c; }
 		public static string ChrW(int code) { return ((char)code).ToString(); }
 
-		public static string __n96faef23f3f411bd0cf79c45(string s, int index, int count) { return Copy(s, index, count); }
-		public static void __n69a0037439630d3c9fbaef53(ref string s, int index, int count) { Delete(ref s, index, count); }
-
 		/// <summary>s[index] := c, with index counted from 0.</summary>
-		public static void __ncafe2d68e7e29d260da0ace1(ref string s, int index, char c)
+		public static void SetChar(ref string s, int index, char c)
 		{
 			var b = new StringBuilder(s ?? "");
 			b[index] = c;
@@ -83,12 +78,12 @@ namespace Borland.Delphi.Units
 		}
 
 		/// <summary>Ordinal string comparison: negative, 0 or positive.</summary>
-		public static int __n5c13c701d68c16d38d30a747(string a, string b) { return string.CompareOrdinal(a ?? "", b ?? ""); }
+		public static int CompareStr(string a, string b) { return string.CompareOrdinal(a ?? "", b ?? ""); }
 
-		public static string __n52585a4b315c98648166f32b(char c) { return c.ToString(); }
+		public static string CharToStr(char c) { return c.ToString(); }
 
 		// --- ShortString (length byte, then one byte a character) ---
-		public static string __n433a4fb8f6cf7cb9320e9275(byte[] data)
+		public static string ShortStringToString(byte[] data)
 		{
 			if (data == null || data.Length == 0) return "";
 			var b = new StringBuilder(data[0]);
@@ -96,7 +91,7 @@ namespace Borland.Delphi.Units
 			return b.ToString();
 		}
 
-		public static void __nf957b88e6f47dace8bdf982e(ref byte[] dest, int maxLen, string s)
+		public static void StringToShortString(ref byte[] dest, int maxLen, string s)
 		{
 			s = s ?? "";
 			int n = global::System.Math.Min(global::System.Math.Min(s.Length, maxLen), 255);
@@ -105,30 +100,30 @@ namespace Borland.Delphi.Units
 			for (int i = 0; i < n; i++) dest[i + 1] = (byte)s[i];
 		}
 
-		public static void __n11de0bb93e63e39de11bec31(ref byte[] dest, byte[] src, int maxLen)
+		public static void AssignShortString(ref byte[] dest, byte[] src, int maxLen)
 		{
-			__nf957b88e6f47dace8bdf982e(ref dest, maxLen, __n433a4fb8f6cf7cb9320e9275(src));
+			StringToShortString(ref dest, maxLen, ShortStringToString(src));
 		}
 
-		public static void __n09688b0716ad84475c4fbc4d(ref byte[] dest, byte[] src) { __n11de0bb93e63e39de11bec31(ref dest, src, 255); }
+		public static void AssignShortString(ref byte[] dest, byte[] src) { AssignShortString(ref dest, src, 255); }
 
 		/// <summary>Copy(src, index, count) into a ShortString of destSize bytes.</summary>
-		public static void __nad0af9d5e32e88671d49c42e(ref byte[] dest, int destSize, byte[] src, int index, int count)
+		public static void CopyShortString(ref byte[] dest, int destSize, byte[] src, int index, int count)
 		{
-			__nf957b88e6f47dace8bdf982e(ref dest, destSize - 1, Copy(__n433a4fb8f6cf7cb9320e9275(src), index, count));
+			StringToShortString(ref dest, destSize - 1, Copy(ShortStringToString(src), index, count));
 		}
 
 		/// <summary>A ShortString formatted like a string (the format applies to nothing but its text).</summary>
-		public static string __nfec5edf5bb838e1b1db4365e(byte[] data, string format, global::System.IFormatProvider provider)
+		public static string FormatShortString(byte[] data, string format, global::System.IFormatProvider provider)
 		{
-			return string.Format(provider, "{0}", __n433a4fb8f6cf7cb9320e9275(data));
+			return string.Format(provider, "{0}", ShortStringToString(data));
 		}
 
 		/// <summary>The 'as' cast of a class helper: an object the helper serves is itself the result.</summary>
-		public static object __n9fc26ddb90bb0e00129ae1f8(object o, global::System.Type t)
+		public static object AsHelper(object o, global::System.Type t)
 		{
 			if (o == null) return null;
-			if (t == typeof(TPersistentHelper)) return o is IPersistent || o is __n55dcf512b8b3d981086a5e3e ? o : null;
+			if (t == typeof(TPersistentHelper)) return o is IPersistent ? o : null;
 			if (t == typeof(TComponentHelper)) return o as global::System.ComponentModel.Component;
 			return t.IsInstanceOfType(o) ? o : null;
 		}

@@ -20,14 +20,6 @@ namespace Borland.Vcl
 		MarshalByRefObject GetOwner();
 	}
 
-	/// <summary>The same interface under its other name; TPersistentHelper serves both.</summary>
-	public interface __n55dcf512b8b3d981086a5e3e
-	{
-		void AssignTo(MarshalByRefObject Dest);
-		void DefineProperties(TFiler Filer);
-		MarshalByRefObject GetOwner();
-	}
-
 	public interface IDesignerNotify
 	{
 	}
@@ -35,7 +27,7 @@ namespace Borland.Vcl
 	public static class PersistentExtensions
 	{
 		/// <summary>TPersistent.Assign called on the interface.</summary>
-		public static void Assign(this __n55dcf512b8b3d981086a5e3e self, object Source)
+		public static void Assign(this IPersistent self, object Source)
 		{
 			TPersistentHelper.Assign(self, Source);
 		}
@@ -55,7 +47,6 @@ namespace Borland.Vcl
 				return;
 			}
 			if (Source is IPersistent p) p.AssignTo((MarshalByRefObject)self);
-			else if (Source is __n55dcf512b8b3d981086a5e3e q) q.AssignTo((MarshalByRefObject)self);
 			else
 			{
 				MethodInfo m = Source.GetType().GetMethod("AssignTo", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(MarshalByRefObject) }, null);
@@ -82,7 +73,6 @@ namespace Borland.Vcl
 		public static MarshalByRefObject GetOwner(object self)
 		{
 			if (self is IPersistent p) return p.GetOwner();
-			if (self is __n55dcf512b8b3d981086a5e3e q) return q.GetOwner();
 			return null;
 		}
 
@@ -420,7 +410,7 @@ namespace Borland.Vcl
 		}
 
 		/// <summary>Registration is for COM servers; a plain component class has nothing to register.</summary>
-		public static void UpdateRegistry(Borland.Delphi.__na21253d601aa31a4612b438b self, bool Register, string ClassID, string ProgID) { }
+		public static void UpdateRegistry(Borland.Delphi.ClassReference self, bool Register, string ClassID, string ProgID) { }
 
 		// --- calls through a component's own overrides where it has them ---
 		static void CallNotification(Component c, TOperation op)

@@ -68,9 +68,9 @@ namespace Borland.Vcl
 		[CLSCompliant(false)]
 		public class TControlClass : ClassReference
 		{
-			public static TControlClass __nb235c1e93c71e7796b98d39c = new TControlClass();
+			public static TControlClass Instance = new TControlClass();
 			public TControlClass() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
-			public virtual object __n44d8890f883820620ec58307(Component AOwner) { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner); }
+			public virtual object CreateInstance(Component AOwner) { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner); }
 		}
 
 		internal TWinControl FParent;
@@ -398,8 +398,8 @@ namespace Borland.Vcl
 		[CLSCompliant(false)]
 		public class TWinControlClass : TControlClass
 		{
-			public static new TWinControlClass __nb235c1e93c71e7796b98d39c = new TWinControlClass();
-			public TWinControlClass() { FInstanceTypeHandle = typeof(TWinControl).TypeHandle; FClassParent = TControlClass.__nb235c1e93c71e7796b98d39c; }
+			public static new TWinControlClass Instance = new TWinControlClass();
+			public TWinControlClass() { FInstanceTypeHandle = typeof(TWinControl).TypeHandle; FClassParent = TControlClass.Instance; }
 		}
 
 		internal readonly List<TControl> FControls = new List<TControl>();
@@ -703,10 +703,10 @@ namespace Borland.Vcl
 	public class TCustomControl : TWinControl
 	{
 		[CLSCompliant(false)]
-		public class __ne1bc425ae503256f31391d25 : TWinControlClass
+		public class TCustomControlClass : TWinControlClass
 		{
-			public static new __ne1bc425ae503256f31391d25 __nb235c1e93c71e7796b98d39c = new __ne1bc425ae503256f31391d25();
-			public __ne1bc425ae503256f31391d25() { FInstanceTypeHandle = typeof(TCustomControl).TypeHandle; FClassParent = TWinControlClass.__nb235c1e93c71e7796b98d39c; }
+			public static new TCustomControlClass Instance = new TCustomControlClass();
+			public TCustomControlClass() { FInstanceTypeHandle = typeof(TCustomControl).TypeHandle; FClassParent = TWinControlClass.Instance; }
 		}
 		public TCustomControl(Component AOwner) : base(AOwner) { }
 		public TCanvas Canvas { get { return ControlCanvas; } }
@@ -719,10 +719,10 @@ namespace Borland.Vcl
 	public class TGraphicControl : TControl
 	{
 		[CLSCompliant(false)]
-		public class __n1c5ec5da141d933a6ea26611 : TControlClass
+		public class TGraphicControlClass : TControlClass
 		{
-			public static new __n1c5ec5da141d933a6ea26611 __nb235c1e93c71e7796b98d39c = new __n1c5ec5da141d933a6ea26611();
-			public __n1c5ec5da141d933a6ea26611() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; FClassParent = TControlClass.__nb235c1e93c71e7796b98d39c; }
+			public static new TGraphicControlClass Instance = new TGraphicControlClass();
+			public TGraphicControlClass() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; FClassParent = TControlClass.Instance; }
 		}
 		public TGraphicControl(Component AOwner) : base(AOwner) { }
 		public TCanvas Canvas { get { return ControlCanvas; } }

@@ -601,13 +601,13 @@ namespace Borland.Vcl
 		}
 
 		[CLSCompliant(false)][System.Runtime.InteropServices.ComVisible(false)]
-		public class __n3f72c0076b3c2d4af8a16424 : TCustomControl.__ne1bc425ae503256f31391d25
+		public class TCustomGridClass : TCustomControl.TCustomControlClass
 		{
-			public static new __n3f72c0076b3c2d4af8a16424 __nb235c1e93c71e7796b98d39c = new __n3f72c0076b3c2d4af8a16424();
-			public __n3f72c0076b3c2d4af8a16424()
+			public static new TCustomGridClass Instance = new TCustomGridClass();
+			public TCustomGridClass()
 			{
 				FInstanceTypeHandle = typeof(TCustomGrid).TypeHandle;
-				FClassParent = TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TCustomControl.TCustomControlClass.Instance;
 			}
 		}
 	}
@@ -652,13 +652,13 @@ namespace Borland.Vcl
 		}
 
 		[CLSCompliant(false)][System.Runtime.InteropServices.ComVisible(false)]
-		public class __nd639c3933e48f09e4af7cb90 : TCustomGrid.__n3f72c0076b3c2d4af8a16424
+		public class TCustomDrawGridClass : TCustomGrid.TCustomGridClass
 		{
-			public static new __nd639c3933e48f09e4af7cb90 __nb235c1e93c71e7796b98d39c = new __nd639c3933e48f09e4af7cb90();
-			public __nd639c3933e48f09e4af7cb90()
+			public static new TCustomDrawGridClass Instance = new TCustomDrawGridClass();
+			public TCustomDrawGridClass()
 			{
 				FInstanceTypeHandle = typeof(TCustomDrawGrid).TypeHandle;
-				FClassParent = TCustomGrid.__n3f72c0076b3c2d4af8a16424.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TCustomGrid.TCustomGridClass.Instance;
 			}
 		}
 	}

@@ -13,10 +13,10 @@ namespace Borland.Vcl
 	public class TCustomLabel : TGraphicControl
 	{
 		[CLSCompliant(false)]
-		public class __ne448f6d6e8b33838cca74f44 : TGraphicControl.__n1c5ec5da141d933a6ea26611
+		public class TCustomLabelClass : TGraphicControl.TGraphicControlClass
 		{
-			public static new __ne448f6d6e8b33838cca74f44 __nb235c1e93c71e7796b98d39c = new __ne448f6d6e8b33838cca74f44();
-			public __ne448f6d6e8b33838cca74f44() { FInstanceTypeHandle = typeof(TCustomLabel).TypeHandle; FClassParent = TGraphicControl.__n1c5ec5da141d933a6ea26611.__nb235c1e93c71e7796b98d39c; }
+			public static new TCustomLabelClass Instance = new TCustomLabelClass();
+			public TCustomLabelClass() { FInstanceTypeHandle = typeof(TCustomLabel).TypeHandle; FClassParent = TGraphicControl.TGraphicControlClass.Instance; }
 		}
 		TAlignment FAlignment;
 		bool FAutoSize = true;
@@ -53,10 +53,10 @@ namespace Borland.Vcl
 	public class TCustomEdit : TWinControl
 	{
 		[CLSCompliant(false)]
-		public class __n06901dfa213556ccbfac644c : TWinControlClass
+		public class TCustomEditClass : TWinControlClass
 		{
-			public static new __n06901dfa213556ccbfac644c __nb235c1e93c71e7796b98d39c = new __n06901dfa213556ccbfac644c();
-			public __n06901dfa213556ccbfac644c() { FInstanceTypeHandle = typeof(TCustomEdit).TypeHandle; FClassParent = TWinControlClass.__nb235c1e93c71e7796b98d39c; }
+			public static new TCustomEditClass Instance = new TCustomEditClass();
+			public TCustomEditClass() { FInstanceTypeHandle = typeof(TCustomEdit).TypeHandle; FClassParent = TWinControlClass.Instance; }
 		}
 		public TNotifyEvent OnChange;
 
@@ -79,10 +79,10 @@ namespace Borland.Vcl
 	public class TCustomComboBox : TWinControl
 	{
 		[CLSCompliant(false)]
-		public class __n3104e78f6207e6dcfe171d39 : TWinControlClass
+		public class TCustomComboBoxClass : TWinControlClass
 		{
-			public static new __n3104e78f6207e6dcfe171d39 __nb235c1e93c71e7796b98d39c = new __n3104e78f6207e6dcfe171d39();
-			public __n3104e78f6207e6dcfe171d39() { FInstanceTypeHandle = typeof(TCustomComboBox).TypeHandle; FClassParent = TWinControlClass.__nb235c1e93c71e7796b98d39c; }
+			public static new TCustomComboBoxClass Instance = new TCustomComboBoxClass();
+			public TCustomComboBoxClass() { FInstanceTypeHandle = typeof(TCustomComboBox).TypeHandle; FClassParent = TWinControlClass.Instance; }
 		}
 		readonly TStringList FItems = new TStringList();
 		TComboBoxStyle FStyle;

@@ -11,7 +11,7 @@ public class NorsaRenSmallTests
 	public void ComponentsAndErrorsAreCreatedThroughTheirClassReferences()
 	{
 		var owner = new TForm(null);
-		var gc = TGraphicControl.__n1c5ec5da141d933a6ea26611.__nb235c1e93c71e7796b98d39c;
+		var gc = TGraphicControl.TGraphicControlClass.Instance;
 		var metas = new (TControl.TControlClass meta, object parent)[]
 		{
 			(ObteRio.TGradFill.TGradFillClass.Instance, gc), (JaldeRo.TOnOffBut.TOnOffButClass.Instance, gc),
@@ -19,21 +19,21 @@ public class NorsaRenSmallTests
 			(QuabeDex.TSevenSeg.TSevenSegClass.Instance, gc), (RaldeVan.TMarkSel.TMarkSelClass.Instance, gc),
 			(WelreVex.TProgBar.TProgBarClass.Instance, gc), (IxtaDex.TNumLab.TNumLabClass.Instance, gc),
 			(ZenvaNia.TRasterLab.TRasterLabClass.Instance, gc),
-			(FennoLia.TRotLab.TRotLabClass.Instance, TCustomLabel.__ne448f6d6e8b33838cca74f44.__nb235c1e93c71e7796b98d39c),
-			(FenraTo.TColSel.TColSelClass.Instance, TCustomComboBox.__n3104e78f6207e6dcfe171d39.__nb235c1e93c71e7796b98d39c),
-			(ZaldeVia.TNumIO.TNumIOClass.Instance, TCustomEdit.__n06901dfa213556ccbfac644c.__nb235c1e93c71e7796b98d39c),
-			(ZaldeVia.TNumIO2.TNumIO2Class.Instance, TCustomControl.__ne1bc425ae503256f31391d25.__nb235c1e93c71e7796b98d39c),
-			(BelvoRo.TNTabEd.TNTabEdClass.Instance, TCustomGrid.__n3f72c0076b3c2d4af8a16424.__nb235c1e93c71e7796b98d39c),
+			(FennoLia.TRotLab.TRotLabClass.Instance, TCustomLabel.TCustomLabelClass.Instance),
+			(FenraTo.TColSel.TColSelClass.Instance, TCustomComboBox.TCustomComboBoxClass.Instance),
+			(ZaldeVia.TNumIO.TNumIOClass.Instance, TCustomEdit.TCustomEditClass.Instance),
+			(ZaldeVia.TNumIO2.TNumIO2Class.Instance, TCustomControl.TCustomControlClass.Instance),
+			(BelvoRo.TNTabEd.TNTabEdClass.Instance, TCustomGrid.TCustomGridClass.Instance),
 		};
 		foreach (var (meta, parent) in metas)
 		{
-			object o = meta.__n44d8890f883820620ec58307(owner);
+			object o = meta.CreateInstance(owner);
 			Assert.IsType(meta.InstanceType(), o);
 			Assert.Same(meta, TObjectHelper.ClassType(o));
 			Assert.Same(o, TComponentHelper.get_Components(owner, TComponentHelper.get_ComponentCount(owner) - 1));
 			Assert.Equal(meta.InstanceType().Name, TObjectHelper.ClassName(meta));
 			Assert.Same(parent, TObjectHelper.ClassParent(meta));
-			Assert.True(TObjectHelper.InheritsFrom(meta, TControl.TControlClass.__nb235c1e93c71e7796b98d39c));
+			Assert.True(TObjectHelper.InheritsFrom(meta, TControl.TControlClass.Instance));
 		}
 		var inner = new Exception("inner");
 		var errs = new (dynamic meta, Type t)[]
@@ -46,10 +46,10 @@ public class NorsaRenSmallTests
 		};
 		foreach (var (meta, t) in errs)
 		{
-			ESDLError e0 = meta.__n44d8890f883820620ec58307(), e1 = meta.__n44d8890f883820620ec58307("m"), e2 = meta.__n44d8890f883820620ec58307("m2", inner);
+			ESDLError e0 = meta.CreateInstance(), e1 = meta.CreateInstance("m"), e2 = meta.CreateInstance("m2", inner);
 			Assert.All(new[] { e0, e1, e2 }, e => Assert.IsType(t, e));
 			Assert.Equal(("m", "m2", inner), (e1.Message, e2.Message, e2.InnerException));
-			Assert.Same(ESDLError.__n98bb00ea74d3c6507e2b0f6c.__nb235c1e93c71e7796b98d39c, TObjectHelper.ClassParent(meta));
+			Assert.Same(ESDLError.ESDLErrorClass.Instance, TObjectHelper.ClassParent(meta));
 		}
 	}
 
@@ -70,6 +70,6 @@ public class NorsaRenSmallTests
 		n.HeadAngle = -5; n.PercentNeedleLength = -10;
 		Assert.Equal((0, 0, 13), (n.HeadAngle, n.PercentNeedleLength, calls));
 		Assert.Same(TNeedleLayout.TNeedleLayoutClass.Instance, n.ClassType());
-		Assert.IsType<TNeedleLayout>(TNeedleLayout.TNeedleLayoutClass.Instance.__n44d8890f883820620ec58307());
+		Assert.IsType<TNeedleLayout>(TNeedleLayout.TNeedleLayoutClass.Instance.CreateInstance());
 	}
 }

@@ -113,12 +113,12 @@ public class SmithChartTests
 		form.SetBounds(0, 0, 320, 240);
 		object[] made =
 		{
-			TContourPlot.MetaTContourPlot.Instance.__n44d8890f883820620ec58307(form),
-			EvdaRix.TBoxPlot.MetaTBoxPlot.Instance.__n44d8890f883820620ec58307(form),
-			TalleRel.TPlot3D.MetaTPlot3D.Instance.__n44d8890f883820620ec58307(form),
-			MideVio.TScale.MetaTScale.Instance.__n44d8890f883820620ec58307(form),
-			DorbeRix.TColorScale.MetaTColorScale.Instance.__n44d8890f883820620ec58307(form),
-			CyvaLia.TScaleGauge.MetaTScaleGauge.Instance.__n44d8890f883820620ec58307(form)
+			TContourPlot.MetaTContourPlot.Instance.CreateInstance(form),
+			EvdaRix.TBoxPlot.MetaTBoxPlot.Instance.CreateInstance(form),
+			TalleRel.TPlot3D.MetaTPlot3D.Instance.CreateInstance(form),
+			MideVio.TScale.MetaTScale.Instance.CreateInstance(form),
+			DorbeRix.TColorScale.MetaTColorScale.Instance.CreateInstance(form),
+			CyvaLia.TScaleGauge.MetaTScaleGauge.Instance.CreateInstance(form)
 		};
 		Assert.Equal(new[] { typeof(TContourPlot), typeof(EvdaRix.TBoxPlot), typeof(TalleRel.TPlot3D), typeof(MideVio.TScale), typeof(DorbeRix.TColorScale), typeof(CyvaLia.TScaleGauge) },
 			made.Select(o => o.GetType()));
