@@ -12,11 +12,11 @@ namespace EvsaDex.Units
 		/// </summary>
 		public const double SmallPosNum = 1e-100;
 
-		// The Smith chart's grid tables (u.cs).
-		internal static double[] SLines { get { return u.SLines; } }
-		internal static int[] zRank { get { return u.zRank; } }
-		internal static double[] XArcs { get { return u.XArcs; } }
-		internal static double[] RArcs { get { return u.RArcs; } }
+		// The Smith chart's grid tables (SmithGridTables.cs).
+		internal static double[] SLines { get { return SmithGridTables.SLines; } }
+		internal static int[] zRank { get { return SmithGridTables.zRank; } }
+		internal static double[] XArcs { get { return SmithGridTables.XArcs; } }
+		internal static double[] RArcs { get { return SmithGridTables.RArcs; } }
 
 		/// <summary>
 		/// A real as Str(value:width:decimals) writes it: fixed point with that many decimals,

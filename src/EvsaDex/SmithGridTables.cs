@@ -7,14 +7,14 @@ namespace EvsaDex
 	/// tables, which the static constructor fills on first use.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1, Size = 1)]
-	internal struct u
+	internal struct SmithGridTables
 	{
 		internal static double[] SLines;
 		internal static int[] zRank;
 		internal static double[] XArcs;
 		internal static double[] RArcs;
 
-		static u()
+		static SmithGridTables()
 		{
 			// All four tables hold twenty entries, so one index reads matching values across them.
 			SLines = new double[] { 0, 0.1, 0.2, 0.3, 0.4, 0.5, 0.6, 0.7, 0.8, 0.9, 1, 1.2, 1.5, 2, 2.5, 3, 4, 7, 10, 5 };
