@@ -11,13 +11,13 @@ namespace EvreVel
 		/// <summary>
 		/// Gives this copy its own ring array and atom lists, so changing it leaves the original alone.
 		/// </summary>
-		public void am()
+		public void CopyArrays()
 		{
 			if (RList == null)
 				return;
 			RList = (RingType[])RList.Clone();
 			for (int i = 0; i < RList.Length; i++)
-				RList[i].al();
+				RList[i].CopyArrays();
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace EvreVel
 		/// <summary>
 		/// Gives this copy its own atom list, so changing it leaves the original alone.
 		/// </summary>
-		public void al()
+		public void CopyArrays()
 		{
 			if (AtList != null)
 				AtList = (byte[])AtList.Clone();
