@@ -250,25 +250,25 @@ namespace SeldaNo.Units
                 else
                     if ((dx1 != 0) || (dy1 != 0) || (dx2 != 0) || (dy2 != 0)) 
                     {
-                        double x, y;
+                        double slope, intercept;
                         // Compares |dy1/dx1| with the line slope to see whether the line leaves
                         // the first box through a vertical side or through a horizontal side.
                         if (((System.Math.Abs((dy1 * (x2 - x1)))) >= (System.Math.Abs((dx1 * (y2 - y1))))))
                         {
-                            // Slope form y = x*X + y, solved at the moved x. Example: (0,0)-(10,5)
-                            // with dx1=-2 gives x1=2 and y1=1.
-                            x = (double)((y2 - y1)) / (double)((x2 - x1));
-                            y = y1 - (x * x1);
-                            y1 = (int)(System.Math.Round((x * (x1 - dx1) + y)));
+                            // Slope form y = slope*X + intercept, solved at the moved x. Example:
+                            // (0,0)-(10,5) with dx1=-2 gives x1=2 and y1=1.
+                            slope = (double)((y2 - y1)) / (double)((x2 - x1));
+                            intercept = y1 - (slope * x1);
+                            y1 = (int)(System.Math.Round((slope * (x1 - dx1) + intercept)));
                             x1 = x1 - dx1;
                         }
                         else
                         {
-                            // Inverse form X = x*Y + y, used when the line leaves through the top
-                            // or bottom edge.
-                            x = (double)((x2 - x1)) / (double)((y2 - y1));
-                            y = x1 - (x * y1);
-                            x1 = ((int)(System.Math.Round((x * (y1 - dy1) + y))));
+                            // Inverse form X = slope*Y + intercept, used when the line leaves
+                            // through the top or bottom edge.
+                            slope = (double)((x2 - x1)) / (double)((y2 - y1));
+                            intercept = x1 - (slope * y1);
+                            x1 = ((int)(System.Math.Round((slope * (y1 - dy1) + intercept))));
                             y1 = y1 - dy1;
                         }
                         // Uses x1 and y1 after they were moved. This keeps the same line, because
@@ -279,18 +279,18 @@ namespace SeldaNo.Units
                             // x2.
                             if (x2 != x1)
                             {
-                                x = (double)((y2 - y1)) / (double)((x2 - x1));
-                                y = (y2 - x * x2);
-                                y2 = ((int)(System.Math.Round((x * (x2 - dx2) + y))));
+                                slope = (double)((y2 - y1)) / (double)((x2 - x1));
+                                intercept = (y2 - slope * x2);
+                                y2 = ((int)(System.Math.Round((slope * (x2 - dx2) + intercept))));
                                 x2 = x2 - dx2;
                             }
                         }
                         else
                             if (y2 != y1)
                             {
-                                x = (double)((x2 - x1)) / (double)((y2 - y1));
-                                y = (x2 - x * y2);
-                                x2 = ((int)(System.Math.Round((x * (y2 - dy2) + y))));
+                                slope = (double)((x2 - x1)) / (double)((y2 - y1));
+                                intercept = (x2 - slope * y2);
+                                x2 = ((int)(System.Math.Round((slope * (y2 - dy2) + intercept))));
                                 y2 = y2 - dy2;
                             }
                     }

@@ -135,8 +135,8 @@ namespace EvreVel.Units
         // Breaks down a fragment code into textual form.
         public static string FragmentStr(int InCode)
         {
-            int x, y, z;
-            string FragmentStr_result, RStr;
+            int x, symbol, count;
+            string RStr;
 
             if (InCode < 0)
                 RStr = "ERROR";
@@ -156,16 +156,15 @@ namespace EvreVel.Units
                     // neighbours stop adding text early.
                     if (InCode != 0)
                     {
-                        z = (InCode & 3);
+                        count = (InCode & 3);
                         InCode = (int)((uint)InCode >> 2);
-                        y = (InCode & 15);
+                        symbol = (InCode & 15);
                         InCode = (int)((uint)InCode >> 4);
-                        RStr = RStr + System.Char.ConvertFromUtf32(SubscriptDigits[z]) + SymbolStr(FrgCodeSymb[y - 1]);
+                        RStr = RStr + System.Char.ConvertFromUtf32(SubscriptDigits[count]) + SymbolStr(FrgCodeSymb[symbol - 1]);
                     };
                 }
             }
-            FragmentStr_result = RStr;
-            return FragmentStr_result;
+            return RStr;
 
         }
 
@@ -198,10 +197,10 @@ namespace EvreVel.Units
             // One flag per atom number 1 to 63 (MaxLengCTab). Any atom number outside that range
             // in either ring would index outside this array.
             bool[] RingPresent = new bool[63];
-            bool RingInRingList_result;
-            RingList.am();
-            Ring.al(); 
-            RingInRingList_result = false;
+            bool result;
+            RingList.CopyArrays();
+            Ring.CopyArrays(); 
+            result = false;
             // An empty list always gives false, even for an empty ring.
             if (RingList.NrOfRings > 0)
             {
@@ -213,31 +212,31 @@ namespace EvreVel.Units
                     for (i1 = 1; i1 < 64; i1++)
                         RingPresent[i1 - 1] = false;
                     for (i1 = 1; i1 <= RingList.RList[i - 1].RingSize; i1++)
-                        RingPresent[(int)(RingList.RList[i - 1].AtList[i1 - 1] - 1)] = true; 
+                        RingPresent[RingList.RList[i - 1].AtList[i1 - 1] - 1] = true; 
                     // The ring matches when every one of its atoms appears in the candidate,
                     // regardless of order. This is a subset test, so a smaller ring inside a
                     // larger listed ring also counts. A ring with RingSize 0 matches the first
                     // listed ring.
-                    RingInRingList_result = true;
+                    result = true;
                     for (i2 = 1; i2 <= Ring.RingSize; i2++)
-                        RingInRingList_result = RingPresent[(int)(Ring.AtList[i2 - 1] - 1)] & RingInRingList_result;
+                        result = RingPresent[Ring.AtList[i2 - 1] - 1] & result;
                     i++;
-                } while (!((i > RingList.NrOfRings) | RingInRingList_result));
+                } while (!((i > RingList.NrOfRings) | result));
             }
-            return RingInRingList_result;
+            return result;
         }
 
         /* Private routines */
         internal static bool IsDistinctPosition([System.Runtime.InteropServices.In] ref byte[] ByteArray, int Ism)
         {
             int x, y;
-            bool IsDistinctPosition_result = true;
+            bool result = true;
             for (x = (Ism - 1), y = 1; y <= x; y++)
             {
                 if (ByteArray[y - 1] == ByteArray[Ism - 1])
-                    IsDistinctPosition_result = false;
+                    result = false;
             }
-            return IsDistinctPosition_result;
+            return result;
         }
         
         /// <summary>
