@@ -45,11 +45,9 @@ namespace EvsaDex
 		///<remarks> <para>Internal - Not user accessible.</para></remarks>
 		internal double GetScaleCenter()
 		{
-			double result = 0;
 			// Midpoint of the limits. Example: 2 and 6 give 4. Throws OverflowException if the sum
 			// is infinite.
-			result = CheckFinite((FRangeLow + FRangeHigh) / 2);
-			return result;
+			return CheckFinite((FRangeLow + FRangeHigh) / 2);
 		}
 
 		///<remarks> <para>Internal - Not user accessible.</para></remarks>
@@ -367,8 +365,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = GetScaleCenter();
-				return result;
+				return GetScaleCenter();
 			}
 		}
 
@@ -377,8 +374,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				BelsaRel.TScaleType result = FScaleType;
-				return result;
+				return FScaleType;
 			}
 			set
 			{
@@ -391,8 +387,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				string result = FCaption;
-				return result;
+				return FCaption;
 			}
 			set
 			{
@@ -405,8 +400,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = FCaptionPosX;
-				return result;
+				return FCaptionPosX;
 			}
 			set
 			{
@@ -419,8 +413,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = FCaptionPosY;
-				return result;
+				return FCaptionPosY;
 			}
 			set
 			{
@@ -433,8 +426,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TAlignment result = FCaptAlign;
-				return result;
+				return FCaptAlign;
 			}
 			set
 			{
@@ -447,8 +439,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				MideVio.TScaleUnitAnchor result = FCaptAnchor;
-				return result;
+				return FCaptAnchor;
 			}
 			set
 			{
@@ -461,8 +452,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = FColorScale;
-				return result;
+				return FColorScale;
 			}
 			set
 			{
@@ -475,8 +465,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				BelsaRel.TDTLabel result = FDTFormat;
-				return result;
+				return FDTFormat;
 			}
 			set
 			{
@@ -489,8 +478,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = FDecPlaces;
-				return result;
+				return FDecPlaces;
 			}
 			set
 			{
@@ -503,8 +491,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TFont result = FFont;
-				return result;
+				return FFont;
 			}
 			set
 			{
@@ -517,8 +504,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = FLogAx;
-				return result;
+				return FLogAx;
 			}
 			set
 			{
@@ -531,8 +517,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				BelsaRel.TFigType result = FLabelType;
-				return result;
+				return FLabelType;
 			}
 			set
 			{
@@ -545,8 +530,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = FMinTicks;
-				return result;
+				return FMinTicks;
 			}
 			set
 			{
@@ -559,8 +543,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = FMinRngDiff;
-				return result;
+				return FMinRngDiff;
 			}
 			set
 			{
@@ -573,8 +556,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = FRangeLow;
-				return result;
+				return FRangeLow;
 			}
 			set
 			{
@@ -587,8 +569,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = FRangeHigh;
-				return result;
+				return FRangeHigh;
 			}
 			set
 			{
@@ -601,8 +582,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = FShortTicks;
-				return result;
+				return FShortTicks;
 			}
 			set
 			{
@@ -615,8 +595,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				string result = FScaleInscript;
-				return result;
+				return FScaleInscript;
 			}
 			set
 			{
@@ -629,8 +608,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = GetScalePos();
-				return result;
+				return GetScalePos();
 			}
 			set
 			{
@@ -643,8 +621,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				string result = FUserTickText;
-				return result;
+				return FUserTickText;
 			}
 			set
 			{
@@ -657,8 +634,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = FVisible;
-				return result;
+				return FVisible;
 			}
 			set
 			{
@@ -669,8 +645,7 @@ namespace EvsaDex
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnChange()
 		{
-			Borland.Vcl.TNotifyEvent result = FOnChange;
-			return result;
+			return FOnChange;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -892,8 +867,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TScaleLocationVert result = FScaleLoc;
-				return result;
+				return FScaleLoc;
 			}
 			set
 			{
