@@ -298,15 +298,14 @@ namespace EvsaDex
 			FDTFormat = new BelsaRel.TDTLabel();
 			// Default date/time label settings. The TDTLabel's own OnChange is left null, so edits
 			// made directly on DateFormat do not call Changed.
-			BelsaRel.TDTLabel tempWithVar0 = FDTFormat;
-			tempWithVar0.TimeFormat = BelsaRel.TTimeFormat.tfHHMMSS;
-			tempWithVar0.DateSeparator = '-';
-			tempWithVar0.TimeSeparator = ':';
-			tempWithVar0.YearLength = BelsaRel.TYearLength.ylYY;
-			tempWithVar0.MonthName = true;
-			tempWithVar0.DateForTime = BelsaRel.TDateForTime.dtOnePerChart;
-			tempWithVar0.DateOrder = BelsaRel.TDateOrder.doYYMMDD;
-			tempWithVar0.set_OnChange(null);
+			FDTFormat.TimeFormat = BelsaRel.TTimeFormat.tfHHMMSS;
+			FDTFormat.DateSeparator = '-';
+			FDTFormat.TimeSeparator = ':';
+			FDTFormat.YearLength = BelsaRel.TYearLength.ylYY;
+			FDTFormat.MonthName = true;
+			FDTFormat.DateForTime = BelsaRel.TDateForTime.dtOnePerChart;
+			FDTFormat.DateOrder = BelsaRel.TDateOrder.doYYMMDD;
+			FDTFormat.set_OnChange(null);
 			FRangeLow = 0;
 			FRangeHigh = 1;
 			FVisible = false;
