@@ -169,9 +169,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent
-				Result = FOnChange;
-			return Result;
+			return FOnChange;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -185,8 +183,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				String Result = FName;
-				return Result;
+				return FName;
 			}
 			set
 			{
@@ -199,8 +196,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool Result = FIncldPath;
-				return Result;
+				return FIncldPath;
 			}
 			set
 			{
@@ -213,8 +209,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TBkgFill Result = FFillMode;
-				return Result;
+				return FFillMode;
 			}
 			set
 			{
@@ -227,8 +222,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TBGAreaMode Result = FBGAreaMode;
-				return Result;
+				return FBGAreaMode;
 			}
 			set
 			{
@@ -241,8 +235,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TColor Result = FBGAreaColor;
-				return Result;
+				return FBGAreaColor;
 			}
 			set
 			{
@@ -255,8 +248,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Double Result = FBGAreaLeft;
-				return Result;
+				return FBGAreaLeft;
 			}
 			set
 			{
@@ -269,8 +261,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Double Result = FBGAreaRight;
-				return Result;
+				return FBGAreaRight;
 			}
 			set
 			{
@@ -283,8 +274,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Double Result = FBGAreaTop;
-				return Result;
+				return FBGAreaTop;
 			}
 			set
 			{
@@ -297,8 +287,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Double Result = FBGAreaBottom;
-				return Result;
+				return FBGAreaBottom;
 			}
 			set
 			{
@@ -358,67 +347,57 @@ namespace EvsaDex
 
             public virtual object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result;
-                result = new TBakGndImg(AOwner);
-                return result;
+                return new TBakGndImg(AOwner);
             }
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static String ClassName(TBakGndImgMeta Self)
         {
-            String Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static bool ClassNameIs(TBakGndImgMeta Self,[In] String Name)
         {
-            bool Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
         [return: TAliasTypeAttribute(typeof(ClassReference))]
         /*PUBLIC*/public static ClassReference ClassParent(TBakGndImgMeta Self)
         {
-            ClassReference Result = TObjectHelper.ClassParent(Self);
-            return Result;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static System.Type ClassInfo(TBakGndImgMeta Self)
         {
-            System.Type Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static bool InheritsFrom(TBakGndImgMeta Self,ClassReference AClass)
         {
-            bool Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static System.Reflection.MemberInfo MethodAddress(TBakGndImgMeta Self,[In] String AName)
         {
-            System.Reflection.MemberInfo Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static String MethodName(TBakGndImgMeta Self,System.Reflection.MemberInfo ACode)
         {
-            String Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
 
         /*PUBLIC*/public object FieldAddress([In] String AName)
         {
-            object Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         /*PUBLIC*/public void Dispatch(ref object Message)
@@ -447,16 +426,12 @@ namespace EvsaDex
         /// </summary>
         internal int GetControlledLayerX(int Index)
         {
-            int Result;
-            Result = FMasterLayerX[Index - 1];
-            return Result;
+            return FMasterLayerX[Index - 1];
         }
 
         internal int GetControlledLayerY(int Index)
         {
-            int Result;
-            Result = FMasterLayerY[Index - 1];
-            return Result;
+            return FMasterLayerY[Index - 1];
         }
 
         /// <summary>
@@ -573,8 +548,7 @@ namespace EvsaDex
         [MethodImpl(MethodImplOptions.Synchronized)]
         protected internal TNotifyEvent get_OnChange()
         {
-            TNotifyEvent Result = FOnChange;
-            return Result;
+            return FOnChange;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -644,9 +618,7 @@ namespace EvsaDex
         {
             get
             {
-                int Result;
-                Result = GetControlledLayerX(1);
-                return Result;
+                return GetControlledLayerX(1);
             }
             set
             {
@@ -659,9 +631,7 @@ namespace EvsaDex
         {
             get
             {
-                int Result;
-                Result = GetControlledLayerY(1);
-                return Result;
+                return GetControlledLayerY(1);
             }
             set
             {
@@ -674,9 +644,7 @@ namespace EvsaDex
         {
             get
             {
-                int Result;
-                Result = GetControlledLayerX(2);
-                return Result;
+                return GetControlledLayerX(2);
             }
             set
             {
@@ -689,9 +657,7 @@ namespace EvsaDex
         {
             get
             {
-                int Result;
-                Result = GetControlledLayerY(2);
-                return Result;
+                return GetControlledLayerY(2);
             }
             set
             {
@@ -744,67 +710,57 @@ namespace EvsaDex
 
             public virtual object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result;
-                result = new TJointLayers(AOwner);
-                return result;
+                return new TJointLayers(AOwner);
             }
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static String ClassName(TJointLayersMeta Self)
         {
-            String Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static bool ClassNameIs(TJointLayersMeta Self,[In] String Name)
         {
-            bool Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
         [return: TAliasTypeAttribute(typeof(ClassReference))]
         /*PUBLIC*/public static ClassReference ClassParent(TJointLayersMeta Self)
         {
-            ClassReference Result = TObjectHelper.ClassParent(Self);
-            return Result;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static System.Type ClassInfo(TJointLayersMeta Self)
         {
-            System.Type Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static bool InheritsFrom(TJointLayersMeta Self,ClassReference AClass)
         {
-            bool Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static System.Reflection.MemberInfo MethodAddress(TJointLayersMeta Self,[In] String AName)
         {
-            System.Reflection.MemberInfo Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
         /*PUBLIC*/public static String MethodName(TJointLayersMeta Self,System.Reflection.MemberInfo ACode)
         {
-            String Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
 
         /*PUBLIC*/public object FieldAddress([In] String AName)
         {
-            object Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         /*PUBLIC*/public void Dispatch(ref object Message)
@@ -863,8 +819,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TScaleLocationHoriz Result = FScaleLoc;
-				return Result;
+				return FScaleLoc;
 			}
 			set
 			{
@@ -898,9 +853,7 @@ namespace EvsaDex
 
             public virtual object CreateInstance()
             {
-                object result;
-                result = new TScalePropsHoriz();
-                return result;
+                return new TScalePropsHoriz();
             }
         }
     }
