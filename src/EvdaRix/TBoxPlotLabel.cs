@@ -47,8 +47,7 @@ namespace EvdaRix
 			get
 			{
 				// Returns the stored value as is; no range check is applied on either get or set.
-				int b = FLabelPos;
-				return b;
+				return FLabelPos;
 			}
 			set
 			{
@@ -60,8 +59,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				TColor b = base.ColorBkg;
-				return b;
+				return base.ColorBkg;
 			}
 			set
 			{
@@ -73,8 +71,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				TColor b = base.ColorBorder;
-				return b;
+				return base.ColorBorder;
 			}
 			set
 			{
@@ -86,8 +83,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				TColor b = base.ColorShadow;
-				return b;
+				return base.ColorShadow;
 			}
 			set
 			{
@@ -99,8 +95,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				int b = base.ShadowDx;
-				return b;
+				return base.ShadowDx;
 			}
 			set
 			{
@@ -112,8 +107,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				int b = base.ShadowDy;
-				return b;
+				return base.ShadowDy;
 			}
 			set
 			{
@@ -125,8 +119,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				bool b = base.Transparent;
-				return b;
+				return base.Transparent;
 			}
 			set
 			{
@@ -138,8 +131,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				TFont b = base.Font;
-				return b;
+				return base.Font;
 			}
 			set
 			{
@@ -151,8 +143,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				BelsaRel.TTxtLblMode b = base.Mode;
-				return b;
+				return base.Mode;
 			}
 			set
 			{
@@ -164,8 +155,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				bool b = base.Visible;
-				return b;
+				return base.Visible;
 			}
 			set
 			{
@@ -179,8 +169,7 @@ namespace EvdaRix
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent b = base.get_OnChange();
-			return b;
+			return base.get_OnChange();
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnChange(TNotifyEvent Value)
