@@ -31,11 +31,10 @@ namespace EvdaRix
 			// Construction defaults: position 8, silver background, black border and text, grey
 			// shadow offset three pixels right and two down, opaque.
 			FLabelPos = 8;
-			// 0xc0c0c0 is 12632256, silver; 8421504 below is 0x808080, grey.
-			ColorBkg = (TColor)0xc0c0c0;
-			ColorBorder = 0;
-			ColorShadow = (TColor)8421504;
-			Font.Color = 0;
+			ColorBkg = TColor.clSilver;
+			ColorBorder = TColor.clBlack;
+			ColorShadow = TColor.clGray;
+			Font.Color = TColor.clBlack;
 			ShadowDx = 3;
 			ShadowDy = 2;
 			Transparent = false;
