@@ -333,7 +333,7 @@ namespace EvsaDex
 			// Runs while FFont is the object just created, so it copies the font onto itself. The
 			// change hook is attached only after this.
 			FFont.Assign(Font);
-			((Borland.Vcl.TGraphicsObject)FFont).OnChange = FontStyleChanged;
+			FFont.OnChange = FontStyleChanged;
 		}
 
 		/// <summary>
@@ -344,7 +344,7 @@ namespace EvsaDex
 			if (!Disposed_)
 			{
 				FDTFormat.Free();
-				((Borland.Vcl.TGraphicsObject)FFont).Free();
+				FFont.Free();
 				Disposed_ = true;
 			}
 		}
