@@ -843,8 +843,8 @@ namespace EvsaDex
 		}
 
 		/// <summary>
-		/// Changes ScaleType together with the side: left maps to sctLeftVert and right to
-		/// sctRightVert. Any other value leaves ScaleType unchanged.
+		/// Changes ScaleType together with the side: left maps to sctYL and right to
+		/// sctYR. Any other value leaves ScaleType unchanged.
 		/// </summary>
 		public void SetScaleLoc(TScaleLocationVert value)
 		{
