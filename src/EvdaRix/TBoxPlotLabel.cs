@@ -31,11 +31,10 @@ namespace EvdaRix
 			// Construction defaults: position 8, silver background, black border and text, grey
 			// shadow offset three pixels right and two down, opaque.
 			FLabelPos = 8;
-			// 0xc0c0c0 is 12632256, silver; 8421504 below is 0x808080, grey.
-			ColorBkg = (TColor)0xc0c0c0;
-			ColorBorder = 0;
-			ColorShadow = (TColor)8421504;
-			Font.Color = 0;
+			ColorBkg = TColor.clSilver;
+			ColorBorder = TColor.clBlack;
+			ColorShadow = TColor.clGray;
+			Font.Color = TColor.clBlack;
 			ShadowDx = 3;
 			ShadowDy = 2;
 			Transparent = false;
@@ -47,8 +46,7 @@ namespace EvdaRix
 			get
 			{
 				// Returns the stored value as is; no range check is applied on either get or set.
-				int b = FLabelPos;
-				return b;
+				return FLabelPos;
 			}
 			set
 			{
@@ -60,8 +58,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				TColor b = base.ColorBkg;
-				return b;
+				return base.ColorBkg;
 			}
 			set
 			{
@@ -73,8 +70,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				TColor b = base.ColorBorder;
-				return b;
+				return base.ColorBorder;
 			}
 			set
 			{
@@ -86,8 +82,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				TColor b = base.ColorShadow;
-				return b;
+				return base.ColorShadow;
 			}
 			set
 			{
@@ -99,8 +94,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				int b = base.ShadowDx;
-				return b;
+				return base.ShadowDx;
 			}
 			set
 			{
@@ -112,8 +106,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				int b = base.ShadowDy;
-				return b;
+				return base.ShadowDy;
 			}
 			set
 			{
@@ -125,8 +118,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				bool b = base.Transparent;
-				return b;
+				return base.Transparent;
 			}
 			set
 			{
@@ -138,8 +130,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				TFont b = base.Font;
-				return b;
+				return base.Font;
 			}
 			set
 			{
@@ -151,8 +142,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				BelsaRel.TTxtLblMode b = base.Mode;
-				return b;
+				return base.Mode;
 			}
 			set
 			{
@@ -164,8 +154,7 @@ namespace EvdaRix
 		{
 			get
 			{
-				bool b = base.Visible;
-				return b;
+				return base.Visible;
 			}
 			set
 			{
@@ -179,8 +168,7 @@ namespace EvdaRix
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent b = base.get_OnChange();
-			return b;
+			return base.get_OnChange();
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnChange(TNotifyEvent Value)

@@ -45,11 +45,9 @@ namespace EvsaDex
 		///<remarks> <para>Internal - Not user accessible.</para></remarks>
 		internal double GetScaleCenter()
 		{
-			double result = 0;
 			// Midpoint of the limits. Example: 2 and 6 give 4. Throws OverflowException if the sum
 			// is infinite.
-			result = CheckFinite((FRangeLow + FRangeHigh) / 2);
-			return result;
+			return CheckFinite((FRangeLow + FRangeHigh) / 2);
 		}
 
 		///<remarks> <para>Internal - Not user accessible.</para></remarks>
@@ -300,15 +298,14 @@ namespace EvsaDex
 			FDTFormat = new BelsaRel.TDTLabel();
 			// Default date/time label settings. The TDTLabel's own OnChange is left null, so edits
 			// made directly on DateFormat do not call Changed.
-			BelsaRel.TDTLabel tempWithVar0 = FDTFormat;
-			tempWithVar0.TimeFormat = BelsaRel.TTimeFormat.tfHHMMSS;
-			tempWithVar0.DateSeparator = '-';
-			tempWithVar0.TimeSeparator = ':';
-			tempWithVar0.YearLength = BelsaRel.TYearLength.ylYY;
-			tempWithVar0.MonthName = true;
-			tempWithVar0.DateForTime = BelsaRel.TDateForTime.dtOnePerChart;
-			tempWithVar0.DateOrder = BelsaRel.TDateOrder.doYYMMDD;
-			tempWithVar0.set_OnChange(null);
+			FDTFormat.TimeFormat = BelsaRel.TTimeFormat.tfHHMMSS;
+			FDTFormat.DateSeparator = '-';
+			FDTFormat.TimeSeparator = ':';
+			FDTFormat.YearLength = BelsaRel.TYearLength.ylYY;
+			FDTFormat.MonthName = true;
+			FDTFormat.DateForTime = BelsaRel.TDateForTime.dtOnePerChart;
+			FDTFormat.DateOrder = BelsaRel.TDateOrder.doYYMMDD;
+			FDTFormat.set_OnChange(null);
 			FRangeLow = 0;
 			FRangeHigh = 1;
 			FVisible = false;
@@ -336,7 +333,7 @@ namespace EvsaDex
 			// Runs while FFont is the object just created, so it copies the font onto itself. The
 			// change hook is attached only after this.
 			FFont.Assign(Font);
-			((Borland.Vcl.TGraphicsObject)FFont).OnChange = FontStyleChanged;
+			FFont.OnChange = FontStyleChanged;
 		}
 
 		/// <summary>
@@ -347,7 +344,7 @@ namespace EvsaDex
 			if (!Disposed_)
 			{
 				FDTFormat.Free();
-				((Borland.Vcl.TGraphicsObject)FFont).Free();
+				FFont.Free();
 				Disposed_ = true;
 			}
 		}
@@ -367,8 +364,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = GetScaleCenter();
-				return result;
+				return GetScaleCenter();
 			}
 		}
 
@@ -377,8 +373,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				BelsaRel.TScaleType result = FScaleType;
-				return result;
+				return FScaleType;
 			}
 			set
 			{
@@ -391,8 +386,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				string result = FCaption;
-				return result;
+				return FCaption;
 			}
 			set
 			{
@@ -405,8 +399,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = FCaptionPosX;
-				return result;
+				return FCaptionPosX;
 			}
 			set
 			{
@@ -419,8 +412,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = FCaptionPosY;
-				return result;
+				return FCaptionPosY;
 			}
 			set
 			{
@@ -433,8 +425,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TAlignment result = FCaptAlign;
-				return result;
+				return FCaptAlign;
 			}
 			set
 			{
@@ -447,8 +438,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				MideVio.TScaleUnitAnchor result = FCaptAnchor;
-				return result;
+				return FCaptAnchor;
 			}
 			set
 			{
@@ -461,8 +451,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = FColorScale;
-				return result;
+				return FColorScale;
 			}
 			set
 			{
@@ -475,8 +464,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				BelsaRel.TDTLabel result = FDTFormat;
-				return result;
+				return FDTFormat;
 			}
 			set
 			{
@@ -489,8 +477,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = FDecPlaces;
-				return result;
+				return FDecPlaces;
 			}
 			set
 			{
@@ -503,8 +490,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TFont result = FFont;
-				return result;
+				return FFont;
 			}
 			set
 			{
@@ -517,8 +503,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = FLogAx;
-				return result;
+				return FLogAx;
 			}
 			set
 			{
@@ -531,8 +516,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				BelsaRel.TFigType result = FLabelType;
-				return result;
+				return FLabelType;
 			}
 			set
 			{
@@ -545,8 +529,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = FMinTicks;
-				return result;
+				return FMinTicks;
 			}
 			set
 			{
@@ -559,8 +542,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = FMinRngDiff;
-				return result;
+				return FMinRngDiff;
 			}
 			set
 			{
@@ -573,8 +555,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = FRangeLow;
-				return result;
+				return FRangeLow;
 			}
 			set
 			{
@@ -587,8 +568,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = FRangeHigh;
-				return result;
+				return FRangeHigh;
 			}
 			set
 			{
@@ -601,8 +581,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = FShortTicks;
-				return result;
+				return FShortTicks;
 			}
 			set
 			{
@@ -615,8 +594,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				string result = FScaleInscript;
-				return result;
+				return FScaleInscript;
 			}
 			set
 			{
@@ -629,8 +607,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = GetScalePos();
-				return result;
+				return GetScalePos();
 			}
 			set
 			{
@@ -643,8 +620,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				string result = FUserTickText;
-				return result;
+				return FUserTickText;
 			}
 			set
 			{
@@ -657,8 +633,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = FVisible;
-				return result;
+				return FVisible;
 			}
 			set
 			{
@@ -669,8 +644,7 @@ namespace EvsaDex
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnChange()
 		{
-			Borland.Vcl.TNotifyEvent result = FOnChange;
-			return result;
+			return FOnChange;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -869,8 +843,8 @@ namespace EvsaDex
 		}
 
 		/// <summary>
-		/// Changes ScaleType together with the side: left maps to sctLeftVert and right to
-		/// sctRightVert. Any other value leaves ScaleType unchanged.
+		/// Changes ScaleType together with the side: left maps to sctYL and right to
+		/// sctYR. Any other value leaves ScaleType unchanged.
 		/// </summary>
 		public void SetScaleLoc(TScaleLocationVert value)
 		{
@@ -892,8 +866,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TScaleLocationVert result = FScaleLoc;
-				return result;
+				return FScaleLoc;
 			}
 			set
 			{
