@@ -167,8 +167,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TTimeFormat result = FTimeFormat;
-				return result;
+				return FTimeFormat;
 			}
 			set
 			{
@@ -181,8 +180,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				char result = FDateSeparator;
-				return result;
+				return FDateSeparator;
 			}
 			set
 			{
@@ -195,8 +193,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				char result = FTimeSeparator;
-				return result;
+				return FTimeSeparator;
 			}
 			set
 			{
@@ -209,8 +206,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TYearLength result = FYearLength;
-				return result;
+				return FYearLength;
 			}
 			set
 			{
@@ -223,8 +219,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				bool result = FMonthName;
-				return result;
+				return FMonthName;
 			}
 			set
 			{
@@ -237,8 +232,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TDateOrder result = FDateOrder;
-				return result;
+				return FDateOrder;
 			}
 			set
 			{
@@ -251,8 +245,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TDateForTime result = FDateForTime;
-				return result;
+				return FDateForTime;
 			}
 			set
 			{
@@ -275,8 +268,7 @@ namespace BelsaRel
 			
 			public virtual object CreateInstance()
 			{
-				object result = new TDTLabel();
-				return result;
+				return new TDTLabel();
 			}
 			
 			/// <summary>
@@ -313,8 +305,7 @@ namespace BelsaRel
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent result = FOnChange;
-			return result;
+			return FOnChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -483,8 +474,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				double result = FPosX;
-				return result;
+				return FPosX;
 			}
 			set
 			{
@@ -497,8 +487,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				double result = FPosY;
-				return result;
+				return FPosY;
 			}
 			set
 			{
@@ -511,8 +500,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TColor result = FColor;
-				return result;
+				return FColor;
 			}
 			set
 			{
@@ -525,8 +513,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				int result = FLayer;
-				return result;
+				return FLayer;
 			}
 			set
 			{
@@ -539,8 +526,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TCrossHMode result = FMode;
-				return result;
+				return FMode;
 			}
 			set
 			{
@@ -553,8 +539,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TPenStyle result = FLineType;
-				return result;
+				return FLineType;
 			}
 			set
 			{
@@ -567,8 +552,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				int result = FLineWid;
-				return result;
+				return FLineWid;
 			}
 			set
 			{
@@ -591,8 +575,7 @@ namespace BelsaRel
 			
 			public virtual object CreateInstance()
 			{
-				object result = new TCrossHair();
-				return result;
+				return new TCrossHair();
 			}
 			
 			/// <summary>
@@ -628,8 +611,7 @@ namespace BelsaRel
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent result = FOnChange;
-			return result;
+			return FOnChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
