@@ -216,9 +216,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				double result = default(double);
-				result = FPosX;
-				return result;
+				return FPosX;
 			}
 			set
 			{
@@ -231,9 +229,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				double result = default(double);
-				result = FPosY;
-				return result;
+				return FPosY;
 			}
 			set
 			{
@@ -246,9 +242,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				int result = 0;
-				result = FLayer;
-				return result;
+				return FLayer;
 			}
 			set
 			{
@@ -261,9 +255,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TTxtLblAttachMode result = default(TTxtLblAttachMode);
-				result = FAttachDat;
-				return result;
+				return FAttachDat;
 			}
 			set
 			{
@@ -276,9 +268,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-				result = FColorBkg;
-				return result;
+				return FColorBkg;
 			}
 			set
 			{
@@ -291,9 +281,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-				result = FColorBrd;
-				return result;
+				return FColorBrd;
 			}
 			set
 			{
@@ -306,9 +294,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-				result = FColorShadow;
-				return result;
+				return FColorShadow;
 			}
 			set
 			{
@@ -321,9 +307,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				int result = 0;
-				result = FXShadow;
-				return result;
+				return FXShadow;
 			}
 			set
 			{
@@ -336,9 +320,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				int result = 0;
-				result = FYShadow;
-				return result;
+				return FYShadow;
 			}
 			set
 			{
@@ -351,9 +333,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				bool result = default(bool);
-				result = FTransPar;
-				return result;
+				return FTransPar;
 			}
 			set
 			{
@@ -366,9 +346,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				Borland.Vcl.TAlignment result = default(Borland.Vcl.TAlignment);
-				result = FAlignment;
-				return result;
+				return FAlignment;
 			}
 			set
 			{
@@ -381,9 +359,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TVerticalAlignment result = default(TVerticalAlignment);
-				result = FVertAlign;
-				return result;
+				return FVertAlign;
 			}
 			set
 			{
@@ -396,9 +372,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				Borland.Vcl.TFont result = default(Borland.Vcl.TFont);
-				result = FFont;
-				return result;
+				return FFont;
 			}
 			set
 			{
@@ -411,9 +385,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				TTxtLblMode result = default(TTxtLblMode);
-				result = FMode;
-				return result;
+				return FMode;
 			}
 			set
 			{
@@ -426,9 +398,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				string result = null;
-				result = FCaption;
-				return result;
+				return FCaption;
 			}
 			set
 			{
@@ -441,9 +411,7 @@ namespace BelsaRel
 		{
 			get
 			{
-				bool result = default(bool);
-				result = FVisible;
-				return result;
+				return FVisible;
 			}
 			set
 			{
@@ -455,9 +423,7 @@ namespace BelsaRel
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		protected internal Borland.Vcl.TNotifyEvent get_OnChange()
 		{
-			Borland.Vcl.TNotifyEvent result = default(Borland.Vcl.TNotifyEvent);
-			result = FOnChange;
-			return result;
+			return FOnChange;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -769,65 +735,49 @@ namespace BelsaRel
 		[Borland.Delphi.TMethodAttribute((ushort) 4)]
 		public static string ClassName(TCustomTextLabel.TCustomTextLabelClass Self)
 		{
-			string result = default(string);
-			result = Borland.Delphi.TObjectHelper.ClassName(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		
 		[Borland.Delphi.TMethodAttribute((ushort) 4)]
 		public static bool ClassNameIs(TCustomTextLabel.TCustomTextLabelClass Self, [System.Runtime.InteropServices.In] string Name)
 		{
-			bool result = default(bool);
-			result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
 		[Borland.Delphi.TMethodAttribute((ushort) 4)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.ClassReference))]
 		public static Borland.Delphi.ClassReference ClassParent(TCustomTextLabel.TCustomTextLabelClass Self)
 		{
-			Borland.Delphi.ClassReference result = default(Borland.Delphi.ClassReference);
-			result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		
 		[Borland.Delphi.TMethodAttribute((ushort) 4)]
 		public static System.Type ClassInfo(TCustomTextLabel.TCustomTextLabelClass Self)
 		{
-			System.Type result = null;
-			result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		
 		[Borland.Delphi.TMethodAttribute((ushort) 4)]
 		public static bool InheritsFrom(TCustomTextLabel.TCustomTextLabelClass Self, Borland.Delphi.ClassReference AClass)
 		{
-			bool result = default(bool);
-			result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		[Borland.Delphi.TMethodAttribute((ushort) 4)]
 		public static System.Reflection.MemberInfo MethodAddress(TCustomTextLabel.TCustomTextLabelClass Self, [System.Runtime.InteropServices.In] string AName)
 		{
-			System.Reflection.MemberInfo result = null;
-			result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		
 		[Borland.Delphi.TMethodAttribute((ushort) 4)]
 		public static string MethodName(TCustomTextLabel.TCustomTextLabelClass Self, System.Reflection.MemberInfo ACode)
 		{
-			string result = null;
-			result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName)
 		{
-			object result = null;
-			result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch( ref object Message)
@@ -859,9 +809,7 @@ namespace BelsaRel
 			
 			protected internal virtual object CreateInstance()
 			{
-				object result = default(object);
-				result = new TCustomTextLabel();
-				return result;
+				return new TCustomTextLabel();
 			}
 			
 		}
@@ -879,7 +827,6 @@ namespace BelsaRel
 		/// </summary>
 		private static XmlTag IdentifyXmlTag( string Instring)
 		{
-			XmlTag result = default(XmlTag);
 			XmlTag i = default(XmlTag);
 			Instring = Borland.Vcl.Units.SysUtils.LowerCase(Instring);
 			i = XmlTag.xmlPosXY;
@@ -887,8 +834,7 @@ namespace BelsaRel
 			{
 				i = (XmlTag) ((byte) (i) + 1);
 			}
-			result = i;
-			return result;
+			return i;
 		}
 		
 		
