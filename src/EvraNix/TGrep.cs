@@ -22,7 +22,7 @@ namespace EvraNix
     /// </summary>
     internal Int32 CompileRegExp(String regexp)
     {
-      Int32 CompileRegExp = default(Int32), ScanHexLen = default(Int32);
+      Int32 ScanHexLen = default(Int32);
       Char ScanHExCh = default(Char);
       ParseState CRPhase = default(ParseState), PrevCRPhase = default(ParseState);
 
@@ -614,8 +614,7 @@ namespace EvraNix
         PrevCRPhase = CRPhase;
         LenRegExp++;
       }
-      CompileRegExp = FError;
-      return CompileRegExp;
+      return FError;
     }
 
     /// <summary>
@@ -1008,9 +1007,7 @@ namespace EvraNix
     [Browsable(false)]
     public Int32 MatchEndPos
     {get {
-      Int32 Result = default(Int32);
-      Result = FMatchEndPos;
-      return Result;
+      return FMatchEndPos;
     }
     }
 
@@ -1018,9 +1015,7 @@ namespace EvraNix
     [Browsable(false)]
     public Int32 MatchStartPos
     {get {
-      Int32 Result = default(Int32);
-      Result = FMatchStartPos;
-      return Result;
+      return FMatchStartPos;
     }
     }
 
@@ -1028,9 +1023,7 @@ namespace EvraNix
     [Browsable(false)]
     public Int32 NrOfRegExpTokens
     {get {
-      Int32 Result = default(Int32);
-      Result = FLengRegExp;
-      return Result;
+      return FLengRegExp;
     }
     }
 
@@ -1042,29 +1035,27 @@ namespace EvraNix
     [Browsable(false)]
     public Int32 LastError
     {get {
-      Int32 Result = default(Int32);
-      Result = FError;
-      return Result;
+      return FError;
     }
     }
 
     [Browsable(true)]
-    public Boolean IgnoreCase { get { Boolean Result = default(Boolean); Result = FIgnoreCase; return Result; } set { SetIgnoreCase(value); } }
+    public Boolean IgnoreCase { get { return FIgnoreCase; } set { SetIgnoreCase(value); } }
 
 
     [Browsable(true)]
-    public String RegExp { get { String Result = default(String); Result = FRegExpStr; return Result; } set { SetRegExp(value); } }
+    public String RegExp { get { return FRegExpStr; } set { SetRegExp(value); } }
 
 
     /// <summary>
     /// 1-based and not range-checked here. MatchString starts its search at this position.
     /// </summary>
     [Browsable(true)]
-    public Int32 SearchStartPos { get { Int32 Result = default(Int32); Result = FSrcStartPos; return Result; } set { FSrcStartPos = value; } }
+    public Int32 SearchStartPos { get { return FSrcStartPos; } set { FSrcStartPos = value; } }
 
 
     [Browsable(true)]
-    public Boolean StopOnError { get { Boolean Result = default(Boolean); Result = FStopOnError; return Result; } set { FStopOnError = value; } }
+    public Boolean StopOnError { get { return FStopOnError; } set { FStopOnError = value; } }
 
 
     /// <summary>
@@ -1081,8 +1072,7 @@ namespace EvraNix
     {
       [return: TComponentName]
       get {
-        string Result = GetName();
-        return Result;
+        return GetName();
       }
       [param: In, TComponentName]
       set {
@@ -1120,8 +1110,7 @@ namespace EvraNix
     {
     [return: Variant]
     get {
-      object Result = GetTag();
-      return Result;
+      return GetTag();
     }
     [param: Variant]
     set {
@@ -1523,8 +1512,7 @@ namespace EvraNix
 
       public virtual object CreateInstance(Component AOwner)
       {
-        object Result = new TGrep(AOwner);
-        return Result;
+        return new TGrep(AOwner);
       }
       
       
