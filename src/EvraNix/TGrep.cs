@@ -22,13 +22,13 @@ namespace EvraNix
     /// </summary>
     internal Int32 CompileRegExp(String regexp)
     {
-      Int32 ScanHexLen = default(Int32);
-      Char ScanHExCh = default(Char);
+      Int32 HexScanPos = default(Int32);
+      Char HexCh = default(Char);
       ParseState CRPhase = default(ParseState), PrevCRPhase = default(ParseState);
 
-      Int32 LenRegExp = default(Int32);
+      Int32 PatPos = default(Int32);
       Boolean SetNot = default(Boolean);
-      Char LastToken = default(Char), RangeEnd = default(Char), PrevToken = default(Char);
+      Char LastCh = default(Char), RangeEnd = default(Char), SwapCh = default(Char);
       Int32 i = default(Int32);
 
       FError = 0;
@@ -45,20 +45,20 @@ namespace EvraNix
         if (i > 0)
           if (i <= 1 || regexp[i - 1 - 1] != '\\')
             {
-              ScanHexLen = 1;
-              ScanHExCh = (Char)ScanHex(Copy(regexp,i + 2 ,2 ),ref ScanHexLen);
+              HexScanPos = 1;
+              HexCh = (Char)ScanHex(Copy(regexp,i + 2 ,2 ),ref HexScanPos);
               Delete(ref regexp,i,4 );
-              Insert(ChrW(Ord(ScanHExCh)),ref regexp,i);
+              Insert(ChrW(Ord(HexCh)),ref regexp,i);
             };
       } while (i > 0);
       // Dispatch uses PrevCRPhase, the state left by the previous character. CRPhase collects the
       // new state and is copied over at the bottom of the loop.
       PrevCRPhase = ParseState.phStart;
       CRPhase = ParseState.phStart;
-      LenRegExp = 1;
+      PatPos = 1;
       FLengRegExp = 0;
       SetNot = false;
-      LastToken = 'A';
+      LastCh = 'A';
       // Only counts and start positions are reset. Action and Params keep their old values, which
       // is why every new token sets its Action and every set clears its table.
       for (i = 1; i <= 64; i++)
@@ -66,12 +66,12 @@ namespace EvraNix
         FregExp[i - 1].NumChars = 0;
         FregExp[i - 1].ValidFrom = 0;
       };
-      Char CurToken;
+      Char CurCh;
       // The loop ends at the end of the pattern or at the first error; a character after $ is error 3.
-      while (LenRegExp <= (regexp?.Length ?? 0) && FError == 0)
+      while (PatPos <= (regexp?.Length ?? 0) && FError == 0)
       {
-        CurToken = regexp[LenRegExp - 1];
-        if (CurToken == '\\' && LenRegExp == regexp.Length) regexp += "\\"; // a trailing \ stands for itself
+        CurCh = regexp[PatPos - 1];
+        if (CurCh == '\\' && PatPos == regexp.Length) regexp += "\\"; // a trailing \ stands for itself
         // Token encoding: Action gives the kind. For literals, Params[1..NumChars] holds the
         // characters. For sets, NumChars is -1 and Params[0..0xff] holds '*' for members and ' '
         // otherwise. For repetition and optional tokens, NumChars -1 means a set, 0 means any
@@ -80,7 +80,7 @@ namespace EvraNix
         {
           // At the start ^ is allowed, while $, *, + and ? are rejected with error 1.
           case ParseState.phStart:
-            switch (CurToken)
+            switch (CurCh)
             {
               case '^':
                 CRPhase = ParseState.phNormal;
@@ -129,27 +129,27 @@ namespace EvraNix
                 FregExp[FLengRegExp - 1].NumChars = 1;
                 // An escaped character becomes a literal. The index moves onto it here, and the
                 // loop's own increment then steps past it.
-                LenRegExp++;
-                FregExp[FLengRegExp - 1].Params[1] = regexp[LenRegExp - 1];
+                PatPos++;
+                FregExp[FLengRegExp - 1].Params[1] = regexp[PatPos - 1];
                 break;
               case '-':
                 CRPhase = ParseState.phNormal;
                 FLengRegExp++;
                 FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 FregExp[FLengRegExp - 1].NumChars = 1;
-                FregExp[FLengRegExp - 1].Params[1] = CurToken;
+                FregExp[FLengRegExp - 1].Params[1] = CurCh;
                 break;
               default:
                 CRPhase = ParseState.phNormal;
                 FLengRegExp++;
                 FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 FregExp[FLengRegExp - 1].NumChars = 1;
-                FregExp[FLengRegExp - 1].Params[1] = CurToken;
+                FregExp[FLengRegExp - 1].Params[1] = CurCh;
                 break;
             }
             break;
           case ParseState.phNormal:
-            switch (CurToken)
+            switch (CurCh)
             {
               case '^':
                 FError = 2;
@@ -285,9 +285,9 @@ namespace EvraNix
                   FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 }
                 FregExp[FLengRegExp - 1].NumChars++;
-                LenRegExp++;
-                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = regexp[LenRegExp - 1];
-                LastToken = regexp[LenRegExp - 1];
+                PatPos++;
+                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = regexp[PatPos - 1];
+                LastCh = regexp[PatPos - 1];
                 break;
               default:
                 if (FregExp[FLengRegExp - 1].Action != TGrepTokenAct.taNormal)
@@ -297,7 +297,7 @@ namespace EvraNix
                   FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 }
                 FregExp[FLengRegExp - 1].NumChars++;
-                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = regexp[LenRegExp - 1];
+                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = regexp[PatPos - 1];
                 break;
             }
             break;
@@ -306,17 +306,17 @@ namespace EvraNix
           // an empty set and negates it.
           case ParseState.phFirstSet:
             CRPhase = ParseState.phSet;
-            switch (CurToken)
+            switch (CurCh)
             {
               case '-':
                 FError = 7;
                 break;
               case '\\':
-                LenRegExp++;
+                PatPos++;
                 // Escaped characters are entered directly as members, so ], ^ and - can be set
                 // members this way.
-                FregExp[FLengRegExp - 1].Params[regexp[LenRegExp - 1]] = '*';
-                LastToken = regexp[LenRegExp - 1];
+                FregExp[FLengRegExp - 1].Params[regexp[PatPos - 1]] = '*';
+                LastCh = regexp[PatPos - 1];
                 break;
               case ']':
                 FError = 4;
@@ -325,33 +325,33 @@ namespace EvraNix
                 SetNot = true;
                 break;
               default:
-                FregExp[FLengRegExp - 1].Params[CurToken] = '*';
-                LastToken = CurToken;
+                FregExp[FLengRegExp - 1].Params[CurCh] = '*';
+                LastCh = CurCh;
                 break;
             }
             break;
           case ParseState.phSet:
-            switch (CurToken)
+            switch (CurCh)
             {
               // A range takes the character after - as its end and marks every code from the
               // previous member up to it. A reversed range is swapped, so "[z-a]" equals "[a-z]".
               // The range end is read literally, with no escape handling. A - that ends the
               // pattern has no range end and gives error 7.
               case '-':
-                LenRegExp++;
-                if (LenRegExp > regexp.Length)
+                PatPos++;
+                if (PatPos > regexp.Length)
                   {
                     FError = 7;
                     break;
                   };
-                RangeEnd = regexp[LenRegExp - 1];
-                if (RangeEnd < LastToken)
+                RangeEnd = regexp[PatPos - 1];
+                if (RangeEnd < LastCh)
                   {
-                    PrevToken = LastToken;
-                    LastToken = RangeEnd;
-                    RangeEnd = PrevToken;
+                    SwapCh = LastCh;
+                    LastCh = RangeEnd;
+                    RangeEnd = SwapCh;
                   };
-                for (i = LastToken; i <= RangeEnd; i++)
+                for (i = LastCh; i <= RangeEnd; i++)
                     FregExp[FLengRegExp - 1].Params[i] = '*';
                 break;
               case ']':
@@ -371,23 +371,23 @@ namespace EvraNix
                 SetNot = false;
                 break;
               case '\\':
-                LenRegExp++;
-                FregExp[FLengRegExp - 1].Params[regexp[LenRegExp - 1]] = '*';
-                LastToken = regexp[LenRegExp - 1];
+                PatPos++;
+                FregExp[FLengRegExp - 1].Params[regexp[PatPos - 1]] = '*';
+                LastCh = regexp[PatPos - 1];
                 break;
               case '^':
                 FError = 5;
                 break;
               default:
-                FregExp[FLengRegExp - 1].Params[CurToken] = '*';
-                LastToken = CurToken;
+                FregExp[FLengRegExp - 1].Params[CurCh] = '*';
+                LastCh = CurCh;
                 break;
             }
             break;
           // After a set, a quantifier applies to the whole set and does not change the state. A
           // second quantifier therefore lands on a repetition token and gives error 9.
           case ParseState.phAfterSet:
-            switch (CurToken)
+            switch (CurCh)
             {
               case '^':
                 FError = 2;
@@ -460,9 +460,9 @@ namespace EvraNix
                 FLengRegExp++;
                 FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 FregExp[FLengRegExp - 1].NumChars = 1;
-                LenRegExp++;
-                FregExp[FLengRegExp - 1].Params[1] = regexp[LenRegExp - 1];
-                LastToken = regexp[LenRegExp - 1];
+                PatPos++;
+                FregExp[FLengRegExp - 1].Params[1] = regexp[PatPos - 1];
+                LastCh = regexp[PatPos - 1];
                 break;
               case '-':
                 FError = 7;
@@ -472,15 +472,15 @@ namespace EvraNix
                 FLengRegExp++;
                 FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 FregExp[FLengRegExp - 1].NumChars = 1;
-                FregExp[FLengRegExp - 1].Params[1] = CurToken;
-                LastToken = CurToken;
+                FregExp[FLengRegExp - 1].Params[1] = CurCh;
+                LastCh = CurCh;
                 break;
             }
             break;
           // Inside a group every character except ^, ) and \ is taken literally, including [, (, *
           // and $. Each is appended to the group's single literal token, so groups do not nest.
           case ParseState.phGroup:
-            switch (CurToken)
+            switch (CurCh)
             {
               case '^':
                 FError = 2;
@@ -495,7 +495,7 @@ namespace EvraNix
               case '[':
               case ']':
                 FregExp[FLengRegExp - 1].NumChars++;
-                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = CurToken;
+                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = CurCh;
                 break;
               case ')':
                 // A quantifier after a group applies to the whole group string: "(ab)*" gives one
@@ -504,17 +504,17 @@ namespace EvraNix
                 break;
               case '\\':
                 FregExp[FLengRegExp - 1].NumChars++;
-                LenRegExp++;
-                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = regexp[LenRegExp - 1];
+                PatPos++;
+                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = regexp[PatPos - 1];
                 break;
               default:
                 FregExp[FLengRegExp - 1].NumChars++;
-                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = CurToken;
+                FregExp[FLengRegExp - 1].Params[FregExp[FLengRegExp - 1].NumChars] = CurCh;
                 break;
             }
             break;
           case ParseState.phAfterGrp:
-            switch (CurToken)
+            switch (CurCh)
             {
               case '^':
                 FError = 2;
@@ -586,15 +586,15 @@ namespace EvraNix
                 FLengRegExp++;
                 FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 FregExp[FLengRegExp - 1].NumChars = 1;
-                LenRegExp++;
-                FregExp[FLengRegExp - 1].Params[1] = regexp[LenRegExp - 1];
+                PatPos++;
+                FregExp[FLengRegExp - 1].Params[1] = regexp[PatPos - 1];
                 break;
               case '-':
                 CRPhase = ParseState.phNormal;
                 FLengRegExp++;
                 FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 FregExp[FLengRegExp - 1].NumChars = 1;
-                FregExp[FLengRegExp - 1].Params[1] = CurToken;
+                FregExp[FLengRegExp - 1].Params[1] = CurCh;
                 break;
               // After a group, a plain character starts a new literal. So "(ab)c*" repeats only
               // "c" and keeps "ab" whole.
@@ -603,7 +603,7 @@ namespace EvraNix
                 FLengRegExp++;
                 FregExp[FLengRegExp - 1].Action = TGrepTokenAct.taNormal;
                 FregExp[FLengRegExp - 1].NumChars = 1;
-                FregExp[FLengRegExp - 1].Params[1] = CurToken;
+                FregExp[FLengRegExp - 1].Params[1] = CurCh;
                 break;
             }
             break;
@@ -612,7 +612,7 @@ namespace EvraNix
             break;
         }
         PrevCRPhase = CRPhase;
-        LenRegExp++;
+        PatPos++;
       }
       return FError;
     }
@@ -1542,7 +1542,7 @@ namespace EvraNix
     private static bool MatchToken([In] ref InputStringHolder Input, [In] TGrep Self, Int32 StartPos, Int32 RegPoi)
     {
       bool Result = true;
-      Int32 k = default(Int32), CRLen = default(Int32);
+      Int32 k = default(Int32), TokCharPos = default(Int32);
       Boolean CMtch = default(Boolean);
       
       // This first step checks only the token itself at StartPos. taOpti has no case here, so
@@ -1592,15 +1592,15 @@ namespace EvraNix
                       Result = false;
                   else
                     {
-                      CRLen = 1;
+                      TokCharPos = 1;
                       k = StartPos;
                       while (true)
                         {
-                          if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1].Params[CRLen])
+                          if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1].Params[TokCharPos])
                               Result = false;
-                          CRLen++;
+                          TokCharPos++;
                           k++;
-                          if (CRLen > Self.FregExp[RegPoi - 1].NumChars)
+                          if (TokCharPos > Self.FregExp[RegPoi - 1].NumChars)
                               break;
                           if (!(k <= (Input.Instring?.Length ?? 0) && Result != false))
                               break;
@@ -1676,15 +1676,15 @@ namespace EvraNix
                       CMtch = true;
                       do
                         {
-                          CRLen = 1;
+                          TokCharPos = 1;
                           k = StartPos;
                           while (true)
                             {
-                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[TokCharPos])
                                   CMtch = false;
-                              CRLen++;
+                              TokCharPos++;
                               k++;
-                              if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
+                              if (TokCharPos > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
                               if (!(CMtch != false))
                                   break;
@@ -1721,15 +1721,15 @@ namespace EvraNix
                       CMtch = true;
                       do
                         {
-                          CRLen = 1;
+                          TokCharPos = 1;
                           k = StartPos;
                           while (true)
                             {
-                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[TokCharPos])
                                   CMtch = false;
-                              CRLen++;
+                              TokCharPos++;
                               k++;
-                              if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
+                              if (TokCharPos > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
                               if (!(CMtch != false))
                                   break;
@@ -1762,15 +1762,15 @@ namespace EvraNix
                       if ((StartPos + Self.FregExp[RegPoi - 1 - 1].NumChars - 1 <= (Input.Instring?.Length ?? 0)))
                         {
                           CMtch = true;
-                          CRLen = 1;
+                          TokCharPos = 1;
                           k = StartPos;
                           while (true)
                             {
-                              if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[TokCharPos])
                                   CMtch = false;
-                              CRLen++;
+                              TokCharPos++;
                               k++;
-                              if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
+                              if (TokCharPos > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
                               if (!(k <= (Input.Instring?.Length ?? 0) && CMtch != false))
                                   break;
@@ -1843,16 +1843,16 @@ namespace EvraNix
                       CMtch = true;
                       do
                         {
-                          CRLen = 1;
+                          TokCharPos = 1;
                           k = StartPos;
                           while (true)
                             {
                               Result = MatchToken(ref Input,Self,StartPos,RegPoi);
-                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[TokCharPos])
                                   CMtch = false;
-                              CRLen++;
+                              TokCharPos++;
                               k++;
-                              if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
+                              if (TokCharPos > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
                               if (!(CMtch != false && !(Result)))
                                   break;
@@ -1898,16 +1898,16 @@ namespace EvraNix
                       CMtch = true;
                       do
                         {
-                          CRLen = 1;
+                          TokCharPos = 1;
                           k = StartPos;
                           while (true)
                             {
                               Result = MatchToken(ref Input,Self,StartPos,RegPoi);
-                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                              if (k > (Input.Instring?.Length ?? 0) || Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[TokCharPos])
                                   CMtch = false;
-                              CRLen++;
+                              TokCharPos++;
                               k++;
-                              if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
+                              if (TokCharPos > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                   break;
                               if (!(CMtch != false && !(Result)))
                                   break;
@@ -1955,15 +1955,15 @@ namespace EvraNix
                           if ((StartPos + Self.FregExp[RegPoi - 1 - 1].NumChars - 1 <= (Input.Instring?.Length ?? 0)))
                             {
                               CMtch = true;
-                              CRLen = 1;
+                              TokCharPos = 1;
                               k = StartPos;
                               while (true)
                                 {
-                                  if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[CRLen])
+                                  if (Input.Instring[k - 1] != Self.FregExp[RegPoi - 1 - 1].Params[TokCharPos])
                                       CMtch = false;
-                                  CRLen++;
+                                  TokCharPos++;
                                   k++;
-                                  if (CRLen > Self.FregExp[RegPoi - 1 - 1].NumChars)
+                                  if (TokCharPos > Self.FregExp[RegPoi - 1 - 1].NumChars)
                                       break;
                                   if (!(k <= (Input.Instring?.Length ?? 0) && CMtch != false))
                                       break;
