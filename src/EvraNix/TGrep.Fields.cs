@@ -38,7 +38,7 @@ namespace EvraNix
       Params = new char[256];
     }
     /// <summary>Gives this copy its own Params, so changing it leaves the token table alone.</summary>
-    public void bt()
+    public void CloneParams()
     {
       Params = (char[])Params.Clone();
     }

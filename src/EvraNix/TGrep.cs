@@ -688,7 +688,7 @@ namespace EvraNix
       if (regix < 1)
           regix = 1;
       GetRegExpToken = FregExp[regix - 1];
-      GetRegExpToken.bt();
+      GetRegExpToken.CloneParams();
       return GetRegExpToken;
     }
 
@@ -998,7 +998,7 @@ namespace EvraNix
     {get {
       TGrepToken Result = default(TGrepToken);
       Result = GetRegExpToken(regix);
-      Result.bt();
+      Result.CloneParams();
       return Result;
     }
     }
