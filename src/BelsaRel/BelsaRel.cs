@@ -145,11 +145,11 @@ namespace BelsaRel
 		/// <summary>
 		/// No equality check, so every assignment notifies the owner, even an unchanged one.
 		/// </summary>
-		internal void SetDAteOrder(TDateOrder value)
+		internal void SetDateOrder(TDateOrder value)
 		{
 			FDateOrder = value;
 			Changed();
-		} //SetDAteOrder
+		} //SetDateOrder
 		
 		
 		/// <summary>
@@ -236,7 +236,7 @@ namespace BelsaRel
 			}
 			set
 			{
-				SetDAteOrder(value);
+				SetDateOrder(value);
 			}
 		} //DateOrder
 		
