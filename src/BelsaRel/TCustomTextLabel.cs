@@ -141,7 +141,7 @@ namespace BelsaRel
 			Changed();
 		}
 		
-		internal void SetTxtLblScreenPos( [System.Runtime.InteropServices.In] TTxtLblAttachMode value)
+		internal void SetTxtLblAttachMode( [System.Runtime.InteropServices.In] TTxtLblAttachMode value)
 		{
 			FAttachDat = value;
 			Changed();
@@ -259,7 +259,7 @@ namespace BelsaRel
 			}
 			set
 			{
-				SetTxtLblScreenPos(value);
+				SetTxtLblAttachMode(value);
 			}
 		}
 		
