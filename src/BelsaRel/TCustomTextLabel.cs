@@ -172,12 +172,12 @@ namespace BelsaRel
 			FLayer = 1;
 			FXShadow = 0;
 			FYShadow = 0;
-			FColorShadow = (Borland.Vcl.TColor) 8421504;
+			FColorShadow = Borland.Vcl.TColor.clGray;
 			FAlignment = Borland.Vcl.TAlignment.taCenter;
 			FVertAlign = TVerticalAlignment.vaBottom;
 			FAttachDat = TTxtLblAttachMode.tlamNone;
-			FColorBkg = (Borland.Vcl.TColor) 12632256;
-			FColorBrd = (Borland.Vcl.TColor) 0;
+			FColorBkg = Borland.Vcl.TColor.clSilver;
+			FColorBrd = Borland.Vcl.TColor.clBlack;
 			FTransPar = false;
 			FCaption = "";
 			FMode = TTxtLblMode.tlsimple;
@@ -830,7 +830,7 @@ namespace BelsaRel
 			XmlTag i = default(XmlTag);
 			Instring = Borland.Vcl.Units.SysUtils.LowerCase(Instring);
 			i = XmlTag.xmlPosXY;
-			while (((Borland.Delphi.Units.System.CompareStr(Instring, XmlTagIds.xmlCLblTagIds[(byte) i]) != 0) && ((byte) (i) < 12)))
+			while (((Borland.Delphi.Units.System.CompareStr(Instring, XmlTagIds.xmlCLblTagIds[(byte) i]) != 0) && (i < XmlTag.xmlUnknown)))
 			{
 				i = (XmlTag) ((byte) (i) + 1);
 			}
