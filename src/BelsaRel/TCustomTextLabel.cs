@@ -546,7 +546,7 @@ namespace BelsaRel
 			string contents = null;
 			bool found = false;
 			result = false;
-			// DataID is lowered here and each line is lowered at 523, so the id match does not
+			// DataID is lowered here and each line is lowered as it is read, so the id match does not
 			// depend on case.
 			DataID = Borland.Vcl.Units.SysUtils.LowerCase(DataID);
 			do 
