@@ -996,8 +996,7 @@ namespace EvraNix
     [System.Runtime.CompilerServices.IndexerName("RegExpToken")][Browsable(false)]
     public TGrepToken this[Int32 regix]
     {get {
-      TGrepToken Result = default(TGrepToken);
-      Result = GetRegExpToken(regix);
+      TGrepToken Result = GetRegExpToken(regix);
       Result.CloneParams();
       return Result;
     }
