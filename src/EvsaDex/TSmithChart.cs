@@ -42,17 +42,11 @@ namespace EvsaDex
 		}
 		internal TCrossHair GetCrossHair()
 		{
-			TCrossHair result = null;
-
-			result = FCrossHair[0];
-			return result;
+			return FCrossHair[0];
 		}
 		internal double GetCrossHairPosX()
 		{
-			double result = 0.0;
-
-			result = FCrossHair[0].PosX;
-			return result;
+			return FCrossHair[0].PosX;
 		}
 		internal void  SetCrossHairPosX(double value)
 		{
@@ -60,10 +54,7 @@ namespace EvsaDex
 		}
 		internal double GetCrossHairPosY()
 		{
-			double result = 0.0;
-
-			result = FCrossHair[0].PosY;
-			return result;
+			return FCrossHair[0].PosY;
 		}
 		internal void  SetCrossHairPosY(double value)
 		{
@@ -91,31 +82,19 @@ namespace EvsaDex
 		}
 		internal double GetRangeLowX()
 		{
-			double result = 0.0;
-
-			result = FScalePropsX[0].RangeLow;
-			return result;
+			return FScalePropsX[0].RangeLow;
 		}
 		internal double GetRangeLowY()
 		{
-			double result = 0.0;
-
-			result = FScalePropsY[0].RangeLow;
-			return result;
+			return FScalePropsY[0].RangeLow;
 		}
 		internal double GetRangeHighX()
 		{
-			double result = 0.0;
-
-			result = FScalePropsX[0].RangeHigh;
-			return result;
+			return FScalePropsX[0].RangeHigh;
 		}
 		internal double GetRangeHighY()
 		{
-			double result = 0.0;
-
-			result = FScalePropsY[0].RangeHigh;
-			return result;
+			return FScalePropsY[0].RangeHigh;
 		}
 		internal void  SetRangeLowX(double value)
 		{
@@ -426,12 +405,8 @@ namespace EvsaDex
 //public methods
 		public double CalcReflectionReal(double Resistance, double Reactance)
 		{
-			double result = 0.0;
-			double d = 0;
-
-			d = 1 / (1 + Resistance);
-			result = 1 - 2 / (1 / d + Reactance * Reactance * d);
-			return result;
+			double d = 1 / (1 + Resistance);
+			return 1 - 2 / (1 / d + Reactance * Reactance * d);
 		}
 
 		/// <summary>
@@ -522,10 +497,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = false;
-
-				result = base.SuppressPaint;
-				return result;
+				return base.SuppressPaint;
 			}
 			set
 			{
@@ -554,10 +526,7 @@ namespace EvsaDex
 
 		public int  AddTextLabel(double PosX, double PosY, Borland.Vcl.TColor TxtColor, string Txt, int PropertyTemplate)
 		{
-			int result = 0;
-
-			result = base.AddTextLabel(PosX, PosY, TxtColor, Txt, PropertyTemplate);
-			return result;
+			return base.AddTextLabel(PosX, PosY, TxtColor, Txt, PropertyTemplate);
 		}
 
 		public void  AllTextLabelsOff()
@@ -608,10 +577,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = 0.0;
-
-				result = GetCrossHairPosX();
-				return result;
+				return GetCrossHairPosX();
 			}
 			set
 			{
@@ -624,10 +590,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = 0.0;
-
-				result = GetCrossHairPosY();
-				return result;
+				return GetCrossHairPosY();
 			}
 			set
 			{
@@ -650,10 +613,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.DataTag;
-				return result;
+				return base.DataTag;
 			}
 			set
 			{
@@ -666,10 +626,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.NumItems;
-				return result;
+				return base.NumItems;
 			}
 		}
 
@@ -720,10 +677,7 @@ namespace EvsaDex
 
 		public int  RemoveItemsByClass(byte ClassNumber)
 		{
-			int result = 0;
-
-			result = base.RemoveItemsByClass(ClassNumber);
-			return result;
+			return base.RemoveItemsByClass(ClassNumber);
 		}
 
 		public void  FindMinMax(double RangeLoX, double RangeLoY, double RangeHiX, double RangeHiY, ref double MinX, ref double MinY, ref double MaxX, ref double MaxY)
@@ -733,10 +687,7 @@ namespace EvsaDex
 
 		public int get_ItemCount(TrcItem it)
 		{
-			int result = 0;
-
-			result = base.get_ItemCount(it);
-			return result;
+			return base.get_ItemCount(it);
 		}
 
 		public void  SetTextLabel(int Idx, double PosX, double PosY, Borland.Vcl.TColor TxtColor, string Txt, int PropertyTemplate)
@@ -746,10 +697,7 @@ namespace EvsaDex
 
 		public EvsaDex.TTextLabel get_TextLabels(int ix)
 		{
-			EvsaDex.TTextLabel result = default(EvsaDex.TTextLabel);
-
-			result = base.get_TextLabels(ix);
-			return result;
+			return base.get_TextLabels(ix);
 		}
 
 		public void  set_TextLabels(int ix, EvsaDex.TTextLabel value)
@@ -759,10 +707,7 @@ namespace EvsaDex
 
 		public int  MarkItemsInWindow(double ReflRealLow, double ReflImagLow, double ReflRealHigh, double ReflImagHigh, TrcItem ItemID, byte ClassNumber)
 		{
-			int result = 0;
-
-			result = base.MarkItemsInWindow(ReflRealLow, ReflImagLow, ReflRealHigh, ReflImagHigh, ItemID, ClassNumber);
-			return result;
+			return base.MarkItemsInWindow(ReflRealLow, ReflImagLow, ReflRealHigh, ReflImagHigh, ItemID, ClassNumber);
 		}
 
 		public void  MarkAllItems(TrcItem ItemID, byte ClassNumber)
@@ -772,10 +717,7 @@ namespace EvsaDex
 
 		public bool get_ClassVisible(byte cnum)
 		{
-			bool result = false;
-
-			result = base.get_ClassVisible(cnum);
-			return result;
+			return base.get_ClassVisible(cnum);
 		}
 
 		public void  set_ClassVisible(byte cnum, bool value)
@@ -793,10 +735,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = 0.0;
-
-				result = FMousePosX;
-				return result;
+				return FMousePosX;
 			}
 		}
 
@@ -805,19 +744,13 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = 0.0;
-
-				result = FMousePosY;
-				return result;
+				return FMousePosY;
 			}
 		}
 
 		public Borland.Vcl.TFont get_Font()
 		{
-			Borland.Vcl.TFont result = null;
-
-			result = base.Font;
-			return result;
+			return base.Font;
 		}
 
 		public void  set_Font(Borland.Vcl.TFont Value)
@@ -827,10 +760,7 @@ namespace EvsaDex
 
 		public bool  stored_Font()
 		{
-			bool result = false;
-
-			result = base.stored_Font();
-			return result;
+			return base.stored_Font();
 		}
 
 		[Browsable(true)]
@@ -839,10 +769,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TAlign result = default(Borland.Vcl.TAlign);
-
-				result = base.Align;
-				return result;
+				return base.Align;
 			}
 			set
 			{
@@ -852,10 +779,7 @@ namespace EvsaDex
 
 		public bool get_Visible()
 		{
-			bool result = false;
-
-			result = base.Visible;
-			return result;
+			return base.Visible;
 		}
 
 		public void  set_Visible(bool Value)
@@ -865,18 +789,12 @@ namespace EvsaDex
 
 		public bool  stored_Visible()
 		{
-			bool result = false;
-
-			result = base.stored_Visible();
-			return result;
+			return base.stored_Visible();
 		}
 
 		public bool get_ShowHint()
 		{
-			bool result = false;
-
-			result = base.ShowHint;
-			return result;
+			return base.ShowHint;
 		}
 
 		public void  set_ShowHint(bool Value)
@@ -886,10 +804,7 @@ namespace EvsaDex
 
 		public bool  stored_ShowHint()
 		{
-			bool result = false;
-
-			result = base.stored_ShowHint();
-			return result;
+			return base.stored_ShowHint();
 		}
 
 		[Browsable(true)]
@@ -897,10 +812,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TPopupMenu result = null;
-
-				result = base.PopupMenu;
-				return result;
+				return base.PopupMenu;
 			}
 			set
 			{
@@ -910,10 +822,7 @@ namespace EvsaDex
 
 		public Borland.Vcl.TAnchors get_Anchors()
 		{
-			Borland.Vcl.TAnchors result = default(Borland.Vcl.TAnchors);
-
-			result = base.Anchors;
-			return result;
+			return base.Anchors;
 		}
 
 		public void  set_Anchors(Borland.Vcl.TAnchors Value)
@@ -923,10 +832,7 @@ namespace EvsaDex
 
 		public bool  stored_Anchors()
 		{
-			bool result = false;
-
-			result = base.stored_Anchors();
-			return result;
+			return base.stored_Anchors();
 		}
 
 		[Browsable(true)]
@@ -934,10 +840,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TSizeConstraints result = null;
-
-				result = base.Constraints;
-				return result;
+				return base.Constraints;
 			}
 			[param: In]
 			set
@@ -952,10 +855,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.MarginLeft;
-				return result;
+				return base.MarginLeft;
 			}
 			set
 			{
@@ -969,10 +869,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.MarginRight;
-				return result;
+				return base.MarginRight;
 			}
 			set
 			{
@@ -986,10 +883,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.MarginTop;
-				return result;
+				return base.MarginTop;
 			}
 			set
 			{
@@ -1003,10 +897,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.MarginBottom;
-				return result;
+				return base.MarginBottom;
 			}
 			set
 			{
@@ -1019,10 +910,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.AllocSize;
-				return result;
+				return base.AllocSize;
 			}
 			set
 			{
@@ -1035,10 +923,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = false;
-
-				result = base.AutoRedraw;
-				return result;
+				return base.AutoRedraw;
 			}
 			set
 			{
@@ -1051,10 +936,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				byte result = 0;
-
-				result = base.ClassDefault;
-				return result;
+				return base.ClassDefault;
 			}
 			set
 			{
@@ -1067,10 +949,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = FGridColLight;
-				return result;
+				return FGridColLight;
 			}
 			set
 			{
@@ -1083,10 +962,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = FGridColDark;
-				return result;
+				return FGridColDark;
 			}
 			set
 			{
@@ -1100,10 +976,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = base.DataColor;
-				return result;
+				return base.DataColor;
 			}
 			set
 			{
@@ -1117,10 +990,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TPenStyle result = default(Borland.Vcl.TPenStyle);
-
-				result = base.PenStyle;
-				return result;
+				return base.PenStyle;
 			}
 			set
 			{
@@ -1134,10 +1004,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = base.FillColor;
-				return result;
+				return base.FillColor;
 			}
 			set
 			{
@@ -1151,10 +1018,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = base.ChartColor;
-				return result;
+				return base.ChartColor;
 			}
 			set
 			{
@@ -1168,10 +1032,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = base.ChartFrameColor;
-				return result;
+				return base.ChartFrameColor;
 			}
 			set
 			{
@@ -1185,10 +1046,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = base.WindColor;
-				return result;
+				return base.WindColor;
 			}
 			set
 			{
@@ -1201,10 +1059,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = FDiagramColor;
-				return result;
+				return FDiagramColor;
 			}
 			set
 			{
@@ -1218,10 +1073,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				byte result = 0;
-
-				result = base.LineWidth;
-				return result;
+				return base.LineWidth;
 			}
 			set
 			{
@@ -1234,10 +1086,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TCrossHair result = null;
-
-				result = GetCrossHair();
-				return result;
+				return GetCrossHair();
 			}
 			set
 			{
@@ -1250,10 +1099,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				string result = "";
-
-				result = base.Caption;
-				return result;
+				return base.Caption;
 			}
 			set
 			{
@@ -1266,10 +1112,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.CaptionPosX;
-				return result;
+				return base.CaptionPosX;
 			}
 			set
 			{
@@ -1282,10 +1125,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.CaptionPosY;
-				return result;
+				return base.CaptionPosY;
 			}
 			set
 			{
@@ -1298,10 +1138,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TAlignment result = default(Borland.Vcl.TAlignment);
-
-				result = base.CaptionAlignment;
-				return result;
+				return base.CaptionAlignment;
 			}
 			set
 			{
@@ -1314,10 +1151,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TCaptionAnchorHoriz result = default(TCaptionAnchorHoriz);
-
-				result = base.CaptionAnchorHoriz;
-				return result;
+				return base.CaptionAnchorHoriz;
 			}
 			set
 			{
@@ -1330,10 +1164,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TCaptionAnchorVert result = default(TCaptionAnchorVert);
-
-				result = base.CaptionAnchorVert;
-				return result;
+				return base.CaptionAnchorVert;
 			}
 			set
 			{
@@ -1346,10 +1177,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = 0.0;
-
-				result = GetRangeLowX();
-				return result;
+				return GetRangeLowX();
 			}
 			set
 			{
@@ -1362,10 +1190,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = 0.0;
-
-				result = GetRangeHighX();
-				return result;
+				return GetRangeHighX();
 			}
 			set
 			{
@@ -1378,10 +1203,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = 0.0;
-
-				result = GetRangeLowY();
-				return result;
+				return GetRangeLowY();
 			}
 			set
 			{
@@ -1394,10 +1216,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				double result = 0.0;
-
-				result = GetRangeHighY();
-				return result;
+				return GetRangeHighY();
 			}
 			set
 			{
@@ -1410,10 +1229,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TMouseActMode result = default(TMouseActMode);
-
-				result = base.MouseAction;
-				return result;
+				return base.MouseAction;
 			}
 			set
 			{
@@ -1426,10 +1242,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = false;
-
-				result = base.MouseCursorFixed;
-				return result;
+				return base.MouseCursorFixed;
 			}
 			set
 			{
@@ -1443,10 +1256,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				int result = 0;
-
-				result = base.ShadowWidth;
-				return result;
+				return base.ShadowWidth;
 			}
 			set
 			{
@@ -1459,10 +1269,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TShadowStyle result = default(TShadowStyle);
-
-				result = base.ShadowStyle;
-				return result;
+				return base.ShadowStyle;
 			}
 			set
 			{
@@ -1475,10 +1282,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = base.ShadowColor;
-				return result;
+				return base.ShadowColor;
 			}
 			set
 			{
@@ -1491,10 +1295,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = base.ShadowBakColor;
-				return result;
+				return base.ShadowBakColor;
 			}
 			set
 			{
@@ -1507,10 +1308,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TFontStyles result = default(Borland.Vcl.TFontStyles);
-
-				result = base.TextFontStyle;
-				return result;
+				return base.TextFontStyle;
 			}
 			set
 			{
@@ -1523,10 +1321,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				TTextBkg result = default(TTextBkg);
-
-				result = base.TextBkStyle;
-				return result;
+				return base.TextBkStyle;
 			}
 			set
 			{
@@ -1539,10 +1334,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TColor result = default(Borland.Vcl.TColor);
-
-				result = base.TextBkColor;
-				return result;
+				return base.TextBkColor;
 			}
 			set
 			{
@@ -1555,10 +1347,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				Borland.Vcl.TAlignment result = default(Borland.Vcl.TAlignment);
-
-				result = base.TextAlignment;
-				return result;
+				return base.TextAlignment;
 			}
 			set
 			{
@@ -1571,10 +1360,7 @@ namespace EvsaDex
 		{
 			get
 			{
-				bool result = false;
-
-				result = base.TransparentItems;
-				return result;
+				return base.TransparentItems;
 			}
 			set
 			{
@@ -1585,10 +1371,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnClick()
 		{
-			Borland.Vcl.TNotifyEvent result = null;
-
-			result = base.get_OnClick();
-			return result;
+			return base.get_OnClick();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1600,10 +1383,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public bool  stored_OnClick()
 		{
-			bool result = false;
-
-			result = base.stored_OnClick();
-			return result;
+			return base.stored_OnClick();
 		}
 
 		public event Borland.Vcl.TNotifyEvent OnClick
@@ -1623,10 +1403,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnDblClick()
 		{
-			Borland.Vcl.TNotifyEvent result = null;
-
-			result = base.get_OnDblClick();
-			return result;
+			return base.get_OnDblClick();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1652,10 +1429,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseMoveEvent get_OnMouseMove()
 		{
-			Borland.Vcl.TMouseMoveEvent result = null;
-
-			result = base.get_OnMouseMove();
-			return result;
+			return base.get_OnMouseMove();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1681,10 +1455,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseEvent get_OnMouseDown()
 		{
-			Borland.Vcl.TMouseEvent result = null;
-
-			result = base.get_OnMouseDown();
-			return result;
+			return base.get_OnMouseDown();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1710,10 +1481,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseEvent get_OnMouseUp()
 		{
-			Borland.Vcl.TMouseEvent result = null;
-
-			result = base.get_OnMouseUp();
-			return result;
+			return base.get_OnMouseUp();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1739,10 +1507,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public EvsaDex.TMouseMoveInChartEvent get_OnMouseMoveInChart()
 		{
-			EvsaDex.TMouseMoveInChartEvent result = null;
-
-			result = base.get_OnMouseMoveInChart();
-			return result;
+			return base.get_OnMouseMoveInChart();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1768,10 +1533,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyEvent get_OnKeyDown()
 		{
-			Borland.Vcl.TKeyEvent result = null;
-
-			result = base.get_OnKeyDown();
-			return result;
+			return base.get_OnKeyDown();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1797,10 +1559,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyEvent get_OnKeyUp()
 		{
-			Borland.Vcl.TKeyEvent result = null;
-
-			result = base.get_OnKeyUp();
-			return result;
+			return base.get_OnKeyUp();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1826,10 +1585,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyPressEvent get_OnKeyPress()
 		{
-			Borland.Vcl.TKeyPressEvent result = null;
-
-			result = base.get_OnKeyPress();
-			return result;
+			return base.get_OnKeyPress();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1855,10 +1611,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnMouseEnter()
 		{
-			Borland.Vcl.TNotifyEvent result = null;
-
-			result = base.get_OnMouseEnter();
-			return result;
+			return base.get_OnMouseEnter();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1884,10 +1637,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnMouseLeave()
 		{
-			Borland.Vcl.TNotifyEvent result = null;
-
-			result = base.get_OnMouseLeave();
-			return result;
+			return base.get_OnMouseLeave();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1913,10 +1663,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelEvent get_OnMouseWheel()
 		{
-			Borland.Vcl.TMouseWheelEvent result = null;
-
-			result = base.OnMouseWheel;
-			return result;
+			return base.OnMouseWheel;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1928,10 +1675,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelUpDownEvent get_OnMouseWheelUp()
 		{
-			Borland.Vcl.TMouseWheelUpDownEvent result = null;
-
-			result = base.OnMouseWheelUp;
-			return result;
+			return base.OnMouseWheelUp;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1943,10 +1687,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelUpDownEvent get_OnMouseWheelDown()
 		{
-			Borland.Vcl.TMouseWheelUpDownEvent result = null;
-
-			result = base.OnMouseWheelDown;
-			return result;
+			return base.OnMouseWheelDown;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1958,10 +1699,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TZoomPanEvent get_OnZoomPan()
 		{
-			TZoomPanEvent result = null;
-
-			result = base.get_OnZoomPan();
-			return result;
+			return base.get_OnZoomPan();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1987,10 +1725,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public EvsaDex.TRenderEvent get_OnDataRendered()
 		{
-			EvsaDex.TRenderEvent result = null;
-
-			result = base.get_OnDataRendered();
-			return result;
+			return base.get_OnDataRendered();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -2016,10 +1751,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public EvsaDex.TCrossHairMoveEvent get_OnCrossHairMove()
 		{
-			EvsaDex.TCrossHairMoveEvent result = null;
-
-			result = base.get_OnCrossHairMove();
-			return result;
+			return base.get_OnCrossHairMove();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -2045,10 +1777,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TTextLabelMoveEvent get_OnTextLabelMove()
 		{
-			TTextLabelMoveEvent result = null;
-
-			result = base.get_OnTextLabelMove();
-			return result;
+			return base.get_OnTextLabelMove();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -2074,10 +1803,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TCanResizeEvent get_OnCanResize()
 		{
-			Borland.Vcl.TCanResizeEvent result = null;
-
-			result = base.get_OnCanResize();
-			return result;
+			return base.get_OnCanResize();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -2103,10 +1829,7 @@ namespace EvsaDex
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnResize()
 		{
-			Borland.Vcl.TNotifyEvent result = null;
-
-			result = base.get_OnResize();
-			return result;
+			return base.get_OnResize();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
