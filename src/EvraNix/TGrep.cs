@@ -682,14 +682,14 @@ namespace EvraNix
     /// </summary>
     internal TGrepToken GetRegExpToken(Int32 regix)
     {
-      TGrepToken GetRegExpToken = default(TGrepToken);
+      TGrepToken result = default(TGrepToken);
       if (regix > FLengRegExp)
           regix = FLengRegExp;
       if (regix < 1)
           regix = 1;
-      GetRegExpToken = FregExp[regix - 1];
-      GetRegExpToken.CloneParams();
-      return GetRegExpToken;
+      result = FregExp[regix - 1];
+      result.CloneParams();
+      return result;
     }
 
     /// <summary>
@@ -935,7 +935,7 @@ namespace EvraNix
     /// </summary>
     public bool MatchString(string Instring,ref Int32 MatchPos)
     {
-      bool MatchString = default(bool);
+      bool result = default(bool);
 
       Int32 i = default(Int32);
       InputStringHolder input = new InputStringHolder();
@@ -947,11 +947,11 @@ namespace EvraNix
         {
           if ((FSrcStartPos > (input.Instring?.Length ?? 0)) && ((input.Instring?.Length ?? 0) > 0))
             {
-              MatchString = false;
+              result = false;
             }
           else
             {
-              MatchString = true;
+              result = true;
               FMatchEndPos = input.Instring?.Length ?? 0;
               FMatchStartPos = 1;
               MatchPos = 1;
@@ -967,16 +967,16 @@ namespace EvraNix
           // The first attempt is made at SearchStartPos. A pattern anchored with ^ gets no other
           // attempt, since taBol matches only at position 1.
           i = FSrcStartPos;
-          MatchString = MatchToken(ref input,this,i,1);
-          if (!(MatchString) && FregExp[0].Action != TGrepTokenAct.taBol)
+          result = MatchToken(ref input,this,i,1);
+          if (!(result) && FregExp[0].Action != TGrepTokenAct.taBol)
             {
               // Unanchored patterns move the start one character at a time. The last start tried
               // is the string length, unless the search already began at or past it.
               while (true)
                 {
                   i++;
-                  MatchString = MatchToken(ref input,this,i,1);
-                  if (MatchString)
+                  result = MatchToken(ref input,this,i,1);
+                  if (result)
                     {
                       break;
                     };
@@ -988,7 +988,7 @@ namespace EvraNix
           MatchPos = FregExp[0].ValidFrom;
           FMatchStartPos = FregExp[0].ValidFrom;
         };
-      return MatchString;
+      return result;
     }
     /// <summary>
     /// Reads a compiled token through the same clamping as GetRegExpToken.
