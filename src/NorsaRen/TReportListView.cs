@@ -125,9 +125,7 @@ namespace NorsaRen {
 		internal Borland.Vcl.TSpeedButton FSBERCancel;
 		
 		internal double GetAsNumber(int ACol, int ARow) {
-			double tempRealOut = default(double);
-			tempRealOut = FRLData.Strings.get_AsNumber(ACol, ARow);
-			return tempRealOut;
+			return FRLData.Strings.get_AsNumber(ACol, ARow);
 		}
 		
 		internal TNameStrType GetColName(int ColNr) {
@@ -138,9 +136,7 @@ namespace NorsaRen {
 		}
 		
 		internal bool GetCheckedCol(int ColNr) {
-			bool tempRealOut = default(bool);
-			tempRealOut = FRLData.GetCheckedCol(ColNr);
-			return tempRealOut;
+			return FRLData.GetCheckedCol(ColNr);
 		}
 		
 		/// <summary>
@@ -157,15 +153,11 @@ namespace NorsaRen {
 		}
 		
 		internal int GetDefColWidth() {
-			int tempRealOut = default(int);
-			tempRealOut = base.DefaultColWidth;
-			return tempRealOut;
+			return base.DefaultColWidth;
 		}
 		
 		internal int GetDefRowHeight() {
-			int tempRealOut = default(int);
-			tempRealOut = base.DefaultRowHeight;
-			return tempRealOut;
+			return base.DefaultRowHeight;
 		}
 		
 		internal TColFmtString GetColumnFormat(int ColNr) {
@@ -176,15 +168,11 @@ namespace NorsaRen {
 		}
 		
 		internal string GetCommonHeader() {
-			string tempRealOut = default(string);
-			tempRealOut = FRLData.FCommonHeader;
-			return tempRealOut;
+			return FRLData.FCommonHeader;
 		}
 		
 		internal string GetDataID() {
-			string tempRealOut = default(string);
-			tempRealOut = FRLData.FDataID;
-			return tempRealOut;
+			return FRLData.FDataID;
 		}
 		
 		internal Borland.Delphi.ShortString GetElem(int ACol, int ARow) {
@@ -275,63 +263,45 @@ namespace NorsaRen {
 		}
 		
 		internal int GetSortColumn() {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FSortColumn;
-			return tempRealOut;
+			return FRLData.FSortColumn;
 		}
 		
 		internal bool GetSortOrder() {
-			bool tempRealOut = default(bool);
-			tempRealOut = FRLData.FSortOrder;
-			return tempRealOut;
+			return FRLData.FSortOrder;
 		}
 		
 		internal int GetNrRows() {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FNrOfRows;
-			return tempRealOut;
+			return FRLData.FNrOfRows;
 		}
 		
 		internal int GetNrCols() {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FNrOfCols;
-			return tempRealOut;
+			return FRLData.FNrOfCols;
 		}
 		
 		/// <summary>
 		/// Returns the grid row, header rows included, not a data row number.
 		/// </summary>
 		internal int GetTopRow() {
-			int tempRealOut = default(int);
-			tempRealOut = base.TopRow;
-			return tempRealOut;
+			return base.TopRow;
 		}
 		
 		/// <summary>
 		/// Columns are exposed 1-based, while the base grid counts them from 0.
 		/// </summary>
 		internal int GetLeftCol() {
-			int tempRealOut = default(int);
-			tempRealOut = base.LeftCol + 1;
-			return tempRealOut;
+			return base.LeftCol + 1;
 		}
 		
 		internal string GetComment() {
-			string tempRealOut = default(string);
-			tempRealOut = FRLData.FComment;
-			return tempRealOut;
+			return FRLData.FComment;
 		}
 		
 		internal string GetCellDefaultValue(int ACol, int ARow) {
-			string tempRealOut = default(string);
-			tempRealOut = FRLData.GetCellDefaultValue(ACol, ARow);
-			return tempRealOut;
+			return FRLData.GetCellDefaultValue(ACol, ARow);
 		}
 		
 		internal int GetSortColumnSec() {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FSortColumnSec;
-			return tempRealOut;
+			return FRLData.FSortColumnSec;
 		}
 		
 		/// <summary>
@@ -2447,9 +2417,7 @@ namespace NorsaRen {
 		/// </summary>
 		public int AddRow() {
 			SetNrRows(FRLData.FNrOfRows + 1);
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FNrOfRows;
-			return tempRealOut;
+			return FRLData.FNrOfRows;
 		}
 		
 		/// <summary>
@@ -2461,9 +2429,7 @@ namespace NorsaRen {
 		public double this[int ACol, int ARow] {
 			#region Get
 			get {
-				double tempRealOut = default(double);
-				tempRealOut = GetAsNumber(ACol, ARow);
-				return tempRealOut;
+				return GetAsNumber(ACol, ARow);
 			}
 			#endregion
 			
@@ -2684,18 +2650,14 @@ namespace NorsaRen {
 		}
 		
 		public int ColumnIndex(string Head, bool PartialMatch) {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.ColumnIndex(Head, PartialMatch);
-			return tempRealOut;
+			return FRLData.ColumnIndex(Head, PartialMatch);
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public string Comment {
 			#region Get
 			get {
-				string tempRealOut = default(string);
-				tempRealOut = GetComment();
-				return tempRealOut;
+				return GetComment();
 			}
 			#endregion
 			
@@ -2719,9 +2681,7 @@ namespace NorsaRen {
 		public string DataID {
 			#region Get
 			get {
-				string tempRealOut = default(string);
-				tempRealOut = GetDataID();
-				return tempRealOut;
+				return GetDataID();
 			}
 			#endregion
 			
@@ -2735,9 +2695,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public string get_DefaultValue(int ACol, int ARow) {
-			string tempRealOut = default(string);
-			tempRealOut = GetCellDefaultValue(ACol, ARow);
-			return tempRealOut;
+			return GetCellDefaultValue(ACol, ARow);
 		}
 		
 		/// <summary>
@@ -2791,9 +2749,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ElemChecked(int ACol, int ARow) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetElemChecked(ACol, ARow);
-			return tempRealOut;
+			return GetElemChecked(ACol, ARow);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2895,9 +2851,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public int get_ColWidths(int Index) {
-			int tempRealOut = default(int);
-			tempRealOut = GetColWidths(Index);
-			return tempRealOut;
+			return GetColWidths(Index);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2921,9 +2875,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ColumnSelected(int c) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetColSelect(c);
-			return tempRealOut;
+			return GetColSelect(c);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2932,39 +2884,29 @@ namespace NorsaRen {
 		}
 		
 		public int CountCheckedElemsInCol(int Column) {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.CountCheckedElemsInCol(Column);
-			return tempRealOut;
+			return FRLData.CountCheckedElemsInCol(Column);
 		}
 		
 		public int CountCheckedElemsInRow(int Row) {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.CountCheckedElemsInRow(Row);
-			return tempRealOut;
+			return FRLData.CountCheckedElemsInRow(Row);
 		}
 		
 		public int EditRowEntries(int Row, int PosLeft, int PosTop, string FormCaption, string ButOKCaption, string ButCancelCaption) {
-			int tempRealOut = default(int);
-			tempRealOut = EditRowEntriesIntern(Row, null, PosLeft, PosTop, FormCaption, ButOKCaption, ButCancelCaption);
-			return tempRealOut;
+			return EditRowEntriesIntern(Row, null, PosLeft, PosTop, FormCaption, ButOKCaption, ButCancelCaption);
 		}
 		
 		/// <summary>
 		/// Uses default English captions and a created dialog.
 		/// </summary>
 		public int EditRowEntries(int Row, int PosLeft, int PosTop) {
-			int tempRealOut = default(int);
-			tempRealOut = EditRowEntriesIntern(Row, null, PosLeft, PosTop, "Editing Row " + Borland.Vcl.Units.SysUtils.IntToStr(Row), "OK", "Cancel");
-			return tempRealOut;
+			return EditRowEntriesIntern(Row, null, PosLeft, PosTop, "Editing Row " + Borland.Vcl.Units.SysUtils.IntToStr(Row), "OK", "Cancel");
 		}
 		
 		/// <summary>
 		/// The caller's form gets an empty caption, and no buttons are added to it.
 		/// </summary>
 		public int EditRowEntries(int Row, Borland.Vcl.TForm ContainerForm, int PosLeft, int PosTop) {
-			int tempRealOut = default(int);
-			tempRealOut = EditRowEntriesIntern(Row, ContainerForm, PosLeft, PosTop, "", "", "");
-			return tempRealOut;
+			return EditRowEntriesIntern(Row, ContainerForm, PosLeft, PosTop, "", "", "");
 		}
 		
 		/// <summary>
@@ -3041,9 +2983,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_IsCheckedColumn(int ColNr) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetCheckedCol(ColNr);
-			return tempRealOut;
+			return GetCheckedCol(ColNr);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3053,9 +2993,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TAlignment get_ColumnAlignment(int ColNr) {
-			Borland.Vcl.TAlignment tempRealOut = default(Borland.Vcl.TAlignment);
-			tempRealOut = GetColAlignment(ColNr);
-			return tempRealOut;
+			return GetColAlignment(ColNr);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3065,9 +3003,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ColumnEditable(int ColNr) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetColumnEditable(ColNr);
-			return tempRealOut;
+			return GetColumnEditable(ColNr);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3077,9 +3013,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ColumnIsPwd(int ColNr) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetColumnIsPwd(ColNr);
-			return tempRealOut;
+			return GetColumnIsPwd(ColNr);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3107,9 +3041,7 @@ namespace NorsaRen {
 		public int LastSortColumn {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetSortColumn();
-				return tempRealOut;
+				return GetSortColumn();
 			}
 			#endregion
 			
@@ -3119,9 +3051,7 @@ namespace NorsaRen {
 		public bool LastSortOrder {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = GetSortOrder();
-				return tempRealOut;
+				return GetSortOrder();
 			}
 			#endregion
 			
@@ -3139,9 +3069,7 @@ namespace NorsaRen {
 		public bool CheckMarksReadOnly {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FROCheckMarks;
-				return tempRealOut;
+				return FROCheckMarks;
 			}
 			#endregion
 			
@@ -3302,9 +3230,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_RowSelected(int r) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetRowSelect(r);
-			return tempRealOut;
+			return GetRowSelect(r);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3397,9 +3323,7 @@ namespace NorsaRen {
 		public int InterRowIndicatorPos {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FInterRowIndi;
-				return tempRealOut;
+				return FInterRowIndi;
 			}
 			#endregion
 			
@@ -3419,9 +3343,7 @@ namespace NorsaRen {
 		public int SecondarySortColumn {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetSortColumnSec();
-				return tempRealOut;
+				return GetSortColumnSec();
 			}
 			#endregion
 			
@@ -3469,9 +3391,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TRect Selection {
 			#region Get
 			get {
-				Borland.Vcl.TRect tempRealOut = default(Borland.Vcl.TRect);
-				tempRealOut = base.Selection;
-				return tempRealOut;
+				return base.Selection;
 			}
 			#endregion
 			
@@ -3487,9 +3407,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TInplaceEdit InplaceEditor {
 			#region Get
 			get {
-				Borland.Vcl.TInplaceEdit tempRealOut = default(Borland.Vcl.TInplaceEdit);
-				tempRealOut = base.InplaceEditor;
-				return tempRealOut;
+				return base.InplaceEditor;
 			}
 			#endregion
 			
@@ -3523,9 +3441,7 @@ namespace NorsaRen {
 		public bool SuppressPaint {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FSuppressPaint;
-				return tempRealOut;
+				return FSuppressPaint;
 			}
 			#endregion
 			
@@ -3549,9 +3465,7 @@ namespace NorsaRen {
 		public int NrOfColumns {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetNrCols();
-				return tempRealOut;
+				return GetNrCols();
 			}
 			#endregion
 			
@@ -3567,9 +3481,7 @@ namespace NorsaRen {
 		public int NrOfRows {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetNrRows();
-				return tempRealOut;
+				return GetNrRows();
 			}
 			#endregion
 			
@@ -3586,9 +3498,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TAlign Align {
 			#region Get
 			get {
-				Borland.Vcl.TAlign tempRealOut = default(Borland.Vcl.TAlign);
-				tempRealOut = base.Align;
-				return tempRealOut;
+				return base.Align;
 			}
 			#endregion
 			
@@ -3602,9 +3512,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TAnchors get_Anchors() {
-			Borland.Vcl.TAnchors tempRealOut = default(Borland.Vcl.TAnchors);
-			tempRealOut = base.Anchors;
-			return tempRealOut;
+			return base.Anchors;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3613,18 +3521,14 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Anchors() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Anchors();
-			return tempRealOut;
+			return base.stored_Anchors();
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		public Borland.Vcl.TSizeConstraints Constraints {
 			#region Get
 			get {
-				Borland.Vcl.TSizeConstraints tempRealOut = default(Borland.Vcl.TSizeConstraints);
-				tempRealOut = base.Constraints;
-				return tempRealOut;
+				return base.Constraints;
 			}
 			#endregion
 			
@@ -3639,9 +3543,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TBiDiMode get_BiDiMode() {
-			Borland.Vcl.TBiDiMode tempRealOut = default(Borland.Vcl.TBiDiMode);
-			tempRealOut = base.BiDiMode;
-			return tempRealOut;
+			return base.BiDiMode;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3650,9 +3552,7 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_BiDiMode() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_BiDiMode();
-			return tempRealOut;
+			return base.stored_BiDiMode();
 		}
 		
 		[System.ComponentModel.DefaultValue((short) (-1))]
@@ -3660,9 +3560,7 @@ namespace NorsaRen {
 		public bool ParentBiDiMode {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentBiDiMode;
-				return tempRealOut;
+				return base.ParentBiDiMode;
 			}
 			#endregion
 			
@@ -3679,9 +3577,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TCursor DragCursor {
 			#region Get
 			get {
-				Borland.Vcl.TCursor tempRealOut = default(Borland.Vcl.TCursor);
-				tempRealOut = base.DragCursor;
-				return tempRealOut;
+				return base.DragCursor;
 			}
 			#endregion
 			
@@ -3695,9 +3591,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TEndDragEvent get_OnEndDock() {
-			Borland.Vcl.TEndDragEvent tempRealOut = default(Borland.Vcl.TEndDragEvent);
-			tempRealOut = base.OnEndDock;
-			return tempRealOut;
+			return base.OnEndDock;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3710,9 +3604,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TDragKind DragKind {
 			#region Get
 			get {
-				Borland.Vcl.TDragKind tempRealOut = default(Borland.Vcl.TDragKind);
-				tempRealOut = base.DragKind;
-				return tempRealOut;
+				return base.DragKind;
 			}
 			#endregion
 			
@@ -3726,9 +3618,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TStartDockEvent get_OnStartDock() {
-			Borland.Vcl.TStartDockEvent tempRealOut = default(Borland.Vcl.TStartDockEvent);
-			tempRealOut = base.OnStartDock;
-			return tempRealOut;
+			return base.OnStartDock;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3738,9 +3628,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TStartDragEvent get_OnStartDrag() {
-			Borland.Vcl.TStartDragEvent tempRealOut = default(Borland.Vcl.TStartDragEvent);
-			tempRealOut = base.OnStartDrag;
-			return tempRealOut;
+			return base.OnStartDrag;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3753,9 +3641,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TDragMode DragMode {
 			#region Get
 			get {
-				Borland.Vcl.TDragMode tempRealOut = default(Borland.Vcl.TDragMode);
-				tempRealOut = base.DragMode;
-				return tempRealOut;
+				return base.DragMode;
 			}
 			#endregion
 			
@@ -3769,9 +3655,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDragDropEvent get_OnDragDrop() {
-			Borland.Vcl.TDragDropEvent tempRealOut = default(Borland.Vcl.TDragDropEvent);
-			tempRealOut = base.OnDragDrop;
-			return tempRealOut;
+			return base.OnDragDrop;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3781,9 +3665,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDragOverEvent get_OnDragOver() {
-			Borland.Vcl.TDragOverEvent tempRealOut = default(Borland.Vcl.TDragOverEvent);
-			tempRealOut = base.OnDragOver;
-			return tempRealOut;
+			return base.OnDragOver;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3793,9 +3675,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TEndDragEvent get_OnEndDrag() {
-			Borland.Vcl.TEndDragEvent tempRealOut = default(Borland.Vcl.TEndDragEvent);
-			tempRealOut = base.OnEndDrag;
-			return tempRealOut;
+			return base.OnEndDrag;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3805,9 +3685,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TContextPopupEvent get_OnContextPopup() {
-			Borland.Vcl.TContextPopupEvent tempRealOut = default(Borland.Vcl.TContextPopupEvent);
-			tempRealOut = base.OnContextPopup;
-			return tempRealOut;
+			return base.OnContextPopup;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3819,9 +3697,7 @@ namespace NorsaRen {
 		public bool AutoAdvance {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FAutoAdvance;
-				return tempRealOut;
+				return FAutoAdvance;
 			}
 			#endregion
 			
@@ -3838,9 +3714,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TBorderStyle BorderStyle {
 			#region Get
 			get {
-				Borland.Vcl.TBorderStyle tempRealOut = default(Borland.Vcl.TBorderStyle);
-				tempRealOut = base.BorderStyle;
-				return tempRealOut;
+				return base.BorderStyle;
 			}
 			#endregion
 			
@@ -3854,9 +3728,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TColor get_Color() {
-			Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-			tempRealOut = base.Color;
-			return tempRealOut;
+			return base.Color;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3865,18 +3737,14 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Color() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Color();
-			return tempRealOut;
+			return base.stored_Color();
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		public Borland.Vcl.TColor ColorHigh {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FHiLgtColor;
-				return tempRealOut;
+				return FHiLgtColor;
 			}
 			#endregion
 			
@@ -3892,9 +3760,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColorNormal;
-				return tempRealOut;
+				return FColorNormal;
 			}
 			#endregion
 			
@@ -3910,9 +3776,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorBkgdNormal {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FRColorNormal;
-				return tempRealOut;
+				return FRColorNormal;
 			}
 			#endregion
 			
@@ -3928,9 +3792,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorBkgdShaded {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FRColorShaded;
-				return tempRealOut;
+				return FRColorShaded;
 			}
 			#endregion
 			
@@ -3946,9 +3808,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorColumnHd {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColHdColor;
-				return tempRealOut;
+				return FColHdColor;
 			}
 			#endregion
 			
@@ -3964,9 +3824,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorColumnHdText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColHdTxtColor;
-				return tempRealOut;
+				return FColHdTxtColor;
 			}
 			#endregion
 			
@@ -3982,9 +3840,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorCommonHd {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FComHdColor;
-				return tempRealOut;
+				return FComHdColor;
 			}
 			#endregion
 			
@@ -4000,9 +3856,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorCommonHdText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FComHdTxtColor;
-				return tempRealOut;
+				return FComHdTxtColor;
 			}
 			#endregion
 			
@@ -4018,9 +3872,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorEmptyMsg {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColorEmptyMsg;
-				return tempRealOut;
+				return FColorEmptyMsg;
 			}
 			#endregion
 			
@@ -4036,9 +3888,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorHighText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FHiLgtTextColor;
-				return tempRealOut;
+				return FHiLgtTextColor;
 			}
 			#endregion
 			
@@ -4054,9 +3904,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedRow {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelRowColor;
-				return tempRealOut;
+				return FSelRowColor;
 			}
 			#endregion
 			
@@ -4072,9 +3920,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedRowText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelRowTextColor;
-				return tempRealOut;
+				return FSelRowTextColor;
 			}
 			#endregion
 			
@@ -4090,9 +3936,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedCol {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelColColor;
-				return tempRealOut;
+				return FSelColColor;
 			}
 			#endregion
 			
@@ -4108,9 +3952,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedColText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelColTextColor;
-				return tempRealOut;
+				return FSelColTextColor;
 			}
 			#endregion
 			
@@ -4126,9 +3968,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedBoth {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelBothColor;
-				return tempRealOut;
+				return FSelBothColor;
 			}
 			#endregion
 			
@@ -4144,9 +3984,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedBothText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelBothTextColor;
-				return tempRealOut;
+				return FSelBothTextColor;
 			}
 			#endregion
 			
@@ -4162,9 +4000,7 @@ namespace NorsaRen {
 		public string CommonHeader {
 			#region Get
 			get {
-				string tempRealOut = default(string);
-				tempRealOut = GetCommonHeader();
-				return tempRealOut;
+				return GetCommonHeader();
 			}
 			#endregion
 			
@@ -4180,9 +4016,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TAlignment CommonHeaderAlignment {
 			#region Get
 			get {
-				Borland.Vcl.TAlignment tempRealOut = default(Borland.Vcl.TAlignment);
-				tempRealOut = FHeaderAlignment;
-				return tempRealOut;
+				return FHeaderAlignment;
 			}
 			#endregion
 			
@@ -4198,9 +4032,7 @@ namespace NorsaRen {
 		public bool CommonHeaderVisible {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FComHdVis;
-				return tempRealOut;
+				return FComHdVis;
 			}
 			#endregion
 			
@@ -4216,9 +4048,7 @@ namespace NorsaRen {
 		public bool ColumnHeadersVisible {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FColHdVis;
-				return tempRealOut;
+				return FColHdVis;
 			}
 			#endregion
 			
@@ -4232,9 +4062,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_Ctl3D() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.Ctl3D;
-			return tempRealOut;
+			return base.Ctl3D;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -4243,9 +4071,7 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Ctl3D() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Ctl3D();
-			return tempRealOut;
+			return base.stored_Ctl3D();
 		}
 		
 		[System.ComponentModel.DefaultValue((short) (-1))]
@@ -4253,9 +4079,7 @@ namespace NorsaRen {
 		public bool ParentCtl3D {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentCtl3D;
-				return tempRealOut;
+				return base.ParentCtl3D;
 			}
 			#endregion
 			
@@ -4271,9 +4095,7 @@ namespace NorsaRen {
 		public int DefaultColWidth {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetDefColWidth();
-				return tempRealOut;
+				return GetDefColWidth();
 			}
 			#endregion
 			
@@ -4289,9 +4111,7 @@ namespace NorsaRen {
 		public int DefaultRowHeight {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetDefRowHeight();
-				return tempRealOut;
+				return GetDefRowHeight();
 			}
 			#endregion
 			
@@ -4308,9 +4128,7 @@ namespace NorsaRen {
 		public bool DefaultDrawing {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.DefaultDrawing;
-				return tempRealOut;
+				return base.DefaultDrawing;
 			}
 			#endregion
 			
@@ -4326,9 +4144,7 @@ namespace NorsaRen {
 		public string EmptyMessage {
 			#region Get
 			get {
-				string tempRealOut = default(string);
-				tempRealOut = FEmptyMsg;
-				return tempRealOut;
+				return FEmptyMsg;
 			}
 			#endregion
 			
@@ -4347,9 +4163,7 @@ namespace NorsaRen {
 		public bool Enabled {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FEnabled;
-				return tempRealOut;
+				return FEnabled;
 			}
 			#endregion
 			
@@ -4368,9 +4182,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor FixedColor {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColHdColor;
-				return tempRealOut;
+				return FColHdColor;
 			}
 			#endregion
 			
@@ -4384,9 +4196,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TFont get_Font() {
-			Borland.Vcl.TFont tempRealOut = default(Borland.Vcl.TFont);
-			tempRealOut = base.Font;
-			return tempRealOut;
+			return base.Font;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -4395,18 +4205,14 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Font() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Font();
-			return tempRealOut;
+			return base.stored_Font();
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		public bool HighLightBold {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FHiLgtBold;
-				return tempRealOut;
+				return FHiLgtBold;
 			}
 			#endregion
 			
@@ -4422,9 +4228,7 @@ namespace NorsaRen {
 		public int HighLightRow {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FHiLgtRow;
-				return tempRealOut;
+				return FHiLgtRow;
 			}
 			#endregion
 			
@@ -4440,9 +4244,7 @@ namespace NorsaRen {
 		public int HighLightColumn {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FHiLgtColumn;
-				return tempRealOut;
+				return FHiLgtColumn;
 			}
 			#endregion
 			
@@ -4458,9 +4260,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor InterRowIndicatorColor {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FInterRowColor;
-				return tempRealOut;
+				return FInterRowColor;
 			}
 			#endregion
 			
@@ -4476,9 +4276,7 @@ namespace NorsaRen {
 		public int InterRowIndicatorWidth {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FInterRowWidth;
-				return tempRealOut;
+				return FInterRowWidth;
 			}
 			#endregion
 			
@@ -4494,9 +4292,7 @@ namespace NorsaRen {
 		public int LeftCol {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetLeftCol();
-				return tempRealOut;
+				return GetLeftCol();
 			}
 			#endregion
 			
@@ -4513,9 +4309,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TGridOptions Options {
 			#region Get
 			get {
-				Borland.Vcl.TGridOptions tempRealOut = default(Borland.Vcl.TGridOptions);
-				tempRealOut = base.Options;
-				return tempRealOut;
+				return base.Options;
 			}
 			#endregion
 			
@@ -4532,9 +4326,7 @@ namespace NorsaRen {
 		public bool ParentColor {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentColor;
-				return tempRealOut;
+				return base.ParentColor;
 			}
 			#endregion
 			
@@ -4551,9 +4343,7 @@ namespace NorsaRen {
 		public bool ParentShowHint {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentShowHint;
-				return tempRealOut;
+				return base.ParentShowHint;
 			}
 			#endregion
 			
@@ -4570,9 +4360,7 @@ namespace NorsaRen {
 		public bool ParentFont {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentFont;
-				return tempRealOut;
+				return base.ParentFont;
 			}
 			#endregion
 			
@@ -4588,9 +4376,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TPopupMenu PopupMenu {
 			#region Get
 			get {
-				Borland.Vcl.TPopupMenu tempRealOut = default(Borland.Vcl.TPopupMenu);
-				tempRealOut = base.PopupMenu;
-				return tempRealOut;
+				return base.PopupMenu;
 			}
 			#endregion
 			
@@ -4606,9 +4392,7 @@ namespace NorsaRen {
 		public int RowSelectMode {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FRowSelectMode;
-				return tempRealOut;
+				return FRowSelectMode;
 			}
 			#endregion
 			
@@ -4624,9 +4408,7 @@ namespace NorsaRen {
 		public int RowColPattern {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FRowColPattern;
-				return tempRealOut;
+				return FRowColPattern;
 			}
 			#endregion
 			
@@ -4640,9 +4422,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ShowHint() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.ShowHint;
-			return tempRealOut;
+			return base.ShowHint;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -4651,9 +4431,7 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_ShowHint() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_ShowHint();
-			return tempRealOut;
+			return base.stored_ShowHint();
 		}
 		
 		[System.ComponentModel.DefaultValue((short) (-1))]
@@ -4661,9 +4439,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TTabOrder TabOrder {
 			#region Get
 			get {
-				Borland.Vcl.TTabOrder tempRealOut = default(Borland.Vcl.TTabOrder);
-				tempRealOut = base.TabOrder;
-				return tempRealOut;
+				return base.TabOrder;
 			}
 			#endregion
 			
@@ -4680,9 +4456,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TScrollStyle ScrollBars {
 			#region Get
 			get {
-				Borland.Vcl.TScrollStyle tempRealOut = default(Borland.Vcl.TScrollStyle);
-				tempRealOut = base.ScrollBars;
-				return tempRealOut;
+				return base.ScrollBars;
 			}
 			#endregion
 			
@@ -4698,9 +4472,7 @@ namespace NorsaRen {
 		public bool ShowEmptyCheckBoxes {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FShowEmptyCBx;
-				return tempRealOut;
+				return FShowEmptyCBx;
 			}
 			#endregion
 			
@@ -4716,9 +4488,7 @@ namespace NorsaRen {
 		public bool FixedFirstColumn {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FFixedColOne;
-				return tempRealOut;
+				return FFixedColOne;
 			}
 			#endregion
 			
@@ -4734,9 +4504,7 @@ namespace NorsaRen {
 		public bool SortEnabled {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FSortEnabled;
-				return tempRealOut;
+				return FSortEnabled;
 			}
 			#endregion
 			
@@ -4752,9 +4520,7 @@ namespace NorsaRen {
 		public int TopRow {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetTopRow();
-				return tempRealOut;
+				return GetTopRow();
 			}
 			#endregion
 			
@@ -4770,9 +4536,7 @@ namespace NorsaRen {
 		public bool UseCtrlForMultiSel {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FCtrlForMultiSel;
-				return tempRealOut;
+				return FCtrlForMultiSel;
 			}
 			#endregion
 			
@@ -4786,9 +4550,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_Visible() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.Visible;
-			return tempRealOut;
+			return base.Visible;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -4797,18 +4559,14 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Visible() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Visible();
-			return tempRealOut;
+			return base.stored_Visible();
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		public int VisibleColCount {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = base.VisibleColCount;
-				return tempRealOut;
+				return base.VisibleColCount;
 			}
 			#endregion
 			
@@ -4818,9 +4576,7 @@ namespace NorsaRen {
 		public int VisibleRowCount {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = base.VisibleRowCount;
-				return tempRealOut;
+				return base.VisibleRowCount;
 			}
 			#endregion
 			
@@ -4828,9 +4584,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TGetEditEvent get_OnGetEditText() {
-			Borland.Vcl.TGetEditEvent tempRealOut = default(Borland.Vcl.TGetEditEvent);
-			tempRealOut = FOnGetEditText;
-			return tempRealOut;
+			return FOnGetEditText;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4851,9 +4605,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TSetEditEvent get_OnSetEditText() {
-			Borland.Vcl.TSetEditEvent tempRealOut = default(Borland.Vcl.TSetEditEvent);
-			tempRealOut = FOnSetEditText;
-			return tempRealOut;
+			return FOnSetEditText;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4874,9 +4626,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseEvent get_OnMouseDown() {
-			Borland.Vcl.TMouseEvent tempRealOut = default(Borland.Vcl.TMouseEvent);
-			tempRealOut = base.OnMouseDown;
-			return tempRealOut;
+			return base.OnMouseDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4886,9 +4636,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseEvent get_OnMouseUp() {
-			Borland.Vcl.TMouseEvent tempRealOut = default(Borland.Vcl.TMouseEvent);
-			tempRealOut = base.OnMouseUp;
-			return tempRealOut;
+			return base.OnMouseUp;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4898,9 +4646,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseMoveEvent get_OnMouseMove() {
-			Borland.Vcl.TMouseMoveEvent tempRealOut = default(Borland.Vcl.TMouseMoveEvent);
-			tempRealOut = base.OnMouseMove;
-			return tempRealOut;
+			return base.OnMouseMove;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4910,9 +4656,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelEvent get_OnMouseWheel() {
-			Borland.Vcl.TMouseWheelEvent tempRealOut = default(Borland.Vcl.TMouseWheelEvent);
-			tempRealOut = base.OnMouseWheel;
-			return tempRealOut;
+			return base.OnMouseWheel;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4922,9 +4666,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelUpDownEvent get_OnMouseWheelDown() {
-			Borland.Vcl.TMouseWheelUpDownEvent tempRealOut = default(Borland.Vcl.TMouseWheelUpDownEvent);
-			tempRealOut = base.OnMouseWheelDown;
-			return tempRealOut;
+			return base.OnMouseWheelDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4934,9 +4676,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelUpDownEvent get_OnMouseWheelUp() {
-			Borland.Vcl.TMouseWheelUpDownEvent tempRealOut = default(Borland.Vcl.TMouseWheelUpDownEvent);
-			tempRealOut = base.OnMouseWheelUp;
-			return tempRealOut;
+			return base.OnMouseWheelUp;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4946,9 +4686,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnClick() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnClick;
-			return tempRealOut;
+			return base.OnClick;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4958,16 +4696,12 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public bool stored_OnClick() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_OnClick();
-			return tempRealOut;
+			return base.stored_OnClick();
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TCheckStateChangeEvent get_OnCheckedChange() {
-			TCheckStateChangeEvent tempRealOut = default(TCheckStateChangeEvent);
-			tempRealOut = FOnChkStChange;
-			return tempRealOut;
+			return FOnChkStChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4988,9 +4722,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRequestEditFormatEvent get_OnRequestEditFormat() {
-			TRequestEditFormatEvent tempRealOut = default(TRequestEditFormatEvent);
-			tempRealOut = FOnRequestEdFmt;
-			return tempRealOut;
+			return FOnRequestEdFmt;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5011,9 +4743,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnSelectedChange() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = FOnSelectedChange;
-			return tempRealOut;
+			return FOnSelectedChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5034,9 +4764,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRenderCellEvent get_OnBeforeRenderCell() {
-			TRenderCellEvent tempRealOut = default(TRenderCellEvent);
-			tempRealOut = FOnBefRenderCell;
-			return tempRealOut;
+			return FOnBefRenderCell;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5057,9 +4785,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public GalmeRix.TBeforeSortExchgEvent get_OnBeforeSortExchange() {
-			GalmeRix.TBeforeSortExchgEvent tempRealOut = default(GalmeRix.TBeforeSortExchgEvent);
-			tempRealOut = FOnBefSortExc;
-			return tempRealOut;
+			return FOnBefSortExc;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5080,9 +4806,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TBeforeHTMLExportEvent get_OnBeforeHTMLExport() {
-			TBeforeHTMLExportEvent tempRealOut = default(TBeforeHTMLExportEvent);
-			tempRealOut = FOnBefHTMLExport;
-			return tempRealOut;
+			return FOnBefHTMLExport;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5103,9 +4827,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnChange() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = FOnChange;
-			return tempRealOut;
+			return FOnChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5131,9 +4853,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnChangeSetup() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = FOnChangeSetup;
-			return tempRealOut;
+			return FOnChangeSetup;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5154,9 +4874,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnDblClick() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnDblClick;
-			return tempRealOut;
+			return base.OnDblClick;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5166,9 +4884,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDrawCellEvent get_OnDrawCell() {
-			Borland.Vcl.TDrawCellEvent tempRealOut = default(Borland.Vcl.TDrawCellEvent);
-			tempRealOut = base.OnDrawCell;
-			return tempRealOut;
+			return base.OnDrawCell;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5178,9 +4894,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnEnter() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnEnter;
-			return tempRealOut;
+			return base.OnEnter;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5190,9 +4904,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnExit() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnExit;
-			return tempRealOut;
+			return base.OnExit;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5202,9 +4914,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TGetEditEvent get_OnGetEditMask() {
-			Borland.Vcl.TGetEditEvent tempRealOut = default(Borland.Vcl.TGetEditEvent);
-			tempRealOut = base.OnGetEditMask;
-			return tempRealOut;
+			return base.OnGetEditMask;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5214,9 +4924,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyEvent get_OnKeyDown() {
-			Borland.Vcl.TKeyEvent tempRealOut = default(Borland.Vcl.TKeyEvent);
-			tempRealOut = base.OnKeyDown;
-			return tempRealOut;
+			return base.OnKeyDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5226,9 +4934,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyPressEvent get_OnKeyPress() {
-			Borland.Vcl.TKeyPressEvent tempRealOut = default(Borland.Vcl.TKeyPressEvent);
-			tempRealOut = base.OnKeyPress;
-			return tempRealOut;
+			return base.OnKeyPress;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5238,9 +4944,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyEvent get_OnKeyUp() {
-			Borland.Vcl.TKeyEvent tempRealOut = default(Borland.Vcl.TKeyEvent);
-			tempRealOut = base.OnKeyUp;
-			return tempRealOut;
+			return base.OnKeyUp;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5250,9 +4954,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public BelsaRel.TOnPercentDoneEvent get_OnPercentDone() {
-			BelsaRel.TOnPercentDoneEvent tempRealOut = default(BelsaRel.TOnPercentDoneEvent);
-			tempRealOut = FOnPercentDone;
-			return tempRealOut;
+			return FOnPercentDone;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5273,9 +4975,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMovedEvent get_OnRowMoved() {
-			Borland.Vcl.TMovedEvent tempRealOut = default(Borland.Vcl.TMovedEvent);
-			tempRealOut = base.OnRowMoved;
-			return tempRealOut;
+			return base.OnRowMoved;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5285,9 +4985,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TSelectCellEvent get_OnSelectCell() {
-			Borland.Vcl.TSelectCellEvent tempRealOut = default(Borland.Vcl.TSelectCellEvent);
-			tempRealOut = base.OnSelectCell;
-			return tempRealOut;
+			return base.OnSelectCell;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5297,9 +4995,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnTopLeftChanged() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnTopLeftChanged;
-			return tempRealOut;
+			return base.OnTopLeftChanged;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
