@@ -143,13 +143,11 @@ namespace NorsaRen {
 		/// Index is 1-based. An Index of 0 or below gives 0 rather than reading the base grid.
 		/// </summary>
 		internal int GetColWidths(int Index) {
-			int tempRealOut = default(int);
 			if (Index > 0) {
-				tempRealOut = base.get_ColWidths(Index - 1);
+				return base.get_ColWidths(Index - 1);
 			} else {
-				tempRealOut = 0;
+				return 0;
 			}
-			return tempRealOut;
 		}
 		
 		internal int GetDefColWidth() {
@@ -188,7 +186,6 @@ namespace NorsaRen {
 		/// gives false.
 		/// </summary>
 		internal bool GetElemChecked(int ACol, int ARow) {
-			bool tempRealOut = default(bool);
 			bool Result = default(bool);
 			Result = false;
 			if (FRLData.FColChecked[ACol - 1]) {
@@ -198,31 +195,26 @@ namespace NorsaRen {
 					Result = true;
 				}
 			}
-			tempRealOut = Result;
-			return tempRealOut;
+			return Result;
 		}
 		
 		/// <summary>
 		/// Columns out of range report false. The arrays are indexed with ColNr - 1.
 		/// </summary>
 		internal bool GetColumnEditable(int ColNr) {
-			bool tempRealOut = default(bool);
 			if (ColNr >= 1 && ColNr <= FRLData.FNrOfCols) {
-				tempRealOut = FColumnEditable[ColNr - 1];
+				return FColumnEditable[ColNr - 1];
 			} else {
-				tempRealOut = false;
+				return false;
 			}
-			return tempRealOut;
 		}
 		
 		internal bool GetColumnIsPwd(int ColNr) {
-			bool tempRealOut = default(bool);
 			if (ColNr >= 1 && ColNr <= FRLData.FNrOfCols) {
-				tempRealOut = FColumnIsPwd[ColNr - 1];
+				return FColumnIsPwd[ColNr - 1];
 			} else {
-				tempRealOut = false;
+				return false;
 			}
-			return tempRealOut;
 		}
 		
 		/// <summary>
@@ -230,36 +222,30 @@ namespace NorsaRen {
 		/// in this class sets or clears only that bit and keeps the others.
 		/// </summary>
 		internal bool GetColSelect(int c) {
-			bool tempRealOut = default(bool);
 			if (c >= 1 && c <= FRLData.FNrOfCols) {
-				tempRealOut = (FRLData.Strings.get_ColAttrib(c) & 128) == 128;
+				return (FRLData.Strings.get_ColAttrib(c) & 128) == 128;
 			} else {
-				tempRealOut = false;
+				return false;
 			}
-			return tempRealOut;
 		}
 		
 		/// <summary>
 		/// Columns out of range report left alignment.
 		/// </summary>
 		internal Borland.Vcl.TAlignment GetColAlignment(int ColNr) {
-			Borland.Vcl.TAlignment tempRealOut = default(Borland.Vcl.TAlignment);
 			if (ColNr >= 1 && ColNr <= FRLData.FNrOfCols) {
-				tempRealOut = (Borland.Vcl.TAlignment) (FColAlignment[ColNr - 1]);
+				return (Borland.Vcl.TAlignment) (FColAlignment[ColNr - 1]);
 			} else {
-				tempRealOut = Borland.Vcl.TAlignment.taLeftJustify;
+				return Borland.Vcl.TAlignment.taLeftJustify;
 			}
-			return tempRealOut;
 		}
 		
 		internal bool GetRowSelect(int r) {
-			bool tempRealOut = default(bool);
 			if (r >= 1 && r <= FRLData.FNrOfRows) {
-				tempRealOut = (FRLData.Strings.get_RowAttrib(r) & 128) == 128;
+				return (FRLData.Strings.get_RowAttrib(r) & 128) == 128;
 			} else {
-				tempRealOut = false;
+				return false;
 			}
-			return tempRealOut;
 		}
 		
 		internal int GetSortColumn() {
@@ -1634,7 +1620,6 @@ namespace NorsaRen {
 		/// which is allowed by default.
 		/// </summary>
 		protected internal override bool SelectCell(int ACol, int ARow) {
-			bool tempRealOut = default(bool);
 			if (ARow < base.FixedRows) {
 				Options = (Borland.Vcl.TGridOptions) ((int) Options & ~(1 << (int) Borland.Vcl.TGridOption.goEditing));
 			} else {
@@ -1649,8 +1634,7 @@ namespace NorsaRen {
 			if (OnSelectCell != null) {
 				OnSelectCell(this, ACol, ARow, ref Result);
 			}
-			tempRealOut = Result;
-			return tempRealOut;
+			return Result;
 		}
 		
 		/// <summary>
@@ -2785,18 +2769,16 @@ namespace NorsaRen {
 		/// Returns the first selected column, or 0 when none is selected.
 		/// </summary>
 		public int FirstSelectedColumn() {
-			int tempRealOut = default(int);
 			int i = 0;
 			i = 1;
 			while ((FRLData.Strings.get_ColAttrib(i) & 128) == 0 && i < FRLData.FNrOfCols) {
 				i++;
 			}
 			if ((FRLData.Strings.get_ColAttrib(i) & 128) == 0) {
-				tempRealOut = 0;
+				return 0;
 			} else {
-				tempRealOut = i;
+				return i;
 			}
-			return tempRealOut;
 		}
 		
 		/// <summary>
@@ -2977,8 +2959,7 @@ namespace NorsaRen {
 			FRLData.FSortColumn = -1;
 			FRLData.FSortColumnSec = -1;
 			SuppressPaint = tmpb;
-			int tempRealOut = r;
-			return tempRealOut;
+			return r;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3090,7 +3071,6 @@ namespace NorsaRen {
 		public Borland.Vcl.TGridCoord MouseCell(int X, int Y) {
 			int HeadRows;
 			Borland.Vcl.TGridCoord Result = default(Borland.Vcl.TGridCoord);
-			Borland.Vcl.TGridCoord tempRealOut = default(Borland.Vcl.TGridCoord);
 			Result = base.MouseCoord(X, Y);
 			Result.X = Result.X + 1;
 			if (Result.Y == -1) {
@@ -3118,8 +3098,7 @@ namespace NorsaRen {
 					Result.Y = Result.Y + 1 - HeadRows;
 				}
 			}
-			tempRealOut = Result;
-			return tempRealOut;
+			return Result;
 		}
 		
 		public int NumSelectedRows() {
