@@ -129,10 +129,10 @@ namespace NorsaRen {
 		}
 		
 		internal TNameStrType GetColName(int ColNr) {
-			TNameStrType tempRealOut = default(TNameStrType);
-			tempRealOut.Data = new byte [50 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetColName(ColNr).Data, 50);
-			return tempRealOut;
+			TNameStrType colName = default(TNameStrType);
+			colName.Data = new byte [50 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref colName.Data, FRLData.GetColName(ColNr).Data, 50);
+			return colName;
 		}
 		
 		internal bool GetCheckedCol(int ColNr) {
@@ -159,10 +159,10 @@ namespace NorsaRen {
 		}
 		
 		internal TColFmtString GetColumnFormat(int ColNr) {
-			TColFmtString tempRealOut = default(TColFmtString);
-			tempRealOut.Data = new byte [80 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetColumnFormat(ColNr).Data, 80);
-			return tempRealOut;
+			TColFmtString colFmt = default(TColFmtString);
+			colFmt.Data = new byte [80 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref colFmt.Data, FRLData.GetColumnFormat(ColNr).Data, 80);
+			return colFmt;
 		}
 		
 		internal string GetCommonHeader() {
@@ -174,10 +174,10 @@ namespace NorsaRen {
 		}
 		
 		internal Borland.Delphi.ShortString GetElem(int ACol, int ARow) {
-			Borland.Delphi.ShortString tempRealOut = default(Borland.Delphi.ShortString);
-			tempRealOut.Data = new byte [255 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetElem(ACol, ARow).Data);
-			return tempRealOut;
+			Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
+			elem.Data = new byte [255 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref elem.Data, FRLData.GetElem(ACol, ARow).Data);
+			return elem;
 		}
 		
 		/// <summary>
@@ -1510,17 +1510,17 @@ namespace NorsaRen {
 		/// column. OnGetEditText receives that same 0-based column, but the 1-based data row.
 		/// </summary>
 		protected internal override string GetEditText(int ACol, int ARow) {
-			string tempRealOut = default(string);
-			tempRealOut = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
+			string editText = default(string);
+			editText = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
 			if (FRLData.FColChecked[ACol]) {
-				if (((tempRealOut != null) ? (tempRealOut.Length) : (0)) > 0) {
-					Borland.Delphi.Units.System.Delete(ref tempRealOut, 1, 1);
+				if (((editText != null) ? (editText.Length) : (0)) > 0) {
+					Borland.Delphi.Units.System.Delete(ref editText, 1, 1);
 				}
 			}
 			if (FOnGetEditText != null) {
-				FOnGetEditText(this, ACol, ARow - base.FixedRows + 1, ref tempRealOut);
+				FOnGetEditText(this, ACol, ARow - base.FixedRows + 1, ref editText);
 			}
-			return tempRealOut;
+			return editText;
 		}
 		
 		/// <summary>
@@ -2720,10 +2720,10 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Delphi.ShortString get_Elem(int ACol, int ARow) {
-			Borland.Delphi.ShortString tempRealOut = default(Borland.Delphi.ShortString);
-			tempRealOut.Data = new byte [255 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetElem(ACol, ARow).Data);
-			return tempRealOut;
+			Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
+			elem.Data = new byte [255 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref elem.Data, GetElem(ACol, ARow).Data);
+			return elem;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2785,19 +2785,19 @@ namespace NorsaRen {
 		/// Returns 0 when no row is selected or the table has no rows.
 		/// </summary>
 		public int FirstSelectedRow() {
-			int tempRealOut = default(int);
+			int firstRow = default(int);
 			int i = 0;
-			tempRealOut = 0;
+			firstRow = 0;
 			if (FRLData.FNrOfRows > 0) {
 				i = 1;
 				while ((FRLData.Strings.get_RowAttrib(i) & 128) == 0 && i < FRLData.FNrOfRows) {
 					i++;
 				}
 				if ((FRLData.Strings.get_RowAttrib(i) & 128) != 0) {
-					tempRealOut = i;
+					firstRow = i;
 				}
 			}
-			return tempRealOut;
+			return firstRow;
 		}
 		
 		/// <summary>
@@ -2843,10 +2843,10 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public TColFmtString get_ColumnFormat(int ColNr) {
-			TColFmtString tempRealOut = default(TColFmtString);
-			tempRealOut.Data = new byte [80 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetColumnFormat(ColNr).Data, 80);
-			return tempRealOut;
+			TColFmtString colFmt = default(TColFmtString);
+			colFmt.Data = new byte [80 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref colFmt.Data, GetColumnFormat(ColNr).Data, 80);
+			return colFmt;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2921,10 +2921,10 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public TNameStrType get_Header(int ColNr) {
-			TNameStrType tempRealOut = default(TNameStrType);
-			tempRealOut.Data = new byte [50 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetColName(ColNr).Data, 50);
-			return tempRealOut;
+			TNameStrType colName = default(TNameStrType);
+			colName.Data = new byte [50 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref colName.Data, GetColName(ColNr).Data, 50);
+			return colName;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3007,15 +3007,15 @@ namespace NorsaRen {
 		/// this count is used as FixedRows.
 		/// </summary>
 		public int CountHeadRows() {
-			int tempRealOut = default(int);
-			tempRealOut = 0;
+			int headRowCount = default(int);
+			headRowCount = 0;
 			if (FComHdVis) {
-				tempRealOut++;
+				headRowCount++;
 			}
 			if (FColHdVis) {
-				tempRealOut++;
+				headRowCount++;
 			}
-			return tempRealOut;
+			return headRowCount;
 		}
 		
 		[System.ComponentModel.Browsable(false)]
@@ -3102,41 +3102,41 @@ namespace NorsaRen {
 		}
 		
 		public int NumSelectedRows() {
-			int tempRealOut = default(int);
+			int selCount = default(int);
 			int i = 0;
 			int j = 0;
-			tempRealOut = 0;
+			selCount = 0;
 			i = 1;
 			j = FRLData.FNrOfRows;
 			if (i <= j) {
 				j++;
 				do {
 					if ((FRLData.Strings.get_RowAttrib(i) & 128) != 0) {
-						tempRealOut++;
+						selCount++;
 					}
 					i++;
 				} while (i != j);
 			}
-			return tempRealOut;
+			return selCount;
 		}
 		
 		public int NumSelectedColumns() {
-			int tempRealOut = default(int);
+			int selCount = default(int);
 			int i = 0;
 			int j = 0;
-			tempRealOut = 0;
+			selCount = 0;
 			i = 1;
 			j = FRLData.FNrOfCols;
 			if (i <= j) {
 				j++;
 				do {
 					if ((FRLData.Strings.get_ColAttrib(i) & 128) != 0) {
-						tempRealOut++;
+						selCount++;
 					}
 					i++;
 				} while (i != j);
 			}
-			return tempRealOut;
+			return selCount;
 		}
 		
 		public bool ReadFromXMLString(string InString, string DataID) {
