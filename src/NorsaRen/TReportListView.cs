@@ -1510,7 +1510,7 @@ namespace NorsaRen {
 		/// column. OnGetEditText receives that same 0-based column, but the 1-based data row.
 		/// </summary>
 		protected internal override string GetEditText(int ACol, int ARow) {
-			string editText = default(string);
+			string editText;
 			editText = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
 			if (FRLData.FColChecked[ACol]) {
 				if (((editText != null) ? (editText.Length) : (0)) > 0) {
@@ -3007,7 +3007,7 @@ namespace NorsaRen {
 		/// this count is used as FixedRows.
 		/// </summary>
 		public int CountHeadRows() {
-			int headRowCount = default(int);
+			int headRowCount;
 			headRowCount = 0;
 			if (FComHdVis) {
 				headRowCount++;
