@@ -38,20 +38,17 @@ namespace BelvoRo
             /// </summary>
             public virtual object CreateInstance()
             {
-                object result = new EBelvoRoError();
-                return result;
+                return new EBelvoRoError();
             }
 
             public virtual object CreateInstance(string message)
             {
-                object result = new EBelvoRoError(message);
-                return result;
+                return new EBelvoRoError(message);
             }
 
             public virtual object CreateInstance(string message, System.Exception innerException)
             {
-                object result = new EBelvoRoError(message, innerException);
-                return result;
+                return new EBelvoRoError(message, innerException);
             }
         }
 
@@ -99,8 +96,7 @@ namespace BelvoRo
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TNTabEd(AOwner);
-                return result;
+                return new TNTabEd(AOwner);
             }
         }
 

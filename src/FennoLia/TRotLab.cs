@@ -40,8 +40,7 @@ namespace FennoLia
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TRotLab(AOwner);
-                return result;
+                return new TRotLab(AOwner);
             }
         }
 

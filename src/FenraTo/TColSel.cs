@@ -40,8 +40,7 @@ namespace FenraTo
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TColSel(AOwner);
-                return result;
+                return new TColSel(AOwner);
             }
         }
 

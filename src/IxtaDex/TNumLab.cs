@@ -40,8 +40,7 @@ namespace IxtaDex
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TNumLab(AOwner);
-                return result;
+                return new TNumLab(AOwner);
             }
         }
 

@@ -40,8 +40,7 @@ namespace JaldeRo
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TOnOffBut(AOwner);
-                return result;
+                return new TOnOffBut(AOwner);
             }
         }
 

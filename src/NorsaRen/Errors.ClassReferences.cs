@@ -34,20 +34,17 @@ namespace NorsaRen
             /// </summary>
             public virtual object CreateInstance()
             {
-                object result = new ESDLRLDataError();
-                return result;
+                return new ESDLRLDataError();
             }
 
             public virtual object CreateInstance(string message)
             {
-                object result = new ESDLRLDataError(message);
-                return result;
+                return new ESDLRLDataError(message);
             }
 
             public virtual object CreateInstance(string message, System.Exception innerException)
             {
-                object result = new ESDLRLDataError(message, innerException);
-                return result;
+                return new ESDLRLDataError(message, innerException);
             }
         }
     }
@@ -78,20 +75,17 @@ namespace NorsaRen
             /// </summary>
             public virtual object CreateInstance()
             {
-                object result = new ENorsaRenError();
-                return result;
+                return new ENorsaRenError();
             }
 
             public virtual object CreateInstance(string message)
             {
-                object result = new ENorsaRenError(message);
-                return result;
+                return new ENorsaRenError(message);
             }
 
             public virtual object CreateInstance(string message, System.Exception innerException)
             {
-                object result = new ENorsaRenError(message, innerException);
-                return result;
+                return new ENorsaRenError(message, innerException);
             }
         }
     }

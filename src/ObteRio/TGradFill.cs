@@ -40,8 +40,7 @@ namespace ObteRio
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TGradFill(AOwner);
-                return result;
+                return new TGradFill(AOwner);
             }
         }
 

@@ -40,8 +40,7 @@ namespace QuabeDex
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TSevenSeg(AOwner);
-                return result;
+                return new TSevenSeg(AOwner);
             }
         }
 

@@ -40,8 +40,7 @@ namespace RaldeVan
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TMarkSel(AOwner);
-                return result;
+                return new TMarkSel(AOwner);
             }
         }
 

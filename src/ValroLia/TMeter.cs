@@ -40,8 +40,7 @@ namespace ValroLia
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TMeter(AOwner);
-                return result;
+                return new TMeter(AOwner);
             }
         }
 

@@ -380,8 +380,7 @@ namespace ValroLia
             /// </summary>
             public virtual object CreateInstance()
             {
-                object result = new TNeedleLayout();
-                return result;
+                return new TNeedleLayout();
             }
         }
 

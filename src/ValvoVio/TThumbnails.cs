@@ -40,8 +40,7 @@ namespace ValvoVio
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TThumbnails(AOwner);
-                return result;
+                return new TThumbnails(AOwner);
             }
         }
 

@@ -40,8 +40,7 @@ namespace WelreVex
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TProgBar(AOwner);
-                return result;
+                return new TProgBar(AOwner);
             }
         }
 

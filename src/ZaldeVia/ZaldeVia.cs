@@ -43,8 +43,7 @@ namespace ZaldeVia
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TNumIO(AOwner);
-                return result;
+                return new TNumIO(AOwner);
             }
         }
 
@@ -83,20 +82,17 @@ namespace ZaldeVia
             /// </summary>
             public virtual object CreateInstance()
             {
-                object result = new EZaldeVia2Error();
-                return result;
+                return new EZaldeVia2Error();
             }
 
             public virtual object CreateInstance(string message)
             {
-                object result = new EZaldeVia2Error(message);
-                return result;
+                return new EZaldeVia2Error(message);
             }
 
             public virtual object CreateInstance(string message, System.Exception innerException)
             {
-                object result = new EZaldeVia2Error(message, innerException);
-                return result;
+                return new EZaldeVia2Error(message, innerException);
             }
         }
 
@@ -144,8 +140,7 @@ namespace ZaldeVia
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TNumIO2(AOwner);
-                return result;
+                return new TNumIO2(AOwner);
             }
         }
 

@@ -37,20 +37,17 @@ namespace ZenvaNia
             /// </summary>
             public virtual object CreateInstance()
             {
-                object result = new EZenvaNiaError();
-                return result;
+                return new EZenvaNiaError();
             }
 
             public virtual object CreateInstance(string message)
             {
-                object result = new EZenvaNiaError(message);
-                return result;
+                return new EZenvaNiaError(message);
             }
 
             public virtual object CreateInstance(string message, System.Exception innerException)
             {
-                object result = new EZenvaNiaError(message, innerException);
-                return result;
+                return new EZenvaNiaError(message, innerException);
             }
         }
 
@@ -98,8 +95,7 @@ namespace ZenvaNia
             /// </summary>
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object result = new TRasterLab(AOwner);
-                return result;
+                return new TRasterLab(AOwner);
             }
         }
 
