@@ -189,9 +189,9 @@ namespace NorsaRen {
 			bool Result = default(bool);
 			Result = false;
 			if (FRLData.FColChecked[ACol - 1]) {
-				string tempStr = default(string);
-				tempStr = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol, ARow).Data);
-				if (((tempStr != null) ? (tempStr.Length) : (0)) > 0 && tempStr[0] != ' ') {
+				string cellText = default(string);
+				cellText = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol, ARow).Data);
+				if (((cellText != null) ? (cellText.Length) : (0)) > 0 && cellText[0] != ' ') {
 					Result = true;
 				}
 			}
@@ -477,28 +477,28 @@ namespace NorsaRen {
 		/// </summary>
 		internal void SetElemChecked(int ACol, int ARow, [System.Runtime.InteropServices.In()] bool Value) {
 			if (FRLData.FColChecked[ACol - 1]) {
-				string tempStr = default(string);
-				Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-				tempShortstr = FRLData.Strings.get_Elem(ACol, ARow);
-				tempStr = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
+				string cellText = default(string);
+				Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
+				elem = FRLData.Strings.get_Elem(ACol, ARow);
+				cellText = Borland.Delphi.Units.System.ShortStringToString(elem.Data);
 				if (Value) {
-					if (((tempStr != null) ? (tempStr.Length) : (0)) == 0) {
-						tempStr = "X";
+					if (((cellText != null) ? (cellText.Length) : (0)) == 0) {
+						cellText = "X";
 					} else {
-						Borland.Delphi.Units.System.SetChar(ref tempStr, 0, 'X');
+						Borland.Delphi.Units.System.SetChar(ref cellText, 0, 'X');
 					}
 				} else {
-					if (((tempStr != null) ? (tempStr.Length) : (0)) == 0) {
-						tempStr = " ";
+					if (((cellText != null) ? (cellText.Length) : (0)) == 0) {
+						cellText = " ";
 					} else {
-						Borland.Delphi.Units.System.SetChar(ref tempStr, 0, ' ');
+						Borland.Delphi.Units.System.SetChar(ref cellText, 0, ' ');
 					}
 				}
-				Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
-				byte[] tempShortstrarr = new byte [255 + 1];
-				Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, tempStr);
-				tempShortstr_2.Data = tempShortstrarr;
-				FRLData.Strings.set_Elem(ACol, ARow, tempShortstr_2);
+				Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+				byte[] newElemData = new byte [255 + 1];
+				Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, cellText);
+				newElem.Data = newElemData;
+				FRLData.Strings.set_Elem(ACol, ARow, newElem);
 			}
 		}
 		
@@ -602,12 +602,12 @@ namespace NorsaRen {
 		internal void SetNrRows(int NrRows) {
 			int HeadRows = 0;
 			FRLData.SetNrRows(NrRows);
-			Borland.Vcl.TRect tempSelection = default(Borland.Vcl.TRect);
-			tempSelection.Left = 0;
-			tempSelection.Top = 0;
-			tempSelection.Right = 0;
-			tempSelection.Bottom = 0;
-			Selection = tempSelection;
+			Borland.Vcl.TRect newSel = default(Borland.Vcl.TRect);
+			newSel.Left = 0;
+			newSel.Top = 0;
+			newSel.Right = 0;
+			newSel.Bottom = 0;
+			Selection = newSel;
 			HeadRows = CountHeadRows();
 			base.RowCount = NorsaRen.Units.NorsaRen.EnsureMinRowCount(FRLData.FNrOfRows + HeadRows, HeadRows);
 			base.FixedRows = HeadRows;
@@ -748,12 +748,12 @@ namespace NorsaRen {
 					} while (!(index == (FRLData.FNrOfRows + 1)));
 				}
 				if (mode == 0) {
-					Borland.Vcl.TRect tempSelection = default(Borland.Vcl.TRect);
-					tempSelection.Left = FRLData.FNrOfCols + 1;
-					tempSelection.Top = FRLData.FNrOfRows + 1;
-					tempSelection.Bottom = FRLData.FNrOfRows + 1;
-					tempSelection.Right = FRLData.FNrOfCols + 1;
-					Selection = tempSelection;
+					Borland.Vcl.TRect newSel = default(Borland.Vcl.TRect);
+					newSel.Left = FRLData.FNrOfCols + 1;
+					newSel.Top = FRLData.FNrOfRows + 1;
+					newSel.Bottom = FRLData.FNrOfRows + 1;
+					newSel.Right = FRLData.FNrOfCols + 1;
+					Selection = newSel;
 				}
 				SuppressPaint = tmpb;
 				ChangedSelection();
@@ -1017,24 +1017,24 @@ namespace NorsaRen {
 					FOnRequestEdFmt(this, i, Row, ref s);
 				}
 				{
-					int tempStr;
-					int tempStr2;
-					tempStr = Borland.Delphi.Units.System.Pos("[", s);
-					tempStr2 = Borland.Delphi.Units.System.Pos("]", s);
-					if (tempStr2 > tempStr) {
-						giventype = Borland.Delphi.Units.System.Copy(s, tempStr + 1, tempStr2 - tempStr - 1);
+					int pos;
+					int closePos;
+					pos = Borland.Delphi.Units.System.Pos("[", s);
+					closePos = Borland.Delphi.Units.System.Pos("]", s);
+					if (closePos > pos) {
+						giventype = Borland.Delphi.Units.System.Copy(s, pos + 1, closePos - pos - 1);
 					}
 					if (giventype[0] == '#') {
 						ReadOnly = true;
 						Borland.Delphi.Units.System.Delete(ref giventype, 1, 1);
 					}
-					Borland.Delphi.Units.System.Delete(ref s, 1, tempStr2);
-					tempStr = Borland.Delphi.Units.System.Pos("[", s);
-					tempStr2 = Borland.Delphi.Units.System.Pos("]", s);
-					tf = Borland.Delphi.Units.System.Copy(s, tempStr + 1, tempStr2 - tempStr - 1);
-					Borland.Delphi.Units.System.Delete(ref s, 1, tempStr2);
-					tempStr = 1;
-					RWid = NorsaRen.Units.NorsaRen.ScanDecimal(tf, ref tempStr);
+					Borland.Delphi.Units.System.Delete(ref s, 1, closePos);
+					pos = Borland.Delphi.Units.System.Pos("[", s);
+					closePos = Borland.Delphi.Units.System.Pos("]", s);
+					tf = Borland.Delphi.Units.System.Copy(s, pos + 1, closePos - pos - 1);
+					Borland.Delphi.Units.System.Delete(ref s, 1, closePos);
+					pos = 1;
+					RWid = NorsaRen.Units.NorsaRen.ScanDecimal(tf, ref pos);
 					if (RWid <= 0) {
 						RWid = 200;
 					}
@@ -1087,17 +1087,17 @@ namespace NorsaRen {
 					// consumes the whole text.
 					s = EvraNix.Units.EvraNix.EnsureTrailingChar('|', s);
 					while ((s) != null && (s).Length > 0) {
-						int tempStr_2 = 0;
-						tempStr_2 = Borland.Delphi.Units.System.Pos("|", s);
-						cb.Items.Add(Borland.Delphi.Units.System.Copy(s, 1, tempStr_2 - 1));
-						Borland.Delphi.Units.System.Delete(ref s, 1, tempStr_2);
+						int sepPos = 0;
+						sepPos = Borland.Delphi.Units.System.Pos("|", s);
+						cb.Items.Add(Borland.Delphi.Units.System.Copy(s, 1, sepPos - 1));
+						Borland.Delphi.Units.System.Delete(ref s, 1, sepPos);
 					}
-					int tempStr_3 = 0;
-					tempStr_3 = Borland.Delphi.Units.System.Pos(":", giventype);
-					if (tempStr_3 > 0) {
-						tempStr_3 = tempStr_3 + 1;
+					int colonPos = 0;
+					colonPos = Borland.Delphi.Units.System.Pos(":", giventype);
+					if (colonPos > 0) {
+						colonPos = colonPos + 1;
 						// The digits after ":" in the type set how many items the drop-down shows.
-						cb.DropDownCount = NorsaRen.Units.NorsaRen.ScanDecimal(giventype, ref tempStr_3);
+						cb.DropDownCount = NorsaRen.Units.NorsaRen.ScanDecimal(giventype, ref colonPos);
 					}
 					switch (giventype[0]) {
 					case 'c':
@@ -1204,8 +1204,8 @@ namespace NorsaRen {
 					// "rix" in any case, the row number is shown instead, formatted with a number
 					// read from the default starting at its fourth character.
 					if (Borland.Delphi.Units.System.CompareStr(w, "") == 0) {
-						int tempStr_4 = 4;
-						RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref tempStr_4);
+						int scanPos = 4;
+						RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref scanPos);
 						if (Borland.Delphi.Units.System.Pos("rix", Borland.Vcl.Units.SysUtils.LowerCase(s)) > 0) {
 							switch (giventype[0]) {
 							case 'e':
@@ -1260,8 +1260,8 @@ namespace NorsaRen {
 						// password. Its length is read starting at the sixth character, so
 						// "$pwd$12" gives a 12-character password.
 						if (Borland.Delphi.Units.System.Pos("$pwd$", Borland.Vcl.Units.SysUtils.LowerCase(s)) > 0) {
-							int tempStr_5 = 6;
-							RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref tempStr_5);
+							int scanPos = 6;
+							RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref scanPos);
 							ed.Text = SyriTia.Units.SyriTia.InventPassword(RWid);
 						} else {
 							ed.Text = s;
@@ -1353,11 +1353,11 @@ namespace NorsaRen {
 						found = true;
 					}
 					if (found) {
-						Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, newText);
-						tempShortstr.Data = tempShortstrarr;
-						SetElem(Convert.ToInt32(Borland.Vcl.TComponentHelper.get_Tag(comp)), Row, tempShortstr);
+						Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+						byte[] newElemData = new byte [255 + 1];
+						Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, newText);
+						newElem.Data = newElemData;
+						SetElem(Convert.ToInt32(Borland.Vcl.TComponentHelper.get_Tag(comp)), Row, newElem);
 					}
 				}
 				SuppressPaint = false;
@@ -1384,9 +1384,9 @@ namespace NorsaRen {
 		/// </summary>
 		protected internal override void AssignTo(System.MarshalByRefObject Dest) {
 			if (Borland.Delphi.TObjectHelper.ClassType(Dest).InstanceType().IsInstanceOfType(this)) {
-				Borland.Vcl.IPersistent tempCastObj = default(Borland.Vcl.IPersistent);
-				tempCastObj = Borland.Delphi.Units.System.AsHelper((object) Dest, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistent;
-				tempCastObj.Assign(this);
+				Borland.Vcl.IPersistent destPersistent = default(Borland.Vcl.IPersistent);
+				destPersistent = Borland.Delphi.Units.System.AsHelper((object) Dest, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistent;
+				destPersistent.Assign(this);
 			} else {
 				base.AssignTo(Dest);
 			}
@@ -1470,8 +1470,8 @@ namespace NorsaRen {
 			base.KeyPress(ref Key);
 			if (FAutoAdvance) {
 				if (Key == 0 || Key == '\r') {
-					ushort tempKey = 40;
-					KeyDown(ref tempKey, 0);
+					ushort downKey = 40;
+					KeyDown(ref downKey, 0);
 				}
 			}
 		}
@@ -1531,24 +1531,24 @@ namespace NorsaRen {
 		protected internal override void SetEditText(int ACol, int ARow, [System.Runtime.InteropServices.In()] string Value) {
 			if (FRLData.FColChecked[ACol]) {
 				if (FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[0] == 0 || FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[1] == 32) {
-					Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-					byte[] tempShortstrarr = new byte [255 + 1];
-					Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, " " + Value);
-					tempShortstr.Data = tempShortstrarr;
-					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr);
+					Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+					byte[] newElemData = new byte [255 + 1];
+					Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, " " + Value);
+					newElem.Data = newElemData;
+					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, newElem);
 				} else {
-					Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
-					byte[] tempShortstrarr_2 = new byte [255 + 1];
-					Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr_2, 255, "X" + Value);
-					tempShortstr_2.Data = tempShortstrarr_2;
-					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr_2);
+					Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+					byte[] newElemData = new byte [255 + 1];
+					Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, "X" + Value);
+					newElem.Data = newElemData;
+					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, newElem);
 				}
 			} else {
-				Borland.Delphi.ShortString tempShortstr_3 = default(Borland.Delphi.ShortString);
-				byte[] tempShortstrarr_3 = new byte [255 + 1];
-				Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr_3, 255, Value);
-				tempShortstr_3.Data = tempShortstrarr_3;
-				FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr_3);
+				Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+				byte[] newElemData = new byte [255 + 1];
+				Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, Value);
+				newElem.Data = newElemData;
+				FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, newElem);
 			}
 			// Both calls get translated coordinates. base.SetEditText receives the data column and
 			// data row. The event receives the 0-based grid column and the data row.
@@ -1746,11 +1746,11 @@ namespace NorsaRen {
 									Borland.Delphi.Units.System.SetChar(ref ts, 0, 'X');
 								}
 							}
-							Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-							byte[] tempShortstrarr = new byte [255 + 1];
-							Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
-							tempShortstr.Data = tempShortstrarr;
-							FRLData.Strings.set_Elem(Coord2.X + 1, Coord2.Y - FixedRows + 1, tempShortstr);
+							Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+							byte[] newElemData = new byte [255 + 1];
+							Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, ts);
+							newElem.Data = newElemData;
+							FRLData.Strings.set_Elem(Coord2.X + 1, Coord2.Y - FixedRows + 1, newElem);
 							CheckStateHasChanged(!(hasrowsel), Coord2.X + 1, Coord2.Y - FixedRows + 1);
 						}
 					}
@@ -2560,7 +2560,7 @@ namespace NorsaRen {
 			int mymax = 0;
 			int i = 0;
 			if (ColNr > 0 && ColNr <= FRLData.FNrOfCols) {
-				int temp = 0;
+				int textWid = 0;
 				int myextra = 0;
 				bool Checked = default(bool);
 				myextra = 0;
@@ -2575,14 +2575,14 @@ namespace NorsaRen {
 				if ((FRLData.FNrOfRows - i) >= 0) {
 					do {
 						if (Checked) {
-							byte[] tempShortstrarr = new byte [255 + 1];
-							Borland.Delphi.Units.System.CopyShortString(ref tempShortstrarr, 256, FRLData.Strings.get_Elem(ColNr, i).Data, 2, 256);
-							temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(tempShortstrarr)) + myextra;
+							byte[] textNoFlag = new byte [255 + 1];
+							Borland.Delphi.Units.System.CopyShortString(ref textNoFlag, 256, FRLData.Strings.get_Elem(ColNr, i).Data, 2, 256);
+							textWid = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(textNoFlag)) + myextra;
 						} else {
-							temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ColNr, i).Data)) + myextra;
+							textWid = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ColNr, i).Data)) + myextra;
 						}
-						if (temp > mymax) {
-							mymax = temp;
+						if (textWid > mymax) {
+							mymax = textWid;
 						}
 						i++;
 					} while (!(i == (FRLData.FNrOfRows + 1)));
@@ -2595,9 +2595,9 @@ namespace NorsaRen {
 					if (((int) Font.Style & (1 << (int) Borland.Vcl.TFontStyle.fsItalic)) != 0) {
 						myextra = myextra + 2;
 					}
-					temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.FColName[ColNr - 1].Data)) + myextra;
-					if (temp > mymax) {
-						mymax = temp;
+					textWid = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.FColName[ColNr - 1].Data)) + myextra;
+					if (textWid > mymax) {
+						mymax = textWid;
 					}
 				}
 			}
@@ -3171,9 +3171,9 @@ namespace NorsaRen {
 					tmpb = FSuppressPaint;
 					FSuppressPaint = true;
 					for (iCol = 0; iCol <= FRLData.FNrOfCols; iCol++) {
-						Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-						tempShortstr.Data = new byte[] {0};
-						FRLData.Strings.set_Elem(iCol, r, tempShortstr);
+						Borland.Delphi.ShortString emptyElem = default(Borland.Delphi.ShortString);
+						emptyElem.Data = new byte[] {0};
+						FRLData.Strings.set_Elem(iCol, r, emptyElem);
 					}
 					SuppressPaint = tmpb;
 					FRLData.FNrOfRows = 0;
@@ -3189,21 +3189,21 @@ namespace NorsaRen {
 		public void RemoveEmptyRows() {
 			int iCol = 0;
 			bool foundnonempt = default(bool);
-			int tempFOR = 0;
-			tempFOR = FRLData.NrOfRows;
-			if (tempFOR >= 1) {
+			int rowNr = 0;
+			rowNr = FRLData.NrOfRows;
+			if (rowNr >= 1) {
 				do {
 					foundnonempt = true;
 					for (iCol = 0; foundnonempt && iCol <= FRLData.NrOfColumns; iCol++) {
-						if (Borland.Delphi.Units.System.CompareStr(Borland.Delphi.Units.System.ShortStringToString(FRLData.GetElem(iCol, tempFOR).Data), "") != 0) {
+						if (Borland.Delphi.Units.System.CompareStr(Borland.Delphi.Units.System.ShortStringToString(FRLData.GetElem(iCol, rowNr).Data), "") != 0) {
 							foundnonempt = false;
 						}
 					}
 					if (foundnonempt) {
-						RemoveRow(tempFOR);
+						RemoveRow(rowNr);
 					}
-					tempFOR--;
-				} while (tempFOR != 0);
+					rowNr--;
+				} while (rowNr != 0);
 			}
 		}
 		
@@ -3227,14 +3227,14 @@ namespace NorsaRen {
 			bool oldsuppr = false;
 			if (FRLData.FColChecked[Column - 1]) {
 				string ts = default(string);
-				Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
+				Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
 				oldsuppr = FSuppressPaint;
 				FSuppressPaint = true;
 				i = 1;
 				if ((FRLData.FNrOfRows - i) >= 0) {
 					do {
-						tempShortstr = FRLData.Strings.get_Elem(Column, i);
-						ts = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
+						elem = FRLData.Strings.get_Elem(Column, i);
+						ts = Borland.Delphi.Units.System.ShortStringToString(elem.Data);
 						if (Checked) {
 							if (((ts != null) ? (ts.Length) : (0)) == 0) {
 								ts = "X";
@@ -3248,11 +3248,11 @@ namespace NorsaRen {
 								Borland.Delphi.Units.System.SetChar(ref ts, 0, ' ');
 							}
 						}
-						Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
-						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
-						tempShortstr_2.Data = tempShortstrarr;
-						FRLData.Strings.set_Elem(Column, i, tempShortstr_2);
+						Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+						byte[] newElemData = new byte [255 + 1];
+						Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, ts);
+						newElem.Data = newElemData;
+						FRLData.Strings.set_Elem(Column, i, newElem);
 						i++;
 					} while (!(i == (FRLData.FNrOfRows + 1)));
 				}
@@ -3269,14 +3269,14 @@ namespace NorsaRen {
 			bool oldsuppr = false;
 			if (FRLData.FColChecked[Column - 1]) {
 				string ts = default(string);
-				Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
+				Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
 				oldsuppr = FSuppressPaint;
 				FSuppressPaint = true;
 				i = 1;
 				if ((FRLData.FNrOfRows - i) >= 0) {
 					do {
-						tempShortstr = FRLData.Strings.get_Elem(Column, i);
-						ts = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
+						elem = FRLData.Strings.get_Elem(Column, i);
+						ts = Borland.Delphi.Units.System.ShortStringToString(elem.Data);
 						if (((ts != null) ? (ts.Length) : (0)) == 0) {
 							ts = "X";
 						} else {
@@ -3286,11 +3286,11 @@ namespace NorsaRen {
 								Borland.Delphi.Units.System.SetChar(ref ts, 0, 'X');
 							}
 						}
-						Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
-						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
-						tempShortstr_2.Data = tempShortstrarr;
-						FRLData.Strings.set_Elem(Column, i, tempShortstr_2);
+						Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+						byte[] newElemData = new byte [255 + 1];
+						Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, ts);
+						newElem.Data = newElemData;
+						FRLData.Strings.set_Elem(Column, i, newElem);
 						i++;
 					} while (!(i == (FRLData.FNrOfRows + 1)));
 				}
