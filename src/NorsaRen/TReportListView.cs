@@ -736,9 +736,9 @@ namespace NorsaRen {
 			}
 			FRowSelectMode = mode;
 			if (mode != 2) {
-				bool tmpb = false;
+				bool wasSuppressed = false;
 				int index = 0;
-				tmpb = FSuppressPaint;
+				wasSuppressed = FSuppressPaint;
 				FSuppressPaint = true;
 				index = 1;
 				if ((FRLData.FNrOfRows - index) >= 0) {
@@ -755,7 +755,7 @@ namespace NorsaRen {
 					newSel.Right = FRLData.FNrOfCols + 1;
 					Selection = newSel;
 				}
-				SuppressPaint = tmpb;
+				SuppressPaint = wasSuppressed;
 				ChangedSelection();
 			}
 		}
@@ -1484,13 +1484,13 @@ namespace NorsaRen {
 		protected internal override void KeyDown(ref ushort Key, Borland.Vcl.TShiftState Shift) {
 			base.KeyDown(ref Key, Shift);
 			if (Key == 40 || Key == 38 || Key == 39 || Key == 37 || Key == 35 || Key == 36 || Key == 34 || Key == 33) {
-				bool tmpb = false;
+				bool wasSuppressed = false;
 				int index = 0;
 				// FSuppressPaint is written directly so that changing many row attributes does not
 				// repaint each time. Restoring it through the SuppressPaint property repaints
 				// once, but only if the caller had not already suppressed painting. Every bulk
 				// selection change in this class uses this pattern.
-				tmpb = FSuppressPaint;
+				wasSuppressed = FSuppressPaint;
 				FSuppressPaint = true;
 				index = 1;
 				if ((FRLData.FNrOfRows - index) >= 0) {
@@ -1500,7 +1500,7 @@ namespace NorsaRen {
 					} while (!(index == (FRLData.FNrOfRows + 1)));
 				}
 				FRLData.Strings.set_RowAttrib(Selection.Top - FixedRows + 1, ((byte) ((FRLData.Strings.get_RowAttrib(Selection.Top - FixedRows + 1) | 128))));
-				SuppressPaint = tmpb;
+				SuppressPaint = wasSuppressed;
 				ChangedSelection();
 			}
 		}
@@ -1645,9 +1645,9 @@ namespace NorsaRen {
 			base.MouseUp(Button, Shift, X, Y);
 			if (X > base.GridWidth || (Y > base.GridHeight && Button == TMouseButton.mbLeft)) {
 				if (FRowSelectMode == 2) {
-					bool tmpb = false;
+					bool wasSuppressed = false;
 					int index = 0;
-					tmpb = FSuppressPaint;
+					wasSuppressed = FSuppressPaint;
 					FSuppressPaint = true;
 					index = 1;
 					if ((FRLData.FNrOfRows - index) >= 0) {
@@ -1657,7 +1657,7 @@ namespace NorsaRen {
 						} while (!(index == (FRLData.FNrOfRows + 1)));
 					}
 					ChangedSelection();
-					SuppressPaint = tmpb;
+					SuppressPaint = wasSuppressed;
 				}
 			}
 		}
@@ -1675,7 +1675,7 @@ namespace NorsaRen {
 				int index = 0;
 				int j = 0;
 				bool hasrowsel = default(bool);
-				bool tmpb = false;
+				bool wasSuppressed = false;
 				Borland.Vcl.TGridCoord Coord2 = default(Borland.Vcl.TGridCoord);
 				Borland.Vcl.TRect cellp = default(Borland.Vcl.TRect);
 				Borland.Vcl.TRect Selection2 = default(Borland.Vcl.TRect);
@@ -1717,7 +1717,7 @@ namespace NorsaRen {
 						}
 					}
 				} else {
-					tmpb = FSuppressPaint;
+					wasSuppressed = FSuppressPaint;
 					FSuppressPaint = true;
 					// goEditing is set for the clicked column here as well, matching SelectCell.
 					if (FColumnEditable[Coord2.X]) {
@@ -1814,7 +1814,7 @@ namespace NorsaRen {
 					}
 					break;
 					}
-					SuppressPaint = tmpb;
+					SuppressPaint = wasSuppressed;
 				}
 			}
 		}
@@ -2688,8 +2688,8 @@ namespace NorsaRen {
 		/// </summary>
 		public void DeselectAllRows() {
 			int index = 0;
-			bool tmpb = false;
-			tmpb = FSuppressPaint;
+			bool wasSuppressed = false;
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			index = 1;
 			if ((FRLData.FNrOfRows - index) >= 0) {
@@ -2698,14 +2698,14 @@ namespace NorsaRen {
 					index++;
 				} while (!(index == (FRLData.FNrOfRows + 1)));
 			}
-			SuppressPaint = tmpb;
+			SuppressPaint = wasSuppressed;
 			ChangedSelection();
 		}
 		
 		public void DeselectAllColumns() {
 			int index = 0;
-			bool tmpb = false;
-			tmpb = FSuppressPaint;
+			bool wasSuppressed = false;
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			index = 1;
 			if ((FRLData.FNrOfCols - index) >= 0) {
@@ -2714,7 +2714,7 @@ namespace NorsaRen {
 					index++;
 				} while (!(index == (FRLData.FNrOfCols + 1)));
 			}
-			SuppressPaint = tmpb;
+			SuppressPaint = wasSuppressed;
 			ChangedSelection();
 		}
 		
@@ -2757,12 +2757,12 @@ namespace NorsaRen {
 		/// had already suppressed painting.
 		/// </summary>
 		public void Fill(Borland.Delphi.ShortString s) {
-			bool oldsuppr = false;
+			bool wasSuppressed = false;
 			s.Data = (byte[]) (s.Data.Clone());
-			oldsuppr = FSuppressPaint;
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			FRLData.Fill(s);
-			SuppressPaint = oldsuppr;
+			SuppressPaint = wasSuppressed;
 		}
 		
 		/// <summary>
@@ -2940,8 +2940,8 @@ namespace NorsaRen {
 		/// was inserted.
 		/// </summary>
 		public int InsertRow(int r) {
-			bool tmpb = false;
-			tmpb = FSuppressPaint;
+			bool wasSuppressed = false;
+			wasSuppressed = FSuppressPaint;
 			SuppressPaint = true;
 			if (r >= 1 && r <= FRLData.FNrOfRows) {
 				FRLData.Strings.InsertRow(r);
@@ -2958,7 +2958,7 @@ namespace NorsaRen {
 			}
 			FRLData.FSortColumn = -1;
 			FRLData.FSortColumnSec = -1;
-			SuppressPaint = tmpb;
+			SuppressPaint = wasSuppressed;
 			return r;
 		}
 		
@@ -3158,24 +3158,24 @@ namespace NorsaRen {
 		public void RemoveRow(int r) {
 			if (r >= 1 && r <= FRLData.FNrOfRows) {
 				int iCol = 0;
-				bool tmpb = false;
+				bool wasSuppressed = false;
 				if (FRLData.FNrOfRows > 1) {
-					tmpb = FSuppressPaint;
+					wasSuppressed = FSuppressPaint;
 					FSuppressPaint = true;
 					FRLData.Strings.RemoveRow(r);
 					FRLData.FNrOfRows--;
 					base.RowCount = NorsaRen.Units.NorsaRen.EnsureMinRowCount(FRLData.FNrOfRows + base.FixedRows, base.FixedRows);
-					SuppressPaint = tmpb;
+					SuppressPaint = wasSuppressed;
 					ChangedSetup();
 				} else {
-					tmpb = FSuppressPaint;
+					wasSuppressed = FSuppressPaint;
 					FSuppressPaint = true;
 					for (iCol = 0; iCol <= FRLData.FNrOfCols; iCol++) {
 						Borland.Delphi.ShortString emptyElem = default(Borland.Delphi.ShortString);
 						emptyElem.Data = new byte[] {0};
 						FRLData.Strings.set_Elem(iCol, r, emptyElem);
 					}
-					SuppressPaint = tmpb;
+					SuppressPaint = wasSuppressed;
 					FRLData.FNrOfRows = 0;
 				}
 			}
@@ -3224,11 +3224,11 @@ namespace NorsaRen {
 		/// </summary>
 		public void SetAllCheckmarksOfCol(int Column, bool Checked) {
 			int i = 0;
-			bool oldsuppr = false;
+			bool wasSuppressed = false;
 			if (FRLData.FColChecked[Column - 1]) {
 				string ts = default(string);
 				Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
-				oldsuppr = FSuppressPaint;
+				wasSuppressed = FSuppressPaint;
 				FSuppressPaint = true;
 				i = 1;
 				if ((FRLData.FNrOfRows - i) >= 0) {
@@ -3256,7 +3256,7 @@ namespace NorsaRen {
 						i++;
 					} while (!(i == (FRLData.FNrOfRows + 1)));
 				}
-				SuppressPaint = oldsuppr;
+				SuppressPaint = wasSuppressed;
 			}
 		}
 		
@@ -3266,11 +3266,11 @@ namespace NorsaRen {
 		/// </summary>
 		public void InvertAllCheckmarksOfCol(int Column) {
 			int i = 0;
-			bool oldsuppr = false;
+			bool wasSuppressed = false;
 			if (FRLData.FColChecked[Column - 1]) {
 				string ts = default(string);
 				Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
-				oldsuppr = FSuppressPaint;
+				wasSuppressed = FSuppressPaint;
 				FSuppressPaint = true;
 				i = 1;
 				if ((FRLData.FNrOfRows - i) >= 0) {
@@ -3294,7 +3294,7 @@ namespace NorsaRen {
 						i++;
 					} while (!(i == (FRLData.FNrOfRows + 1)));
 				}
-				SuppressPaint = oldsuppr;
+				SuppressPaint = wasSuppressed;
 			}
 		}
 		
@@ -3336,8 +3336,8 @@ namespace NorsaRen {
 		
 		public void SelectAllColumns() {
 			int i = 0;
-			bool oldsuppr = default(bool);
-			oldsuppr = FSuppressPaint;
+			bool wasSuppressed = default(bool);
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			i = 1;
 			if ((FRLData.FNrOfCols - i) >= 0) {
@@ -3346,14 +3346,14 @@ namespace NorsaRen {
 					i++;
 				} while (!(i == (FRLData.FNrOfCols + 1)));
 			}
-			SuppressPaint = oldsuppr;
+			SuppressPaint = wasSuppressed;
 			ChangedSelection();
 		}
 		
 		public void SelectAllRows() {
 			int i = 0;
-			bool x = default(bool);
-			x = FSuppressPaint;
+			bool wasSuppressed = default(bool);
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			i = 1;
 			if ((FRLData.FNrOfRows - i) >= 0) {
@@ -3362,7 +3362,7 @@ namespace NorsaRen {
 					i++;
 				} while (!(i == (FRLData.FNrOfRows + 1)));
 			}
-			SuppressPaint = x;
+			SuppressPaint = wasSuppressed;
 			ChangedSelection();
 		}
 		
