@@ -517,30 +517,30 @@ namespace NorsaRen {
 		/// naming the component.
 		/// </summary>
 		internal void SetNrCols(int NrCols) {
-			int tmpw = 0;
-			tmpw = base.get_ColWidths(base.ColCount - 1);
-			int LeftBord = FRLData.FNrOfCols;
+			int lastColWid = 0;
+			lastColWid = base.get_ColWidths(base.ColCount - 1);
+			int oldNrCols = FRLData.FNrOfCols;
 			FRLData.SetNrCols(NrCols);
 			base.ColCount = NrCols;
-			if (LeftBord < 1) {
-				LeftBord = 1;
+			if (oldNrCols < 1) {
+				oldNrCols = 1;
 			}
 			int index = 0;
-			index = LeftBord;
+			index = oldNrCols;
 			if ((FRLData.FNrOfCols - index) >= 0) {
 				do {
-					base.set_ColWidths(index - 1, tmpw);
+					base.set_ColWidths(index - 1, lastColWid);
 					index++;
 				} while (!(index == (FRLData.FNrOfCols + 1)));
 			}
 			try {
 				Array.Resize(ref FColAlignment, System.Math.Max(0, FRLData.FNrOfCols));
-				int DownTo = 0;
-				DownTo = FRLData.FNrOfCols;
-				if (LeftBord < DownTo) {
-					DownTo = LeftBord;
+				int keptCols = 0;
+				keptCols = FRLData.FNrOfCols;
+				if (oldNrCols < keptCols) {
+					keptCols = oldNrCols;
 				}
-				index = DownTo + 1;
+				index = keptCols + 1;
 				if ((FRLData.FNrOfCols - index) >= 0) {
 					do {
 						FColAlignment[index - 1] = 0;
@@ -554,12 +554,12 @@ namespace NorsaRen {
 			}
 			try {
 				Array.Resize(ref FColumnIsPwd, System.Math.Max(0, FRLData.FNrOfCols));
-				int DownTo_2 = 0;
-				DownTo_2 = FRLData.FNrOfCols;
-				if (LeftBord < DownTo_2) {
-					DownTo_2 = LeftBord;
+				int keptCols = 0;
+				keptCols = FRLData.FNrOfCols;
+				if (oldNrCols < keptCols) {
+					keptCols = oldNrCols;
 				}
-				index = DownTo_2 + 1;
+				index = keptCols + 1;
 				if ((FRLData.FNrOfCols - index) >= 0) {
 					do {
 						FColumnIsPwd[index - 1] = false;
@@ -573,12 +573,12 @@ namespace NorsaRen {
 			}
 			try {
 				Array.Resize(ref FColumnEditable, System.Math.Max(0, FRLData.FNrOfCols));
-				int DownTo_3 = 0;
-				DownTo_3 = FRLData.FNrOfCols;
-				if (LeftBord < DownTo_3) {
-					DownTo_3 = LeftBord;
+				int keptCols = 0;
+				keptCols = FRLData.FNrOfCols;
+				if (oldNrCols < keptCols) {
+					keptCols = oldNrCols;
 				}
-				index = DownTo_3 + 1;
+				index = keptCols + 1;
 				if ((FRLData.FNrOfCols - index) >= 0) {
 					do {
 						FColumnEditable[index - 1] = false;
@@ -991,10 +991,10 @@ namespace NorsaRen {
 			FContainerForm = ContainerForm;
 			LHSpace = 0;
 			for (i = 1; i <= FRLData.FNrOfCols; i++) {
-				int tmpwid = 0;
-				tmpwid = ContainerForm.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(GetColName(i).Data));
-				if (tmpwid > LHSpace) {
-					LHSpace = tmpwid;
+				int nameWid = 0;
+				nameWid = ContainerForm.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(GetColName(i).Data));
+				if (nameWid > LHSpace) {
+					LHSpace = nameWid;
 				}
 			}
 			// The labels are as wide as the widest column name plus 8 px and are right-aligned, so
@@ -1126,14 +1126,14 @@ namespace NorsaRen {
 				break;
 				case 'd':
 				{
-					Borland.Vcl.TDateTimePicker reCB = default(Borland.Vcl.TDateTimePicker);
-					reCB = new Borland.Vcl.TDateTimePicker(ContainerForm);
-					reCB.Parent = ContainerForm;
-					reCB.Tag = ((int) (i));
-					reCB.Left = LHSpace + 12 + PosLeft;
-					reCB.Top = yoffset + 25 * (i - 1) + PosTop;
-					reCB.Width = RWid;
-					reCB.Name = "runtime_rlre_DtPick" + Borland.Vcl.Units.SysUtils.IntToStr(i);
+					Borland.Vcl.TDateTimePicker datePick = default(Borland.Vcl.TDateTimePicker);
+					datePick = new Borland.Vcl.TDateTimePicker(ContainerForm);
+					datePick.Parent = ContainerForm;
+					datePick.Tag = ((int) (i));
+					datePick.Left = LHSpace + 12 + PosLeft;
+					datePick.Top = yoffset + 25 * (i - 1) + PosTop;
+					datePick.Width = RWid;
+					datePick.Name = "runtime_rlre_DtPick" + Borland.Vcl.Units.SysUtils.IntToStr(i);
 					// For dates, everything after the "d" in the type is the display format. The
 					// cell value, or the default when the cell is empty, is parsed with that
 					// format and lgGerman, and res receives the parse status. An empty cell with no
@@ -1141,21 +1141,21 @@ namespace NorsaRen {
 					t = Borland.Delphi.Units.System.Copy(giventype, 2, 255);
 					w = Borland.Delphi.Units.System.ShortStringToString(GetElem(i, Row).Data);
 					if (Borland.Delphi.Units.System.CompareStr(w, "") != 0) {
-						reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(w, t, BelsaRel.TLanguage.lgGerman, ref res);
+						datePick.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(w, t, BelsaRel.TLanguage.lgGerman, ref res);
 					} else {
 						if (((s != null) ? (s.Length) : (0)) > 0) {
-							reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(s, t, BelsaRel.TLanguage.lgGerman, ref res);
+							datePick.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(s, t, BelsaRel.TLanguage.lgGerman, ref res);
 						}
 					}
 					// The same format is used when the value is written back, so a confirmed date
 					// is stored in the form it was shown in.
-					reCB.Format = t;
+					datePick.Format = t;
 					if (ReadOnly) {
-						reCB.Enabled = false;
-						reCB.Color = ((Borland.Vcl.TColor) (14737632));
-						reCB.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						datePick.Enabled = false;
+						datePick.Color = ((Borland.Vcl.TColor) (14737632));
+						datePick.Font.Color = ((Borland.Vcl.TColor) (8421504));
 					} else {
-						reCB.OnKeyPress = EdRowKeyPress;
+						datePick.OnKeyPress = EdRowKeyPress;
 					}
 				}
 				break;
@@ -3183,23 +3183,23 @@ namespace NorsaRen {
 		
 		/// <summary>
 		/// Rows are visited from last to first, so removing one does not shift rows that are still
-		/// to be checked. foundnonempt stays true only while every cell from column 0 to
+		/// to be checked. rowEmpty stays true only while every cell from column 0 to
 		/// NrOfColumns is empty, and only then is the row removed.
 		/// </summary>
 		public void RemoveEmptyRows() {
 			int iCol = 0;
-			bool foundnonempt = default(bool);
+			bool rowEmpty = default(bool);
 			int rowNr = 0;
 			rowNr = FRLData.NrOfRows;
 			if (rowNr >= 1) {
 				do {
-					foundnonempt = true;
-					for (iCol = 0; foundnonempt && iCol <= FRLData.NrOfColumns; iCol++) {
+					rowEmpty = true;
+					for (iCol = 0; rowEmpty && iCol <= FRLData.NrOfColumns; iCol++) {
 						if (Borland.Delphi.Units.System.CompareStr(Borland.Delphi.Units.System.ShortStringToString(FRLData.GetElem(iCol, rowNr).Data), "") != 0) {
-							foundnonempt = false;
+							rowEmpty = false;
 						}
 					}
-					if (foundnonempt) {
+					if (rowEmpty) {
 						RemoveRow(rowNr);
 					}
 					rowNr--;
