@@ -1118,7 +1118,7 @@ namespace NorsaRen {
 					if (ReadOnly) {
 						cb.Enabled = false;
 						cb.Color = ((Borland.Vcl.TColor) (14737632));
-						cb.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						cb.Font.Color = Borland.Vcl.TColor.clGray;
 					} else {
 						cb.OnKeyPress = EdRowKeyPress;
 					}
@@ -1153,7 +1153,7 @@ namespace NorsaRen {
 					if (ReadOnly) {
 						datePick.Enabled = false;
 						datePick.Color = ((Borland.Vcl.TColor) (14737632));
-						datePick.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						datePick.Font.Color = Borland.Vcl.TColor.clGray;
 					} else {
 						datePick.OnKeyPress = EdRowKeyPress;
 					}
@@ -1238,7 +1238,7 @@ namespace NorsaRen {
 					if (ReadOnly) {
 						ni.Enabled = false;
 						ni.Color = ((Borland.Vcl.TColor) (14737632));
-						ni.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						ni.Font.Color = Borland.Vcl.TColor.clGray;
 					} else {
 						ni.set_OnKeyPress(EdRowKeyPress);
 					}
@@ -1272,7 +1272,7 @@ namespace NorsaRen {
 					if (ReadOnly) {
 						ed.Enabled = false;
 						ed.Color = ((Borland.Vcl.TColor) (14737632));
-						ed.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						ed.Font.Color = Borland.Vcl.TColor.clGray;
 					} else {
 						ed.OnKeyPress = EdRowKeyPress;
 					}
@@ -1926,11 +1926,11 @@ namespace NorsaRen {
 				// Cells in the fixed first column always get the fixed background, which overrides
 				// selection and highlight colours. The render event below can still change it.
 				if (ACol < base.FixedCols) {
-					CellColor = (Borland.Vcl.TColor) 12632256;
-					CellColor2 = (Borland.Vcl.TColor) 12632256;
+					CellColor = Borland.Vcl.TColor.clSilver;
+					CellColor2 = Borland.Vcl.TColor.clSilver;
 				}
 				if (!FEnabled) {
-					CellTextColor = (Borland.Vcl.TColor) (-16777213);
+					CellTextColor = Borland.Vcl.TColor.clInactiveCaption;
 				}
 				// The render event sees the final colours and text and may change any of them. It
 				// receives the 1-based column and the data row. CellColor2 becomes the pen
@@ -2009,15 +2009,15 @@ namespace NorsaRen {
 						// With read-only checkmarks the box outline is left out, but a set tick is
 						// still drawn.
 						if (!FROCheckMarks) {
-							base.Canvas.Pen.Color = (Borland.Vcl.TColor) (-16777200);
+							base.Canvas.Pen.Color = Borland.Vcl.TColor.clBtnShadow;
 							if (!FEnabled) {
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) (-16777213);
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clInactiveCaption;
 							}
 							base.Canvas.Rectangle(fillr.Left + 4, fillr.Top + 4, fillr.Left + 15, fillr.Top + 15);
 						}
 						base.Canvas.Pen.Color = TextColor;
 						if (!FEnabled) {
-							base.Canvas.Pen.Color = (Borland.Vcl.TColor) (-16777213);
+							base.Canvas.Pen.Color = Borland.Vcl.TColor.clInactiveCaption;
 						}
 						// The tick is made of two strokes. Each is drawn three times, one pixel
 						// apart, so it is three pixels thick. Relative to the cell corner, a short
@@ -2063,11 +2063,11 @@ namespace NorsaRen {
 				}
 				if (ACol < base.FixedCols) {
 					col = fillr.Right;
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 					base.Canvas.MoveTo(fillr.Left, fillr.Bottom - 1);
 					base.Canvas.LineTo(fillr.Left, fillr.Top);
 					base.Canvas.LineTo(col, fillr.Top);
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 					base.Canvas.MoveTo(fillr.Left + 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Top);
@@ -2112,18 +2112,18 @@ namespace NorsaRen {
 					}
 					break;
 					}
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 					base.Canvas.MoveTo(fillr.Left, fillr.Bottom - 1);
 					base.Canvas.LineTo(fillr.Left, fillr.Top);
 					base.Canvas.LineTo(col, fillr.Top);
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 					base.Canvas.MoveTo(fillr.Left + 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Top);
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 					base.Canvas.MoveTo(col - 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Top);
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 0;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clBlack;
 					base.Canvas.MoveTo(col, fillr.Bottom - 1);
 					base.Canvas.LineTo(col, fillr.Top - 1);
 				}
@@ -2185,26 +2185,26 @@ namespace NorsaRen {
 							// true. Sort stores Ascending in FSortOrder, so an ascending sort
 							// shows an up arrow.
 							if (!FRLData.FSortOrder) {
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 								base.Canvas.MoveTo(ARect.Left + SortInd + 4, ARect.Top + TopHi - 3);
 								base.Canvas.LineTo(ARect.Left + SortInd, ARect.Top + TopHi + 3);
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 								base.Canvas.LineTo(ARect.Left + SortInd - 4, ARect.Top + TopHi - 3);
 								base.Canvas.LineTo(ARect.Left + SortInd + 4, ARect.Top + TopHi - 3);
 							} else {
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 								base.Canvas.MoveTo(ARect.Left + SortInd - 4, ARect.Top + TopHi + 3);
 								base.Canvas.LineTo(ARect.Left + SortInd, ARect.Top + TopHi - 3);
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 								base.Canvas.LineTo(ARect.Left + SortInd + 4, ARect.Top + TopHi + 3);
 								base.Canvas.LineTo(ARect.Left + SortInd - 4, ARect.Top + TopHi + 3);
 							}
 						}
-						base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+						base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 						base.Canvas.MoveTo(fillr.Left, fillr.Bottom - 1);
 						base.Canvas.LineTo(fillr.Left, fillr.Top);
 						base.Canvas.LineTo(col, fillr.Top);
-						base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+						base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 						base.Canvas.MoveTo(fillr.Left + 1, fillr.Bottom - 1);
 						base.Canvas.LineTo(col - 1, fillr.Bottom - 1);
 						base.Canvas.LineTo(col - 1, fillr.Top);
@@ -2272,26 +2272,26 @@ namespace NorsaRen {
 			FRLData.SetNrCols(base.ColCount);
 			FRLData.SetNrRows(base.RowCount - 1);
 			FColorNormal = (Borland.Vcl.TColor) 8192;
-			FRColorNormal = (Borland.Vcl.TColor) 16777215;
+			FRColorNormal = Borland.Vcl.TColor.clWhite;
 			FRColorShaded = (Borland.Vcl.TColor) 15786192;
 			FRowColPattern = 1;
 			FCtrlForMultiSel = true;
 			FHiLgtColor = (Borland.Vcl.TColor) 13408614;
-			FHiLgtTextColor = (Borland.Vcl.TColor) 16777215;
+			FHiLgtTextColor = Borland.Vcl.TColor.clWhite;
 			FHiLgtBold = false;
 			FHiLgtRow = 0;
 			FHiLgtColumn = 0;
 			FSelRowColor = (Borland.Vcl.TColor) 9747181;
-			FSelRowTextColor = (Borland.Vcl.TColor) 8388608;
+			FSelRowTextColor = Borland.Vcl.TColor.clNavy;
 			FSelColColor = (Borland.Vcl.TColor) 9747181;
-			FSelColTextColor = (Borland.Vcl.TColor) 8388608;
+			FSelColTextColor = Borland.Vcl.TColor.clNavy;
 			FSelBothColor = (Borland.Vcl.TColor) 9747181;
-			FSelBothTextColor = (Borland.Vcl.TColor) 8388608;
+			FSelBothTextColor = Borland.Vcl.TColor.clNavy;
 			FAutoAdvance = false;
 			FOnBefSortExc = null;
 			FOnBefHTMLExport = null;
 			FInterRowIndi = 0;
-			FInterRowColor = (Borland.Vcl.TColor) 255;
+			FInterRowColor = Borland.Vcl.TColor.clRed;
 			FInterRowWidth = 3;
 			FRowSelectMode = 1;
 			FEnabled = true;
@@ -2299,10 +2299,10 @@ namespace NorsaRen {
 			FSelectAnchor = 1;
 			FShowEmptyCBx = true;
 			FHeaderAlignment = TAlignment.taCenter;
-			FComHdColor = ((Borland.Vcl.TColor) ((-16777201)));
-			FComHdTxtColor = ((Borland.Vcl.TColor) (0));
-			FColHdColor = ((Borland.Vcl.TColor) ((-16777201)));
-			FColHdTxtColor = ((Borland.Vcl.TColor) (0));
+			FComHdColor = Borland.Vcl.TColor.clBtnFace;
+			FComHdTxtColor = Borland.Vcl.TColor.clBlack;
+			FColHdColor = Borland.Vcl.TColor.clBtnFace;
+			FColHdTxtColor = Borland.Vcl.TColor.clBlack;
 			// NumCells is kept at 1 or more, and FeedbkStep is 1 + NumCells / 100. For example, 20
 			// cells give 1 and 10000 cells give 101.
 			FRLData.FFeedbkNumCells = base.ColCount * (base.RowCount - 1);
