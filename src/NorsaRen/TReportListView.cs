@@ -1988,8 +1988,7 @@ namespace NorsaRen {
 						if (((int) Font.Style & (1 << (int) Borland.Vcl.TFontStyle.fsItalic)) != 0) {
 							w = w + 2;
 						}
-						TAlignment taCodeTemp324 = (TAlignment) FColAlignment[ACol];
-						switch (taCodeTemp324) {
+						switch ((TAlignment) FColAlignment[ACol]) {
 						case Borland.Vcl.TAlignment.taLeftJustify:
 						{
 							base.Canvas.TextRect(ARect, ARect.Left, ARect.Top - 1, s);
@@ -2042,8 +2041,7 @@ namespace NorsaRen {
 					if (((int) Font.Style & (1 << (int) Borland.Vcl.TFontStyle.fsItalic)) != 0) {
 						w = w + 2;
 					}
-					TAlignment taCodeTemp325 = (TAlignment) FColAlignment[ACol];
-					switch (taCodeTemp325) {
+					switch ((TAlignment) FColAlignment[ACol]) {
 					case Borland.Vcl.TAlignment.taLeftJustify:
 					{
 						base.Canvas.TextRect(ARect, ARect.Left, ARect.Top - 1, s);
@@ -2094,8 +2092,7 @@ namespace NorsaRen {
 					base.Canvas.Font.Color = FComHdTxtColor;
 					base.Canvas.Brush.Color = FComHdColor;
 					w = base.Canvas.TextWidth(FRLData.FCommonHeader);
-					TAlignment taCodeTemp326 = FHeaderAlignment;
-					switch (taCodeTemp326) {
+					switch (FHeaderAlignment) {
 					case Borland.Vcl.TAlignment.taLeftJustify:
 					{
 						base.Canvas.TextRect(fillr, fillr.Left + 4, ARect.Top, FRLData.FCommonHeader);
