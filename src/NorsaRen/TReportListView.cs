@@ -1065,7 +1065,7 @@ namespace NorsaRen {
 					Borland.Vcl.TComboBox cb = default(Borland.Vcl.TComboBox);
 					cb = new Borland.Vcl.TComboBox(ContainerForm);
 					cb.Parent = ContainerForm;
-					cb.Tag = ((int) (i));
+					cb.Tag = i;
 					cb.Left = LHSpace + 12 + PosLeft;
 					cb.Top = yoffset + 25 * (i - 1) + PosTop;
 					cb.Width = RWid;
@@ -1129,7 +1129,7 @@ namespace NorsaRen {
 					Borland.Vcl.TDateTimePicker datePick = default(Borland.Vcl.TDateTimePicker);
 					datePick = new Borland.Vcl.TDateTimePicker(ContainerForm);
 					datePick.Parent = ContainerForm;
-					datePick.Tag = ((int) (i));
+					datePick.Tag = i;
 					datePick.Left = LHSpace + 12 + PosLeft;
 					datePick.Top = yoffset + 25 * (i - 1) + PosTop;
 					datePick.Width = RWid;
@@ -1167,7 +1167,7 @@ namespace NorsaRen {
 					ZaldeVia.TNumIO ni = default(ZaldeVia.TNumIO);
 					ni = new ZaldeVia.TNumIO(ContainerForm);
 					ni.Parent = ContainerForm;
-					ni.Tag = ((int) (i));
+					ni.Tag = i;
 					ni.Left = LHSpace + 12 + PosLeft;
 					ni.Top = yoffset + 25 * (i - 1) + PosTop;
 					ni.Width = RWid;
@@ -1249,7 +1249,7 @@ namespace NorsaRen {
 					Borland.Vcl.TEdit ed = default(Borland.Vcl.TEdit);
 					ed = new Borland.Vcl.TEdit(ContainerForm);
 					ed.Parent = ContainerForm;
-					ed.Tag = ((int) (i));
+					ed.Tag = i;
 					ed.Left = LHSpace + 12 + PosLeft;
 					ed.Top = yoffset + 25 * (i - 1) + PosTop;
 					ed.Width = RWid;
@@ -1336,19 +1336,19 @@ namespace NorsaRen {
 					// Each control's value is chosen by its name prefix and stored into column Tag
 					// of Row. A date is formatted with its picker's own Format.
 					if (Borland.Delphi.Units.System.Pos("runtime_rlre_Edit", compName) > 0) {
-						newText = ((object) comp as Borland.Vcl.TEdit).Text;
+						newText = (comp as Borland.Vcl.TEdit).Text;
 						found = true;
 					}
 					if (Borland.Delphi.Units.System.Pos("runtime_rlre_NumIO", compName) > 0) {
-						newText = ((object) comp as ZaldeVia.TNumIO).Text;
+						newText = (comp as ZaldeVia.TNumIO).Text;
 						found = true;
 					}
 					if (Borland.Delphi.Units.System.Pos("runtime_rlre_CBox", compName) > 0) {
-						newText = ((object) comp as Borland.Vcl.TComboBox).Text;
+						newText = (comp as Borland.Vcl.TComboBox).Text;
 						found = true;
 					}
 					if (Borland.Delphi.Units.System.Pos("runtime_rlre_DtPick", compName) > 0) {
-						Borland.Vcl.TDateTimePicker dtp = (object) comp as Borland.Vcl.TDateTimePicker;
+						Borland.Vcl.TDateTimePicker dtp = comp as Borland.Vcl.TDateTimePicker;
 						newText = Borland.Vcl.Units.SysUtils.FormatDateTime(dtp.Format, dtp.DateTime);
 						found = true;
 					}
@@ -1368,7 +1368,7 @@ namespace NorsaRen {
 			for (i = Borland.Vcl.TComponentHelper.get_ComponentCount(ContainerForm) - 1; i >= 0; i--) {
 				var comp = Borland.Vcl.TComponentHelper.get_Components(ContainerForm, i);
 				if (Borland.Delphi.Units.System.Pos("runtime_rlre_", Borland.Vcl.TComponentHelper.get_Name(comp)) > 0) {
-					Borland.Delphi.TObjectHelper.Free((object) comp);
+					Borland.Delphi.TObjectHelper.Free(comp);
 				}
 			}
 			// A created dialog is freed together with its buttons; a caller's form is kept.
@@ -1385,7 +1385,7 @@ namespace NorsaRen {
 		protected internal override void AssignTo(System.MarshalByRefObject Dest) {
 			if (Borland.Delphi.TObjectHelper.ClassType(Dest).InstanceType().IsInstanceOfType(this)) {
 				Borland.Vcl.IPersistent destPersistent = default(Borland.Vcl.IPersistent);
-				destPersistent = Borland.Delphi.Units.System.AsHelper((object) Dest, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistent;
+				destPersistent = Borland.Delphi.Units.System.AsHelper(Dest, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistent;
 				destPersistent.Assign(this);
 			} else {
 				base.AssignTo(Dest);
