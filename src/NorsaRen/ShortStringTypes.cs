@@ -26,21 +26,19 @@ namespace NorsaRen
 	   /// </summary>
 	   public static implicit operator byte[](TNameStrType Value)
 	   {
-	      byte[] result = Value.Data; return result;
+	      return Value.Data;
 	   }
 	   /// <summary>Returns the string value of TNameStrType</summary>
 	   public override string ToString()
 	   {
-	      string result = Borland.Delphi.Units.System.ShortStringToString(Data);
-	      return result;
+	      return Borland.Delphi.Units.System.ShortStringToString(Data);
 	   }
 	   /// <summary>
 	   /// Both text conversions pass Data on unchanged; no conversion here trims or resizes it.
 	   /// </summary>
 	   public string ToString(string AFormat, IFormatProvider AProvider)
 	   {
-	      string result = Borland.Delphi.Units.System.FormatShortString(Data, AFormat, AProvider);
-	      return result;
+	      return Borland.Delphi.Units.System.FormatShortString(Data, AFormat, AProvider);
 	   }
 	}
 
@@ -66,18 +64,16 @@ namespace NorsaRen
 	   }
 	   public static implicit operator byte[](TColFmtString Value)
 	   {
-	      byte[] result = Value.Data; return result;
+	      return Value.Data;
 	   }
 	   /// <summary>Returns the string value of TColFmtString</summary>
 	   public override string ToString()
 	   {
-	      string result = Borland.Delphi.Units.System.ShortStringToString(Data);
-	      return result;
+	      return Borland.Delphi.Units.System.ShortStringToString(Data);
 	   }
 	   public string ToString(string AFormat, IFormatProvider AProvider)
 	   {
-	      string result = Borland.Delphi.Units.System.FormatShortString(Data, AFormat, AProvider);
-	      return result;
+	      return Borland.Delphi.Units.System.FormatShortString(Data, AFormat, AProvider);
 	   }
 	}
 
