@@ -31,8 +31,7 @@ namespace NorsaRen {
 			public override object CreateInstance(Component AOwner) {
 				// Builds the control for the given owner; the object return type comes from the
 				// overridden signature.
-				object Result = new TReportListView(AOwner);
-				return Result;
+				return new TReportListView(AOwner);
 			}
 		}
 	}
