@@ -1678,7 +1678,6 @@ namespace NorsaRen {
 				bool wasSuppressed = false;
 				Borland.Vcl.TGridCoord Coord2 = default(Borland.Vcl.TGridCoord);
 				Borland.Vcl.TRect cellp = default(Borland.Vcl.TRect);
-				Borland.Vcl.TRect Selection2 = default(Borland.Vcl.TRect);
 				Borland.Vcl.TRect Selection_2 = default(Borland.Vcl.TRect);
 				int n = 0;
 				Borland.Vcl.TCursor old_cursor = default(Borland.Vcl.TCursor);
@@ -1756,10 +1755,8 @@ namespace NorsaRen {
 					}
 					// From here on, the coordinates come from the grid's Selection rather than
 					// from the mouse position, because base.MouseDown has already moved it.
-					Selection_2 = Selection;
-					Coord2.X = Selection_2.Left;
-					Selection2 = Selection;
-					Coord2.Y = Selection2.Top;
+					Coord2.X = Selection.Left;
+					Coord2.Y = Selection.Top;
 					// Row selection depends on the mode. Mode 0 leaves the row attributes alone.
 					// Mode 1 selects only the current row. Mode 2 is multi-select.
 					switch (FRowSelectMode) {
