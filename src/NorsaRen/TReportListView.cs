@@ -1678,7 +1678,7 @@ namespace NorsaRen {
 				bool wasSuppressed = false;
 				Borland.Vcl.TGridCoord Coord2 = default(Borland.Vcl.TGridCoord);
 				Borland.Vcl.TRect cellp = default(Borland.Vcl.TRect);
-				Borland.Vcl.TRect Selection_2 = default(Borland.Vcl.TRect);
+				Borland.Vcl.TRect newSel = default(Borland.Vcl.TRect);
 				int n = 0;
 				Borland.Vcl.TCursor old_cursor = default(Borland.Vcl.TCursor);
 				int tmpColSortOrder = 0;
@@ -1692,7 +1692,7 @@ namespace NorsaRen {
 						if (System.Math.Abs(X - cellp.Left) > 4 && System.Math.Abs(X - cellp.Right) > 4) {
 							old_cursor = Borland.Vcl.Units.Forms.Screen.Cursor;
 							Borland.Vcl.Units.Forms.Screen.Cursor = Borland.Vcl.Units.Controls.crHourGlass;
-							Selection_2 = Selection;
+							newSel = Selection;
 							// The sort direction flips with every header click through
 							// FSortToggle, whichever column is clicked, and the secondary sort
 							// column is kept. The sort-order value at Selection.Top is saved
@@ -1706,12 +1706,12 @@ namespace NorsaRen {
 							while (n < FRLData.FNrOfRows && !hasrowsel) {
 								n = n + 1;
 								if (FRLData.Strings.get_SortOrder(n) == tmpColSortOrder) {
-									Selection_2.Top = n + FixedRows - 1;
-									Selection_2.Bottom = n + FixedRows - 1;
+									newSel.Top = n + FixedRows - 1;
+									newSel.Bottom = n + FixedRows - 1;
 									hasrowsel = true;
 								}
 							}
-							Selection = Selection_2;
+							Selection = newSel;
 							Borland.Vcl.Units.Forms.Screen.Cursor = old_cursor;
 						}
 					}
