@@ -2893,22 +2893,22 @@ namespace NorsaRen {
 		public void ExpandColWidth(int ColIx, int RightMargin) {
 			if (ColIx > 0 && ColIx <= FRLData.FNrOfCols) {
 				int i = 0;
-				int s = 0;
-				s = 0;
+				int wid = 0;
+				wid = 0;
 				i = 1;
 				if ((FRLData.FNrOfCols - i) >= 0) {
 					do {
 						if (i != ColIx) {
-							s = s + base.get_ColWidths(i - 1);
+							wid = wid + base.get_ColWidths(i - 1);
 						}
 						i++;
 					} while (!(i == (FRLData.FNrOfCols + 1)));
 				}
-				s = base.ClientWidth - RightMargin - s;
-				if (s < 16) {
-					s = 16;
+				wid = base.ClientWidth - RightMargin - wid;
+				if (wid < 16) {
+					wid = 16;
 				}
-				base.set_ColWidths(ColIx - 1, s);
+				base.set_ColWidths(ColIx - 1, wid);
 			}
 			ChangedSetup();
 		}
