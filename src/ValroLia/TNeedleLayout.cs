@@ -182,67 +182,67 @@ namespace ValroLia
 
         [Browsable(true)]public int HeadSize
         {
-            get { int Result = FSize1; return Result; }
+            get { return FSize1; }
             set { SetArrowSize1(value); }
         }
 
         [Browsable(true)]public int HeadAngle
         {
-            get { int Result = FAngle1; return Result; }
+            get { return FAngle1; }
             set { SetArrowAngle1(value); }
         }
 
         [Browsable(true)]public int HeadMidLeng
         {
-            get { int Result = FBackShift1; return Result; }
+            get { return FBackShift1; }
             set { SetBackShift1(value); }
         }
 
         [Browsable(true)]public int Thickness
         {
-            get { int Result = FThickness; return Result; }
+            get { return FThickness; }
             set { SetArrowThick(value); }
         }
 
         [Browsable(true)]public TColor ColorBody
         {
-            get { TColor Result = FColorFill; return Result; }
+            get { return FColorFill; }
             set { SetColorFill(value); }
         }
 
         [Browsable(true)]public TColor ColorOutline
         {
-            get { TColor Result = FColorLine; return Result; }
+            get { return FColorLine; }
             set { SetColorLine(value); }
         }
 
         [Browsable(true)]public int PercentNeedleLength
         {
-            get { int Result = FPctNeedleLeng; return Result; }
+            get { return FPctNeedleLeng; }
             set { SetNeedleLength(value); }
         }
 
         [Browsable(true)]public int ShadowDx
         {
-            get { int Result = FShadowDx; return Result; }
+            get { return FShadowDx; }
             set { SetShadowDx(value); }
         }
 
         [Browsable(true)]public int ShadowDy
         {
-            get { int Result = FShadowDy; return Result; }
+            get { return FShadowDy; }
             set { SetShadowDy(value); }
         }
 
         [Browsable(true)]public TColor ShadowColor
         {
-            get { TColor Result = FShadowColor; return Result; }
+            get { return FShadowColor; }
             set { SetShadowColor(value); }
         }
 
         [Browsable(true)]public bool Visible
         {
-            get { bool Result = FVisible; return Result; }
+            get { return FVisible; }
             set { SetVisible(value); }
         }
 
@@ -253,7 +253,7 @@ namespace ValroLia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnChange()
         {
-            TNotifyEvent Result = FOnChange; return Result;
+            return FOnChange;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
