@@ -186,7 +186,7 @@ namespace NorsaRen {
 		/// gives false.
 		/// </summary>
 		internal bool GetElemChecked(int ACol, int ARow) {
-			bool Result = default(bool);
+			bool Result;
 			Result = false;
 			if (FRLData.FColChecked[ACol - 1]) {
 				string cellText = default(string);
@@ -1629,7 +1629,7 @@ namespace NorsaRen {
 					Options = (Borland.Vcl.TGridOptions) ((int) Options & ~(1 << (int) Borland.Vcl.TGridOption.goEditing));
 				}
 			}
-			bool Result = default(bool);
+			bool Result;
 			Result = true;
 			if (OnSelectCell != null) {
 				OnSelectCell(this, ACol, ARow, ref Result);
@@ -3064,7 +3064,7 @@ namespace NorsaRen {
 		/// </summary>
 		public Borland.Vcl.TGridCoord MouseCell(int X, int Y) {
 			int HeadRows;
-			Borland.Vcl.TGridCoord Result = default(Borland.Vcl.TGridCoord);
+			Borland.Vcl.TGridCoord Result;
 			Result = base.MouseCoord(X, Y);
 			Result.X = Result.X + 1;
 			if (Result.Y == -1) {
