@@ -1291,18 +1291,16 @@ namespace NorsaRen {
 				ContainerForm.Height = HSizeForm;
 				ContainerForm.BorderStyle = Borland.Vcl.TFormBorderStyle.bsDialog;
 				FSBERCancel = new Borland.Vcl.TSpeedButton(ContainerForm);
-				Borland.Vcl.TSpeedButton CancelButton = default(Borland.Vcl.TSpeedButton);
 				Borland.Vcl.TSpeedButton OKButton = default(Borland.Vcl.TSpeedButton);
-				CancelButton = this.FSBERCancel;
-				CancelButton.Parent = ContainerForm;
-				CancelButton.Height = 29;
-				CancelButton.Width = 81;
-				CancelButton.Caption = ButCancelCaption;
+				FSBERCancel.Parent = ContainerForm;
+				FSBERCancel.Height = 29;
+				FSBERCancel.Width = 81;
+				FSBERCancel.Caption = ButCancelCaption;
 				// The buttons align with the editors' right edge. Cancel ends there, and OK sits
 				// 81 + 4 px further left, leaving a 4 px gap between them.
-				CancelButton.Left = newWid + LHSpace + 12 - 81;
-				CancelButton.Top = 4;
-				CancelButton.OnClick = EdRowCancelClick;
+				FSBERCancel.Left = newWid + LHSpace + 12 - 81;
+				FSBERCancel.Top = 4;
+				FSBERCancel.OnClick = EdRowCancelClick;
 				OKButton = new Borland.Vcl.TSpeedButton(ContainerForm);
 				OKButton.Parent = ContainerForm;
 				OKButton.Height = 29;
