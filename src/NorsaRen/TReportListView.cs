@@ -125,73 +125,59 @@ namespace NorsaRen {
 		internal Borland.Vcl.TSpeedButton FSBERCancel;
 		
 		internal double GetAsNumber(int ACol, int ARow) {
-			double tempRealOut = default(double);
-			tempRealOut = FRLData.Strings.get_AsNumber(ACol, ARow);
-			return tempRealOut;
+			return FRLData.Strings.get_AsNumber(ACol, ARow);
 		}
 		
 		internal TNameStrType GetColName(int ColNr) {
-			TNameStrType tempRealOut = default(TNameStrType);
-			tempRealOut.Data = new byte [50 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetColName(ColNr).Data, 50);
-			return tempRealOut;
+			TNameStrType colName = default(TNameStrType);
+			colName.Data = new byte [50 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref colName.Data, FRLData.GetColName(ColNr).Data, 50);
+			return colName;
 		}
 		
 		internal bool GetCheckedCol(int ColNr) {
-			bool tempRealOut = default(bool);
-			tempRealOut = FRLData.GetCheckedCol(ColNr);
-			return tempRealOut;
+			return FRLData.GetCheckedCol(ColNr);
 		}
 		
 		/// <summary>
 		/// Index is 1-based. An Index of 0 or below gives 0 rather than reading the base grid.
 		/// </summary>
 		internal int GetColWidths(int Index) {
-			int tempRealOut = default(int);
 			if (Index > 0) {
-				tempRealOut = base.get_ColWidths(Index - 1);
+				return base.get_ColWidths(Index - 1);
 			} else {
-				tempRealOut = 0;
+				return 0;
 			}
-			return tempRealOut;
 		}
 		
 		internal int GetDefColWidth() {
-			int tempRealOut = default(int);
-			tempRealOut = base.DefaultColWidth;
-			return tempRealOut;
+			return base.DefaultColWidth;
 		}
 		
 		internal int GetDefRowHeight() {
-			int tempRealOut = default(int);
-			tempRealOut = base.DefaultRowHeight;
-			return tempRealOut;
+			return base.DefaultRowHeight;
 		}
 		
 		internal TColFmtString GetColumnFormat(int ColNr) {
-			TColFmtString tempRealOut = default(TColFmtString);
-			tempRealOut.Data = new byte [80 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetColumnFormat(ColNr).Data, 80);
-			return tempRealOut;
+			TColFmtString colFmt = default(TColFmtString);
+			colFmt.Data = new byte [80 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref colFmt.Data, FRLData.GetColumnFormat(ColNr).Data, 80);
+			return colFmt;
 		}
 		
 		internal string GetCommonHeader() {
-			string tempRealOut = default(string);
-			tempRealOut = FRLData.FCommonHeader;
-			return tempRealOut;
+			return FRLData.FCommonHeader;
 		}
 		
 		internal string GetDataID() {
-			string tempRealOut = default(string);
-			tempRealOut = FRLData.FDataID;
-			return tempRealOut;
+			return FRLData.FDataID;
 		}
 		
 		internal Borland.Delphi.ShortString GetElem(int ACol, int ARow) {
-			Borland.Delphi.ShortString tempRealOut = default(Borland.Delphi.ShortString);
-			tempRealOut.Data = new byte [255 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, FRLData.GetElem(ACol, ARow).Data);
-			return tempRealOut;
+			Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
+			elem.Data = new byte [255 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref elem.Data, FRLData.GetElem(ACol, ARow).Data);
+			return elem;
 		}
 		
 		/// <summary>
@@ -200,41 +186,35 @@ namespace NorsaRen {
 		/// gives false.
 		/// </summary>
 		internal bool GetElemChecked(int ACol, int ARow) {
-			bool tempRealOut = default(bool);
-			bool Result = default(bool);
+			bool Result;
 			Result = false;
 			if (FRLData.FColChecked[ACol - 1]) {
-				string tempStr = default(string);
-				tempStr = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol, ARow).Data);
-				if (((tempStr != null) ? (tempStr.Length) : (0)) > 0 && tempStr[0] != ' ') {
+				string cellText = default(string);
+				cellText = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol, ARow).Data);
+				if (((cellText != null) ? (cellText.Length) : (0)) > 0 && cellText[0] != ' ') {
 					Result = true;
 				}
 			}
-			tempRealOut = Result;
-			return tempRealOut;
+			return Result;
 		}
 		
 		/// <summary>
 		/// Columns out of range report false. The arrays are indexed with ColNr - 1.
 		/// </summary>
 		internal bool GetColumnEditable(int ColNr) {
-			bool tempRealOut = default(bool);
 			if (ColNr >= 1 && ColNr <= FRLData.FNrOfCols) {
-				tempRealOut = FColumnEditable[ColNr - 1];
+				return FColumnEditable[ColNr - 1];
 			} else {
-				tempRealOut = false;
+				return false;
 			}
-			return tempRealOut;
 		}
 		
 		internal bool GetColumnIsPwd(int ColNr) {
-			bool tempRealOut = default(bool);
 			if (ColNr >= 1 && ColNr <= FRLData.FNrOfCols) {
-				tempRealOut = FColumnIsPwd[ColNr - 1];
+				return FColumnIsPwd[ColNr - 1];
 			} else {
-				tempRealOut = false;
+				return false;
 			}
-			return tempRealOut;
 		}
 		
 		/// <summary>
@@ -242,96 +222,72 @@ namespace NorsaRen {
 		/// in this class sets or clears only that bit and keeps the others.
 		/// </summary>
 		internal bool GetColSelect(int c) {
-			bool tempRealOut = default(bool);
 			if (c >= 1 && c <= FRLData.FNrOfCols) {
-				tempRealOut = (FRLData.Strings.get_ColAttrib(c) & 128) == 128;
+				return (FRLData.Strings.get_ColAttrib(c) & 128) == 128;
 			} else {
-				tempRealOut = false;
+				return false;
 			}
-			return tempRealOut;
 		}
 		
 		/// <summary>
 		/// Columns out of range report left alignment.
 		/// </summary>
 		internal Borland.Vcl.TAlignment GetColAlignment(int ColNr) {
-			Borland.Vcl.TAlignment tempRealOut = default(Borland.Vcl.TAlignment);
 			if (ColNr >= 1 && ColNr <= FRLData.FNrOfCols) {
-				tempRealOut = (Borland.Vcl.TAlignment) (FColAlignment[ColNr - 1]);
+				return (Borland.Vcl.TAlignment) (FColAlignment[ColNr - 1]);
 			} else {
-				tempRealOut = Borland.Vcl.TAlignment.taLeftJustify;
+				return Borland.Vcl.TAlignment.taLeftJustify;
 			}
-			return tempRealOut;
 		}
 		
 		internal bool GetRowSelect(int r) {
-			bool tempRealOut = default(bool);
 			if (r >= 1 && r <= FRLData.FNrOfRows) {
-				tempRealOut = (FRLData.Strings.get_RowAttrib(r) & 128) == 128;
+				return (FRLData.Strings.get_RowAttrib(r) & 128) == 128;
 			} else {
-				tempRealOut = false;
+				return false;
 			}
-			return tempRealOut;
 		}
 		
 		internal int GetSortColumn() {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FSortColumn;
-			return tempRealOut;
+			return FRLData.FSortColumn;
 		}
 		
 		internal bool GetSortOrder() {
-			bool tempRealOut = default(bool);
-			tempRealOut = FRLData.FSortOrder;
-			return tempRealOut;
+			return FRLData.FSortOrder;
 		}
 		
 		internal int GetNrRows() {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FNrOfRows;
-			return tempRealOut;
+			return FRLData.FNrOfRows;
 		}
 		
 		internal int GetNrCols() {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FNrOfCols;
-			return tempRealOut;
+			return FRLData.FNrOfCols;
 		}
 		
 		/// <summary>
 		/// Returns the grid row, header rows included, not a data row number.
 		/// </summary>
 		internal int GetTopRow() {
-			int tempRealOut = default(int);
-			tempRealOut = base.TopRow;
-			return tempRealOut;
+			return base.TopRow;
 		}
 		
 		/// <summary>
 		/// Columns are exposed 1-based, while the base grid counts them from 0.
 		/// </summary>
 		internal int GetLeftCol() {
-			int tempRealOut = default(int);
-			tempRealOut = base.LeftCol + 1;
-			return tempRealOut;
+			return base.LeftCol + 1;
 		}
 		
 		internal string GetComment() {
-			string tempRealOut = default(string);
-			tempRealOut = FRLData.FComment;
-			return tempRealOut;
+			return FRLData.FComment;
 		}
 		
 		internal string GetCellDefaultValue(int ACol, int ARow) {
-			string tempRealOut = default(string);
-			tempRealOut = FRLData.GetCellDefaultValue(ACol, ARow);
-			return tempRealOut;
+			return FRLData.GetCellDefaultValue(ACol, ARow);
 		}
 		
 		internal int GetSortColumnSec() {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FSortColumnSec;
-			return tempRealOut;
+			return FRLData.FSortColumnSec;
 		}
 		
 		/// <summary>
@@ -521,28 +477,28 @@ namespace NorsaRen {
 		/// </summary>
 		internal void SetElemChecked(int ACol, int ARow, [System.Runtime.InteropServices.In()] bool Value) {
 			if (FRLData.FColChecked[ACol - 1]) {
-				string tempStr = default(string);
-				Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-				tempShortstr = FRLData.Strings.get_Elem(ACol, ARow);
-				tempStr = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
+				string cellText = default(string);
+				Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
+				elem = FRLData.Strings.get_Elem(ACol, ARow);
+				cellText = Borland.Delphi.Units.System.ShortStringToString(elem.Data);
 				if (Value) {
-					if (((tempStr != null) ? (tempStr.Length) : (0)) == 0) {
-						tempStr = "X";
+					if (((cellText != null) ? (cellText.Length) : (0)) == 0) {
+						cellText = "X";
 					} else {
-						Borland.Delphi.Units.System.SetChar(ref tempStr, 0, 'X');
+						Borland.Delphi.Units.System.SetChar(ref cellText, 0, 'X');
 					}
 				} else {
-					if (((tempStr != null) ? (tempStr.Length) : (0)) == 0) {
-						tempStr = " ";
+					if (((cellText != null) ? (cellText.Length) : (0)) == 0) {
+						cellText = " ";
 					} else {
-						Borland.Delphi.Units.System.SetChar(ref tempStr, 0, ' ');
+						Borland.Delphi.Units.System.SetChar(ref cellText, 0, ' ');
 					}
 				}
-				Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
-				byte[] tempShortstrarr = new byte [255 + 1];
-				Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, tempStr);
-				tempShortstr_2.Data = tempShortstrarr;
-				FRLData.Strings.set_Elem(ACol, ARow, tempShortstr_2);
+				Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+				byte[] newElemData = new byte [255 + 1];
+				Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, cellText);
+				newElem.Data = newElemData;
+				FRLData.Strings.set_Elem(ACol, ARow, newElem);
 			}
 		}
 		
@@ -561,30 +517,30 @@ namespace NorsaRen {
 		/// naming the component.
 		/// </summary>
 		internal void SetNrCols(int NrCols) {
-			int tmpw = 0;
-			tmpw = base.get_ColWidths(base.ColCount - 1);
-			int LeftBord = FRLData.FNrOfCols;
+			int lastColWid = 0;
+			lastColWid = base.get_ColWidths(base.ColCount - 1);
+			int oldNrCols = FRLData.FNrOfCols;
 			FRLData.SetNrCols(NrCols);
 			base.ColCount = NrCols;
-			if (LeftBord < 1) {
-				LeftBord = 1;
+			if (oldNrCols < 1) {
+				oldNrCols = 1;
 			}
 			int index = 0;
-			index = LeftBord;
+			index = oldNrCols;
 			if ((FRLData.FNrOfCols - index) >= 0) {
 				do {
-					base.set_ColWidths(index - 1, tmpw);
+					base.set_ColWidths(index - 1, lastColWid);
 					index++;
 				} while (!(index == (FRLData.FNrOfCols + 1)));
 			}
 			try {
 				Array.Resize(ref FColAlignment, System.Math.Max(0, FRLData.FNrOfCols));
-				int DownTo = 0;
-				DownTo = FRLData.FNrOfCols;
-				if (LeftBord < DownTo) {
-					DownTo = LeftBord;
+				int keptCols = 0;
+				keptCols = FRLData.FNrOfCols;
+				if (oldNrCols < keptCols) {
+					keptCols = oldNrCols;
 				}
-				index = DownTo + 1;
+				index = keptCols + 1;
 				if ((FRLData.FNrOfCols - index) >= 0) {
 					do {
 						FColAlignment[index - 1] = 0;
@@ -598,12 +554,12 @@ namespace NorsaRen {
 			}
 			try {
 				Array.Resize(ref FColumnIsPwd, System.Math.Max(0, FRLData.FNrOfCols));
-				int DownTo_2 = 0;
-				DownTo_2 = FRLData.FNrOfCols;
-				if (LeftBord < DownTo_2) {
-					DownTo_2 = LeftBord;
+				int keptCols = 0;
+				keptCols = FRLData.FNrOfCols;
+				if (oldNrCols < keptCols) {
+					keptCols = oldNrCols;
 				}
-				index = DownTo_2 + 1;
+				index = keptCols + 1;
 				if ((FRLData.FNrOfCols - index) >= 0) {
 					do {
 						FColumnIsPwd[index - 1] = false;
@@ -617,12 +573,12 @@ namespace NorsaRen {
 			}
 			try {
 				Array.Resize(ref FColumnEditable, System.Math.Max(0, FRLData.FNrOfCols));
-				int DownTo_3 = 0;
-				DownTo_3 = FRLData.FNrOfCols;
-				if (LeftBord < DownTo_3) {
-					DownTo_3 = LeftBord;
+				int keptCols = 0;
+				keptCols = FRLData.FNrOfCols;
+				if (oldNrCols < keptCols) {
+					keptCols = oldNrCols;
 				}
-				index = DownTo_3 + 1;
+				index = keptCols + 1;
 				if ((FRLData.FNrOfCols - index) >= 0) {
 					do {
 						FColumnEditable[index - 1] = false;
@@ -646,12 +602,12 @@ namespace NorsaRen {
 		internal void SetNrRows(int NrRows) {
 			int HeadRows = 0;
 			FRLData.SetNrRows(NrRows);
-			Borland.Vcl.TRect tempSelection = default(Borland.Vcl.TRect);
-			tempSelection.Left = 0;
-			tempSelection.Top = 0;
-			tempSelection.Right = 0;
-			tempSelection.Bottom = 0;
-			Selection = tempSelection;
+			Borland.Vcl.TRect newSel = default(Borland.Vcl.TRect);
+			newSel.Left = 0;
+			newSel.Top = 0;
+			newSel.Right = 0;
+			newSel.Bottom = 0;
+			Selection = newSel;
 			HeadRows = CountHeadRows();
 			base.RowCount = NorsaRen.Units.NorsaRen.EnsureMinRowCount(FRLData.FNrOfRows + HeadRows, HeadRows);
 			base.FixedRows = HeadRows;
@@ -780,9 +736,9 @@ namespace NorsaRen {
 			}
 			FRowSelectMode = mode;
 			if (mode != 2) {
-				bool tmpb = false;
+				bool wasSuppressed = false;
 				int index = 0;
-				tmpb = FSuppressPaint;
+				wasSuppressed = FSuppressPaint;
 				FSuppressPaint = true;
 				index = 1;
 				if ((FRLData.FNrOfRows - index) >= 0) {
@@ -792,14 +748,14 @@ namespace NorsaRen {
 					} while (!(index == (FRLData.FNrOfRows + 1)));
 				}
 				if (mode == 0) {
-					Borland.Vcl.TRect tempSelection = default(Borland.Vcl.TRect);
-					tempSelection.Left = FRLData.FNrOfCols + 1;
-					tempSelection.Top = FRLData.FNrOfRows + 1;
-					tempSelection.Bottom = FRLData.FNrOfRows + 1;
-					tempSelection.Right = FRLData.FNrOfCols + 1;
-					Selection = tempSelection;
+					Borland.Vcl.TRect newSel = default(Borland.Vcl.TRect);
+					newSel.Left = FRLData.FNrOfCols + 1;
+					newSel.Top = FRLData.FNrOfRows + 1;
+					newSel.Bottom = FRLData.FNrOfRows + 1;
+					newSel.Right = FRLData.FNrOfCols + 1;
+					Selection = newSel;
 				}
-				SuppressPaint = tmpb;
+				SuppressPaint = wasSuppressed;
 				ChangedSelection();
 			}
 		}
@@ -1035,10 +991,10 @@ namespace NorsaRen {
 			FContainerForm = ContainerForm;
 			LHSpace = 0;
 			for (i = 1; i <= FRLData.FNrOfCols; i++) {
-				int tmpwid = 0;
-				tmpwid = ContainerForm.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(GetColName(i).Data));
-				if (tmpwid > LHSpace) {
-					LHSpace = tmpwid;
+				int nameWid = 0;
+				nameWid = ContainerForm.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(GetColName(i).Data));
+				if (nameWid > LHSpace) {
+					LHSpace = nameWid;
 				}
 			}
 			// The labels are as wide as the widest column name plus 8 px and are right-aligned, so
@@ -1061,24 +1017,24 @@ namespace NorsaRen {
 					FOnRequestEdFmt(this, i, Row, ref s);
 				}
 				{
-					int tempStr;
-					int tempStr2;
-					tempStr = Borland.Delphi.Units.System.Pos("[", s);
-					tempStr2 = Borland.Delphi.Units.System.Pos("]", s);
-					if (tempStr2 > tempStr) {
-						giventype = Borland.Delphi.Units.System.Copy(s, tempStr + 1, tempStr2 - tempStr - 1);
+					int pos;
+					int closePos;
+					pos = Borland.Delphi.Units.System.Pos("[", s);
+					closePos = Borland.Delphi.Units.System.Pos("]", s);
+					if (closePos > pos) {
+						giventype = Borland.Delphi.Units.System.Copy(s, pos + 1, closePos - pos - 1);
 					}
 					if (giventype[0] == '#') {
 						ReadOnly = true;
 						Borland.Delphi.Units.System.Delete(ref giventype, 1, 1);
 					}
-					Borland.Delphi.Units.System.Delete(ref s, 1, tempStr2);
-					tempStr = Borland.Delphi.Units.System.Pos("[", s);
-					tempStr2 = Borland.Delphi.Units.System.Pos("]", s);
-					tf = Borland.Delphi.Units.System.Copy(s, tempStr + 1, tempStr2 - tempStr - 1);
-					Borland.Delphi.Units.System.Delete(ref s, 1, tempStr2);
-					tempStr = 1;
-					RWid = NorsaRen.Units.NorsaRen.ScanDecimal(tf, ref tempStr);
+					Borland.Delphi.Units.System.Delete(ref s, 1, closePos);
+					pos = Borland.Delphi.Units.System.Pos("[", s);
+					closePos = Borland.Delphi.Units.System.Pos("]", s);
+					tf = Borland.Delphi.Units.System.Copy(s, pos + 1, closePos - pos - 1);
+					Borland.Delphi.Units.System.Delete(ref s, 1, closePos);
+					pos = 1;
+					RWid = NorsaRen.Units.NorsaRen.ScanDecimal(tf, ref pos);
 					if (RWid <= 0) {
 						RWid = 200;
 					}
@@ -1109,7 +1065,7 @@ namespace NorsaRen {
 					Borland.Vcl.TComboBox cb = default(Borland.Vcl.TComboBox);
 					cb = new Borland.Vcl.TComboBox(ContainerForm);
 					cb.Parent = ContainerForm;
-					cb.Tag = ((int) (i));
+					cb.Tag = i;
 					cb.Left = LHSpace + 12 + PosLeft;
 					cb.Top = yoffset + 25 * (i - 1) + PosTop;
 					cb.Width = RWid;
@@ -1131,17 +1087,17 @@ namespace NorsaRen {
 					// consumes the whole text.
 					s = EvraNix.Units.EvraNix.EnsureTrailingChar('|', s);
 					while ((s) != null && (s).Length > 0) {
-						int tempStr_2 = 0;
-						tempStr_2 = Borland.Delphi.Units.System.Pos("|", s);
-						cb.Items.Add(Borland.Delphi.Units.System.Copy(s, 1, tempStr_2 - 1));
-						Borland.Delphi.Units.System.Delete(ref s, 1, tempStr_2);
+						int sepPos = 0;
+						sepPos = Borland.Delphi.Units.System.Pos("|", s);
+						cb.Items.Add(Borland.Delphi.Units.System.Copy(s, 1, sepPos - 1));
+						Borland.Delphi.Units.System.Delete(ref s, 1, sepPos);
 					}
-					int tempStr_3 = 0;
-					tempStr_3 = Borland.Delphi.Units.System.Pos(":", giventype);
-					if (tempStr_3 > 0) {
-						tempStr_3 = tempStr_3 + 1;
+					int colonPos = 0;
+					colonPos = Borland.Delphi.Units.System.Pos(":", giventype);
+					if (colonPos > 0) {
+						colonPos = colonPos + 1;
 						// The digits after ":" in the type set how many items the drop-down shows.
-						cb.DropDownCount = NorsaRen.Units.NorsaRen.ScanDecimal(giventype, ref tempStr_3);
+						cb.DropDownCount = NorsaRen.Units.NorsaRen.ScanDecimal(giventype, ref colonPos);
 					}
 					switch (giventype[0]) {
 					case 'c':
@@ -1162,7 +1118,7 @@ namespace NorsaRen {
 					if (ReadOnly) {
 						cb.Enabled = false;
 						cb.Color = ((Borland.Vcl.TColor) (14737632));
-						cb.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						cb.Font.Color = Borland.Vcl.TColor.clGray;
 					} else {
 						cb.OnKeyPress = EdRowKeyPress;
 					}
@@ -1170,14 +1126,14 @@ namespace NorsaRen {
 				break;
 				case 'd':
 				{
-					Borland.Vcl.TDateTimePicker reCB = default(Borland.Vcl.TDateTimePicker);
-					reCB = new Borland.Vcl.TDateTimePicker(ContainerForm);
-					reCB.Parent = ContainerForm;
-					reCB.Tag = ((int) (i));
-					reCB.Left = LHSpace + 12 + PosLeft;
-					reCB.Top = yoffset + 25 * (i - 1) + PosTop;
-					reCB.Width = RWid;
-					reCB.Name = "runtime_rlre_DtPick" + Borland.Vcl.Units.SysUtils.IntToStr(i);
+					Borland.Vcl.TDateTimePicker datePick = default(Borland.Vcl.TDateTimePicker);
+					datePick = new Borland.Vcl.TDateTimePicker(ContainerForm);
+					datePick.Parent = ContainerForm;
+					datePick.Tag = i;
+					datePick.Left = LHSpace + 12 + PosLeft;
+					datePick.Top = yoffset + 25 * (i - 1) + PosTop;
+					datePick.Width = RWid;
+					datePick.Name = "runtime_rlre_DtPick" + Borland.Vcl.Units.SysUtils.IntToStr(i);
 					// For dates, everything after the "d" in the type is the display format. The
 					// cell value, or the default when the cell is empty, is parsed with that
 					// format and lgGerman, and res receives the parse status. An empty cell with no
@@ -1185,21 +1141,21 @@ namespace NorsaRen {
 					t = Borland.Delphi.Units.System.Copy(giventype, 2, 255);
 					w = Borland.Delphi.Units.System.ShortStringToString(GetElem(i, Row).Data);
 					if (Borland.Delphi.Units.System.CompareStr(w, "") != 0) {
-						reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(w, t, BelsaRel.TLanguage.lgGerman, ref res);
+						datePick.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(w, t, BelsaRel.TLanguage.lgGerman, ref res);
 					} else {
 						if (((s != null) ? (s.Length) : (0)) > 0) {
-							reCB.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(s, t, BelsaRel.TLanguage.lgGerman, ref res);
+							datePick.DateTime = NorsaRen.Units.NorsaRen.ScanDateTime(s, t, BelsaRel.TLanguage.lgGerman, ref res);
 						}
 					}
 					// The same format is used when the value is written back, so a confirmed date
 					// is stored in the form it was shown in.
-					reCB.Format = t;
+					datePick.Format = t;
 					if (ReadOnly) {
-						reCB.Enabled = false;
-						reCB.Color = ((Borland.Vcl.TColor) (14737632));
-						reCB.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						datePick.Enabled = false;
+						datePick.Color = ((Borland.Vcl.TColor) (14737632));
+						datePick.Font.Color = Borland.Vcl.TColor.clGray;
 					} else {
-						reCB.OnKeyPress = EdRowKeyPress;
+						datePick.OnKeyPress = EdRowKeyPress;
 					}
 				}
 				break;
@@ -1211,7 +1167,7 @@ namespace NorsaRen {
 					ZaldeVia.TNumIO ni = default(ZaldeVia.TNumIO);
 					ni = new ZaldeVia.TNumIO(ContainerForm);
 					ni.Parent = ContainerForm;
-					ni.Tag = ((int) (i));
+					ni.Tag = i;
 					ni.Left = LHSpace + 12 + PosLeft;
 					ni.Top = yoffset + 25 * (i - 1) + PosTop;
 					ni.Width = RWid;
@@ -1248,8 +1204,8 @@ namespace NorsaRen {
 					// "rix" in any case, the row number is shown instead, formatted with a number
 					// read from the default starting at its fourth character.
 					if (Borland.Delphi.Units.System.CompareStr(w, "") == 0) {
-						int tempStr_4 = 4;
-						RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref tempStr_4);
+						int scanPos = 4;
+						RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref scanPos);
 						if (Borland.Delphi.Units.System.Pos("rix", Borland.Vcl.Units.SysUtils.LowerCase(s)) > 0) {
 							switch (giventype[0]) {
 							case 'e':
@@ -1282,7 +1238,7 @@ namespace NorsaRen {
 					if (ReadOnly) {
 						ni.Enabled = false;
 						ni.Color = ((Borland.Vcl.TColor) (14737632));
-						ni.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						ni.Font.Color = Borland.Vcl.TColor.clGray;
 					} else {
 						ni.set_OnKeyPress(EdRowKeyPress);
 					}
@@ -1293,7 +1249,7 @@ namespace NorsaRen {
 					Borland.Vcl.TEdit ed = default(Borland.Vcl.TEdit);
 					ed = new Borland.Vcl.TEdit(ContainerForm);
 					ed.Parent = ContainerForm;
-					ed.Tag = ((int) (i));
+					ed.Tag = i;
 					ed.Left = LHSpace + 12 + PosLeft;
 					ed.Top = yoffset + 25 * (i - 1) + PosTop;
 					ed.Width = RWid;
@@ -1304,8 +1260,8 @@ namespace NorsaRen {
 						// password. Its length is read starting at the sixth character, so
 						// "$pwd$12" gives a 12-character password.
 						if (Borland.Delphi.Units.System.Pos("$pwd$", Borland.Vcl.Units.SysUtils.LowerCase(s)) > 0) {
-							int tempStr_5 = 6;
-							RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref tempStr_5);
+							int scanPos = 6;
+							RWid = NorsaRen.Units.NorsaRen.ScanDecimal(s, ref scanPos);
 							ed.Text = SyriTia.Units.SyriTia.InventPassword(RWid);
 						} else {
 							ed.Text = s;
@@ -1316,7 +1272,7 @@ namespace NorsaRen {
 					if (ReadOnly) {
 						ed.Enabled = false;
 						ed.Color = ((Borland.Vcl.TColor) (14737632));
-						ed.Font.Color = ((Borland.Vcl.TColor) (8421504));
+						ed.Font.Color = Borland.Vcl.TColor.clGray;
 					} else {
 						ed.OnKeyPress = EdRowKeyPress;
 					}
@@ -1335,18 +1291,16 @@ namespace NorsaRen {
 				ContainerForm.Height = HSizeForm;
 				ContainerForm.BorderStyle = Borland.Vcl.TFormBorderStyle.bsDialog;
 				FSBERCancel = new Borland.Vcl.TSpeedButton(ContainerForm);
-				Borland.Vcl.TSpeedButton CancelButton = default(Borland.Vcl.TSpeedButton);
 				Borland.Vcl.TSpeedButton OKButton = default(Borland.Vcl.TSpeedButton);
-				CancelButton = this.FSBERCancel;
-				CancelButton.Parent = ContainerForm;
-				CancelButton.Height = 29;
-				CancelButton.Width = 81;
-				CancelButton.Caption = ButCancelCaption;
+				FSBERCancel.Parent = ContainerForm;
+				FSBERCancel.Height = 29;
+				FSBERCancel.Width = 81;
+				FSBERCancel.Caption = ButCancelCaption;
 				// The buttons align with the editors' right edge. Cancel ends there, and OK sits
 				// 81 + 4 px further left, leaving a 4 px gap between them.
-				CancelButton.Left = newWid + LHSpace + 12 - 81;
-				CancelButton.Top = 4;
-				CancelButton.OnClick = EdRowCancelClick;
+				FSBERCancel.Left = newWid + LHSpace + 12 - 81;
+				FSBERCancel.Top = 4;
+				FSBERCancel.OnClick = EdRowCancelClick;
 				OKButton = new Borland.Vcl.TSpeedButton(ContainerForm);
 				OKButton.Parent = ContainerForm;
 				OKButton.Height = 29;
@@ -1380,28 +1334,28 @@ namespace NorsaRen {
 					// Each control's value is chosen by its name prefix and stored into column Tag
 					// of Row. A date is formatted with its picker's own Format.
 					if (Borland.Delphi.Units.System.Pos("runtime_rlre_Edit", compName) > 0) {
-						newText = ((object) comp as Borland.Vcl.TEdit).Text;
+						newText = (comp as Borland.Vcl.TEdit).Text;
 						found = true;
 					}
 					if (Borland.Delphi.Units.System.Pos("runtime_rlre_NumIO", compName) > 0) {
-						newText = ((object) comp as ZaldeVia.TNumIO).Text;
+						newText = (comp as ZaldeVia.TNumIO).Text;
 						found = true;
 					}
 					if (Borland.Delphi.Units.System.Pos("runtime_rlre_CBox", compName) > 0) {
-						newText = ((object) comp as Borland.Vcl.TComboBox).Text;
+						newText = (comp as Borland.Vcl.TComboBox).Text;
 						found = true;
 					}
 					if (Borland.Delphi.Units.System.Pos("runtime_rlre_DtPick", compName) > 0) {
-						Borland.Vcl.TDateTimePicker dtp = (object) comp as Borland.Vcl.TDateTimePicker;
+						Borland.Vcl.TDateTimePicker dtp = comp as Borland.Vcl.TDateTimePicker;
 						newText = Borland.Vcl.Units.SysUtils.FormatDateTime(dtp.Format, dtp.DateTime);
 						found = true;
 					}
 					if (found) {
-						Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, newText);
-						tempShortstr.Data = tempShortstrarr;
-						SetElem(Convert.ToInt32(Borland.Vcl.TComponentHelper.get_Tag(comp)), Row, tempShortstr);
+						Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+						byte[] newElemData = new byte [255 + 1];
+						Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, newText);
+						newElem.Data = newElemData;
+						SetElem(Convert.ToInt32(Borland.Vcl.TComponentHelper.get_Tag(comp)), Row, newElem);
 					}
 				}
 				SuppressPaint = false;
@@ -1412,7 +1366,7 @@ namespace NorsaRen {
 			for (i = Borland.Vcl.TComponentHelper.get_ComponentCount(ContainerForm) - 1; i >= 0; i--) {
 				var comp = Borland.Vcl.TComponentHelper.get_Components(ContainerForm, i);
 				if (Borland.Delphi.Units.System.Pos("runtime_rlre_", Borland.Vcl.TComponentHelper.get_Name(comp)) > 0) {
-					Borland.Delphi.TObjectHelper.Free((object) comp);
+					Borland.Delphi.TObjectHelper.Free(comp);
 				}
 			}
 			// A created dialog is freed together with its buttons; a caller's form is kept.
@@ -1428,9 +1382,9 @@ namespace NorsaRen {
 		/// </summary>
 		protected internal override void AssignTo(System.MarshalByRefObject Dest) {
 			if (Borland.Delphi.TObjectHelper.ClassType(Dest).InstanceType().IsInstanceOfType(this)) {
-				Borland.Vcl.IPersistent tempCastObj = default(Borland.Vcl.IPersistent);
-				tempCastObj = Borland.Delphi.Units.System.AsHelper((object) Dest, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistent;
-				tempCastObj.Assign(this);
+				Borland.Vcl.IPersistent destPersistent = default(Borland.Vcl.IPersistent);
+				destPersistent = Borland.Delphi.Units.System.AsHelper(Dest, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistent;
+				destPersistent.Assign(this);
 			} else {
 				base.AssignTo(Dest);
 			}
@@ -1514,8 +1468,8 @@ namespace NorsaRen {
 			base.KeyPress(ref Key);
 			if (FAutoAdvance) {
 				if (Key == 0 || Key == '\r') {
-					ushort tempKey = 40;
-					KeyDown(ref tempKey, 0);
+					ushort downKey = 40;
+					KeyDown(ref downKey, 0);
 				}
 			}
 		}
@@ -1528,13 +1482,13 @@ namespace NorsaRen {
 		protected internal override void KeyDown(ref ushort Key, Borland.Vcl.TShiftState Shift) {
 			base.KeyDown(ref Key, Shift);
 			if (Key == 40 || Key == 38 || Key == 39 || Key == 37 || Key == 35 || Key == 36 || Key == 34 || Key == 33) {
-				bool tmpb = false;
+				bool wasSuppressed = false;
 				int index = 0;
 				// FSuppressPaint is written directly so that changing many row attributes does not
 				// repaint each time. Restoring it through the SuppressPaint property repaints
 				// once, but only if the caller had not already suppressed painting. Every bulk
 				// selection change in this class uses this pattern.
-				tmpb = FSuppressPaint;
+				wasSuppressed = FSuppressPaint;
 				FSuppressPaint = true;
 				index = 1;
 				if ((FRLData.FNrOfRows - index) >= 0) {
@@ -1544,7 +1498,7 @@ namespace NorsaRen {
 					} while (!(index == (FRLData.FNrOfRows + 1)));
 				}
 				FRLData.Strings.set_RowAttrib(Selection.Top - FixedRows + 1, ((byte) ((FRLData.Strings.get_RowAttrib(Selection.Top - FixedRows + 1) | 128))));
-				SuppressPaint = tmpb;
+				SuppressPaint = wasSuppressed;
 				ChangedSelection();
 			}
 		}
@@ -1554,17 +1508,17 @@ namespace NorsaRen {
 		/// column. OnGetEditText receives that same 0-based column, but the 1-based data row.
 		/// </summary>
 		protected internal override string GetEditText(int ACol, int ARow) {
-			string tempRealOut = default(string);
-			tempRealOut = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
+			string editText;
+			editText = Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data);
 			if (FRLData.FColChecked[ACol]) {
-				if (((tempRealOut != null) ? (tempRealOut.Length) : (0)) > 0) {
-					Borland.Delphi.Units.System.Delete(ref tempRealOut, 1, 1);
+				if (((editText != null) ? (editText.Length) : (0)) > 0) {
+					Borland.Delphi.Units.System.Delete(ref editText, 1, 1);
 				}
 			}
 			if (FOnGetEditText != null) {
-				FOnGetEditText(this, ACol, ARow - base.FixedRows + 1, ref tempRealOut);
+				FOnGetEditText(this, ACol, ARow - base.FixedRows + 1, ref editText);
 			}
-			return tempRealOut;
+			return editText;
 		}
 		
 		/// <summary>
@@ -1575,24 +1529,24 @@ namespace NorsaRen {
 		protected internal override void SetEditText(int ACol, int ARow, [System.Runtime.InteropServices.In()] string Value) {
 			if (FRLData.FColChecked[ACol]) {
 				if (FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[0] == 0 || FRLData.Strings.get_Elem(ACol + 1, ARow - base.FixedRows + 1).Data[1] == 32) {
-					Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-					byte[] tempShortstrarr = new byte [255 + 1];
-					Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, " " + Value);
-					tempShortstr.Data = tempShortstrarr;
-					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr);
+					Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+					byte[] newElemData = new byte [255 + 1];
+					Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, " " + Value);
+					newElem.Data = newElemData;
+					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, newElem);
 				} else {
-					Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
-					byte[] tempShortstrarr_2 = new byte [255 + 1];
-					Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr_2, 255, "X" + Value);
-					tempShortstr_2.Data = tempShortstrarr_2;
-					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr_2);
+					Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+					byte[] newElemData = new byte [255 + 1];
+					Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, "X" + Value);
+					newElem.Data = newElemData;
+					FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, newElem);
 				}
 			} else {
-				Borland.Delphi.ShortString tempShortstr_3 = default(Borland.Delphi.ShortString);
-				byte[] tempShortstrarr_3 = new byte [255 + 1];
-				Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr_3, 255, Value);
-				tempShortstr_3.Data = tempShortstrarr_3;
-				FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, tempShortstr_3);
+				Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+				byte[] newElemData = new byte [255 + 1];
+				Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, Value);
+				newElem.Data = newElemData;
+				FRLData.Strings.set_Elem(ACol + 1, ARow - base.FixedRows + 1, newElem);
 			}
 			// Both calls get translated coordinates. base.SetEditText receives the data column and
 			// data row. The event receives the 0-based grid column and the data row.
@@ -1664,7 +1618,6 @@ namespace NorsaRen {
 		/// which is allowed by default.
 		/// </summary>
 		protected internal override bool SelectCell(int ACol, int ARow) {
-			bool tempRealOut = default(bool);
 			if (ARow < base.FixedRows) {
 				Options = (Borland.Vcl.TGridOptions) ((int) Options & ~(1 << (int) Borland.Vcl.TGridOption.goEditing));
 			} else {
@@ -1674,13 +1627,12 @@ namespace NorsaRen {
 					Options = (Borland.Vcl.TGridOptions) ((int) Options & ~(1 << (int) Borland.Vcl.TGridOption.goEditing));
 				}
 			}
-			bool Result = default(bool);
+			bool Result;
 			Result = true;
 			if (OnSelectCell != null) {
 				OnSelectCell(this, ACol, ARow, ref Result);
 			}
-			tempRealOut = Result;
-			return tempRealOut;
+			return Result;
 		}
 		
 		/// <summary>
@@ -1691,9 +1643,9 @@ namespace NorsaRen {
 			base.MouseUp(Button, Shift, X, Y);
 			if (X > base.GridWidth || (Y > base.GridHeight && Button == TMouseButton.mbLeft)) {
 				if (FRowSelectMode == 2) {
-					bool tmpb = false;
+					bool wasSuppressed = false;
 					int index = 0;
-					tmpb = FSuppressPaint;
+					wasSuppressed = FSuppressPaint;
 					FSuppressPaint = true;
 					index = 1;
 					if ((FRLData.FNrOfRows - index) >= 0) {
@@ -1703,7 +1655,7 @@ namespace NorsaRen {
 						} while (!(index == (FRLData.FNrOfRows + 1)));
 					}
 					ChangedSelection();
-					SuppressPaint = tmpb;
+					SuppressPaint = wasSuppressed;
 				}
 			}
 		}
@@ -1721,11 +1673,10 @@ namespace NorsaRen {
 				int index = 0;
 				int j = 0;
 				bool hasrowsel = default(bool);
-				bool tmpb = false;
+				bool wasSuppressed = false;
 				Borland.Vcl.TGridCoord Coord2 = default(Borland.Vcl.TGridCoord);
 				Borland.Vcl.TRect cellp = default(Borland.Vcl.TRect);
-				Borland.Vcl.TRect Selection2 = default(Borland.Vcl.TRect);
-				Borland.Vcl.TRect Selection_2 = default(Borland.Vcl.TRect);
+				Borland.Vcl.TRect newSel = default(Borland.Vcl.TRect);
 				int n = 0;
 				Borland.Vcl.TCursor old_cursor = default(Borland.Vcl.TCursor);
 				int tmpColSortOrder = 0;
@@ -1739,7 +1690,7 @@ namespace NorsaRen {
 						if (System.Math.Abs(X - cellp.Left) > 4 && System.Math.Abs(X - cellp.Right) > 4) {
 							old_cursor = Borland.Vcl.Units.Forms.Screen.Cursor;
 							Borland.Vcl.Units.Forms.Screen.Cursor = Borland.Vcl.Units.Controls.crHourGlass;
-							Selection_2 = Selection;
+							newSel = Selection;
 							// The sort direction flips with every header click through
 							// FSortToggle, whichever column is clicked, and the secondary sort
 							// column is kept. The sort-order value at Selection.Top is saved
@@ -1753,17 +1704,17 @@ namespace NorsaRen {
 							while (n < FRLData.FNrOfRows && !hasrowsel) {
 								n = n + 1;
 								if (FRLData.Strings.get_SortOrder(n) == tmpColSortOrder) {
-									Selection_2.Top = n + FixedRows - 1;
-									Selection_2.Bottom = n + FixedRows - 1;
+									newSel.Top = n + FixedRows - 1;
+									newSel.Bottom = n + FixedRows - 1;
 									hasrowsel = true;
 								}
 							}
-							Selection = Selection_2;
+							Selection = newSel;
 							Borland.Vcl.Units.Forms.Screen.Cursor = old_cursor;
 						}
 					}
 				} else {
-					tmpb = FSuppressPaint;
+					wasSuppressed = FSuppressPaint;
 					FSuppressPaint = true;
 					// goEditing is set for the clicked column here as well, matching SelectCell.
 					if (FColumnEditable[Coord2.X]) {
@@ -1792,20 +1743,18 @@ namespace NorsaRen {
 									Borland.Delphi.Units.System.SetChar(ref ts, 0, 'X');
 								}
 							}
-							Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-							byte[] tempShortstrarr = new byte [255 + 1];
-							Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
-							tempShortstr.Data = tempShortstrarr;
-							FRLData.Strings.set_Elem(Coord2.X + 1, Coord2.Y - FixedRows + 1, tempShortstr);
+							Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+							byte[] newElemData = new byte [255 + 1];
+							Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, ts);
+							newElem.Data = newElemData;
+							FRLData.Strings.set_Elem(Coord2.X + 1, Coord2.Y - FixedRows + 1, newElem);
 							CheckStateHasChanged(!(hasrowsel), Coord2.X + 1, Coord2.Y - FixedRows + 1);
 						}
 					}
 					// From here on, the coordinates come from the grid's Selection rather than
 					// from the mouse position, because base.MouseDown has already moved it.
-					Selection_2 = Selection;
-					Coord2.X = Selection_2.Left;
-					Selection2 = Selection;
-					Coord2.Y = Selection2.Top;
+					Coord2.X = Selection.Left;
+					Coord2.Y = Selection.Top;
 					// Row selection depends on the mode. Mode 0 leaves the row attributes alone.
 					// Mode 1 selects only the current row. Mode 2 is multi-select.
 					switch (FRowSelectMode) {
@@ -1860,7 +1809,7 @@ namespace NorsaRen {
 					}
 					break;
 					}
-					SuppressPaint = tmpb;
+					SuppressPaint = wasSuppressed;
 				}
 			}
 		}
@@ -1972,11 +1921,11 @@ namespace NorsaRen {
 				// Cells in the fixed first column always get the fixed background, which overrides
 				// selection and highlight colours. The render event below can still change it.
 				if (ACol < base.FixedCols) {
-					CellColor = (Borland.Vcl.TColor) 12632256;
-					CellColor2 = (Borland.Vcl.TColor) 12632256;
+					CellColor = Borland.Vcl.TColor.clSilver;
+					CellColor2 = Borland.Vcl.TColor.clSilver;
 				}
 				if (!FEnabled) {
-					CellTextColor = (Borland.Vcl.TColor) (-16777213);
+					CellTextColor = Borland.Vcl.TColor.clInactiveCaption;
 				}
 				// The render event sees the final colours and text and may change any of them. It
 				// receives the 1-based column and the data row. CellColor2 becomes the pen
@@ -2034,8 +1983,7 @@ namespace NorsaRen {
 						if (((int) Font.Style & (1 << (int) Borland.Vcl.TFontStyle.fsItalic)) != 0) {
 							w = w + 2;
 						}
-						TAlignment taCodeTemp324 = (TAlignment) FColAlignment[ACol];
-						switch (taCodeTemp324) {
+						switch ((TAlignment) FColAlignment[ACol]) {
 						case Borland.Vcl.TAlignment.taLeftJustify:
 						{
 							base.Canvas.TextRect(ARect, ARect.Left, ARect.Top - 1, s);
@@ -2055,15 +2003,15 @@ namespace NorsaRen {
 						// With read-only checkmarks the box outline is left out, but a set tick is
 						// still drawn.
 						if (!FROCheckMarks) {
-							base.Canvas.Pen.Color = (Borland.Vcl.TColor) (-16777200);
+							base.Canvas.Pen.Color = Borland.Vcl.TColor.clBtnShadow;
 							if (!FEnabled) {
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) (-16777213);
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clInactiveCaption;
 							}
 							base.Canvas.Rectangle(fillr.Left + 4, fillr.Top + 4, fillr.Left + 15, fillr.Top + 15);
 						}
 						base.Canvas.Pen.Color = TextColor;
 						if (!FEnabled) {
-							base.Canvas.Pen.Color = (Borland.Vcl.TColor) (-16777213);
+							base.Canvas.Pen.Color = Borland.Vcl.TColor.clInactiveCaption;
 						}
 						// The tick is made of two strokes. Each is drawn three times, one pixel
 						// apart, so it is three pixels thick. Relative to the cell corner, a short
@@ -2088,8 +2036,7 @@ namespace NorsaRen {
 					if (((int) Font.Style & (1 << (int) Borland.Vcl.TFontStyle.fsItalic)) != 0) {
 						w = w + 2;
 					}
-					TAlignment taCodeTemp325 = (TAlignment) FColAlignment[ACol];
-					switch (taCodeTemp325) {
+					switch ((TAlignment) FColAlignment[ACol]) {
 					case Borland.Vcl.TAlignment.taLeftJustify:
 					{
 						base.Canvas.TextRect(ARect, ARect.Left, ARect.Top - 1, s);
@@ -2109,11 +2056,11 @@ namespace NorsaRen {
 				}
 				if (ACol < base.FixedCols) {
 					col = fillr.Right;
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 					base.Canvas.MoveTo(fillr.Left, fillr.Bottom - 1);
 					base.Canvas.LineTo(fillr.Left, fillr.Top);
 					base.Canvas.LineTo(col, fillr.Top);
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 					base.Canvas.MoveTo(fillr.Left + 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Top);
@@ -2140,8 +2087,7 @@ namespace NorsaRen {
 					base.Canvas.Font.Color = FComHdTxtColor;
 					base.Canvas.Brush.Color = FComHdColor;
 					w = base.Canvas.TextWidth(FRLData.FCommonHeader);
-					TAlignment taCodeTemp326 = FHeaderAlignment;
-					switch (taCodeTemp326) {
+					switch (FHeaderAlignment) {
 					case Borland.Vcl.TAlignment.taLeftJustify:
 					{
 						base.Canvas.TextRect(fillr, fillr.Left + 4, ARect.Top, FRLData.FCommonHeader);
@@ -2158,18 +2104,18 @@ namespace NorsaRen {
 					}
 					break;
 					}
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 					base.Canvas.MoveTo(fillr.Left, fillr.Bottom - 1);
 					base.Canvas.LineTo(fillr.Left, fillr.Top);
 					base.Canvas.LineTo(col, fillr.Top);
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 					base.Canvas.MoveTo(fillr.Left + 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Top);
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 					base.Canvas.MoveTo(col - 1, fillr.Bottom - 1);
 					base.Canvas.LineTo(col - 1, fillr.Top);
-					base.Canvas.Pen.Color = (Borland.Vcl.TColor) 0;
+					base.Canvas.Pen.Color = Borland.Vcl.TColor.clBlack;
 					base.Canvas.MoveTo(col, fillr.Bottom - 1);
 					base.Canvas.LineTo(col, fillr.Top - 1);
 				}
@@ -2231,26 +2177,26 @@ namespace NorsaRen {
 							// true. Sort stores Ascending in FSortOrder, so an ascending sort
 							// shows an up arrow.
 							if (!FRLData.FSortOrder) {
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 								base.Canvas.MoveTo(ARect.Left + SortInd + 4, ARect.Top + TopHi - 3);
 								base.Canvas.LineTo(ARect.Left + SortInd, ARect.Top + TopHi + 3);
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 								base.Canvas.LineTo(ARect.Left + SortInd - 4, ARect.Top + TopHi - 3);
 								base.Canvas.LineTo(ARect.Left + SortInd + 4, ARect.Top + TopHi - 3);
 							} else {
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 								base.Canvas.MoveTo(ARect.Left + SortInd - 4, ARect.Top + TopHi + 3);
 								base.Canvas.LineTo(ARect.Left + SortInd, ARect.Top + TopHi - 3);
-								base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+								base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 								base.Canvas.LineTo(ARect.Left + SortInd + 4, ARect.Top + TopHi + 3);
 								base.Canvas.LineTo(ARect.Left + SortInd - 4, ARect.Top + TopHi + 3);
 							}
 						}
-						base.Canvas.Pen.Color = (Borland.Vcl.TColor) 16777215;
+						base.Canvas.Pen.Color = Borland.Vcl.TColor.clWhite;
 						base.Canvas.MoveTo(fillr.Left, fillr.Bottom - 1);
 						base.Canvas.LineTo(fillr.Left, fillr.Top);
 						base.Canvas.LineTo(col, fillr.Top);
-						base.Canvas.Pen.Color = (Borland.Vcl.TColor) 8421504;
+						base.Canvas.Pen.Color = Borland.Vcl.TColor.clGray;
 						base.Canvas.MoveTo(fillr.Left + 1, fillr.Bottom - 1);
 						base.Canvas.LineTo(col - 1, fillr.Bottom - 1);
 						base.Canvas.LineTo(col - 1, fillr.Top);
@@ -2318,26 +2264,26 @@ namespace NorsaRen {
 			FRLData.SetNrCols(base.ColCount);
 			FRLData.SetNrRows(base.RowCount - 1);
 			FColorNormal = (Borland.Vcl.TColor) 8192;
-			FRColorNormal = (Borland.Vcl.TColor) 16777215;
+			FRColorNormal = Borland.Vcl.TColor.clWhite;
 			FRColorShaded = (Borland.Vcl.TColor) 15786192;
 			FRowColPattern = 1;
 			FCtrlForMultiSel = true;
 			FHiLgtColor = (Borland.Vcl.TColor) 13408614;
-			FHiLgtTextColor = (Borland.Vcl.TColor) 16777215;
+			FHiLgtTextColor = Borland.Vcl.TColor.clWhite;
 			FHiLgtBold = false;
 			FHiLgtRow = 0;
 			FHiLgtColumn = 0;
 			FSelRowColor = (Borland.Vcl.TColor) 9747181;
-			FSelRowTextColor = (Borland.Vcl.TColor) 8388608;
+			FSelRowTextColor = Borland.Vcl.TColor.clNavy;
 			FSelColColor = (Borland.Vcl.TColor) 9747181;
-			FSelColTextColor = (Borland.Vcl.TColor) 8388608;
+			FSelColTextColor = Borland.Vcl.TColor.clNavy;
 			FSelBothColor = (Borland.Vcl.TColor) 9747181;
-			FSelBothTextColor = (Borland.Vcl.TColor) 8388608;
+			FSelBothTextColor = Borland.Vcl.TColor.clNavy;
 			FAutoAdvance = false;
 			FOnBefSortExc = null;
 			FOnBefHTMLExport = null;
 			FInterRowIndi = 0;
-			FInterRowColor = (Borland.Vcl.TColor) 255;
+			FInterRowColor = Borland.Vcl.TColor.clRed;
 			FInterRowWidth = 3;
 			FRowSelectMode = 1;
 			FEnabled = true;
@@ -2345,10 +2291,10 @@ namespace NorsaRen {
 			FSelectAnchor = 1;
 			FShowEmptyCBx = true;
 			FHeaderAlignment = TAlignment.taCenter;
-			FComHdColor = ((Borland.Vcl.TColor) ((-16777201)));
-			FComHdTxtColor = ((Borland.Vcl.TColor) (0));
-			FColHdColor = ((Borland.Vcl.TColor) ((-16777201)));
-			FColHdTxtColor = ((Borland.Vcl.TColor) (0));
+			FComHdColor = Borland.Vcl.TColor.clBtnFace;
+			FComHdTxtColor = Borland.Vcl.TColor.clBlack;
+			FColHdColor = Borland.Vcl.TColor.clBtnFace;
+			FColHdTxtColor = Borland.Vcl.TColor.clBlack;
 			// NumCells is kept at 1 or more, and FeedbkStep is 1 + NumCells / 100. For example, 20
 			// cells give 1 and 10000 cells give 101.
 			FRLData.FFeedbkNumCells = base.ColCount * (base.RowCount - 1);
@@ -2447,9 +2393,7 @@ namespace NorsaRen {
 		/// </summary>
 		public int AddRow() {
 			SetNrRows(FRLData.FNrOfRows + 1);
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.FNrOfRows;
-			return tempRealOut;
+			return FRLData.FNrOfRows;
 		}
 		
 		/// <summary>
@@ -2461,9 +2405,7 @@ namespace NorsaRen {
 		public double this[int ACol, int ARow] {
 			#region Get
 			get {
-				double tempRealOut = default(double);
-				tempRealOut = GetAsNumber(ACol, ARow);
-				return tempRealOut;
+				return GetAsNumber(ACol, ARow);
 			}
 			#endregion
 			
@@ -2610,7 +2552,7 @@ namespace NorsaRen {
 			int mymax = 0;
 			int i = 0;
 			if (ColNr > 0 && ColNr <= FRLData.FNrOfCols) {
-				int temp = 0;
+				int textWid = 0;
 				int myextra = 0;
 				bool Checked = default(bool);
 				myextra = 0;
@@ -2625,14 +2567,14 @@ namespace NorsaRen {
 				if ((FRLData.FNrOfRows - i) >= 0) {
 					do {
 						if (Checked) {
-							byte[] tempShortstrarr = new byte [255 + 1];
-							Borland.Delphi.Units.System.CopyShortString(ref tempShortstrarr, 256, FRLData.Strings.get_Elem(ColNr, i).Data, 2, 256);
-							temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(tempShortstrarr)) + myextra;
+							byte[] textNoFlag = new byte [255 + 1];
+							Borland.Delphi.Units.System.CopyShortString(ref textNoFlag, 256, FRLData.Strings.get_Elem(ColNr, i).Data, 2, 256);
+							textWid = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(textNoFlag)) + myextra;
 						} else {
-							temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ColNr, i).Data)) + myextra;
+							textWid = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.Strings.get_Elem(ColNr, i).Data)) + myextra;
 						}
-						if (temp > mymax) {
-							mymax = temp;
+						if (textWid > mymax) {
+							mymax = textWid;
 						}
 						i++;
 					} while (!(i == (FRLData.FNrOfRows + 1)));
@@ -2645,9 +2587,9 @@ namespace NorsaRen {
 					if (((int) Font.Style & (1 << (int) Borland.Vcl.TFontStyle.fsItalic)) != 0) {
 						myextra = myextra + 2;
 					}
-					temp = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.FColName[ColNr - 1].Data)) + myextra;
-					if (temp > mymax) {
-						mymax = temp;
+					textWid = base.Canvas.TextWidth(Borland.Delphi.Units.System.ShortStringToString(FRLData.FColName[ColNr - 1].Data)) + myextra;
+					if (textWid > mymax) {
+						mymax = textWid;
 					}
 				}
 			}
@@ -2684,18 +2626,14 @@ namespace NorsaRen {
 		}
 		
 		public int ColumnIndex(string Head, bool PartialMatch) {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.ColumnIndex(Head, PartialMatch);
-			return tempRealOut;
+			return FRLData.ColumnIndex(Head, PartialMatch);
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public string Comment {
 			#region Get
 			get {
-				string tempRealOut = default(string);
-				tempRealOut = GetComment();
-				return tempRealOut;
+				return GetComment();
 			}
 			#endregion
 			
@@ -2719,9 +2657,7 @@ namespace NorsaRen {
 		public string DataID {
 			#region Get
 			get {
-				string tempRealOut = default(string);
-				tempRealOut = GetDataID();
-				return tempRealOut;
+				return GetDataID();
 			}
 			#endregion
 			
@@ -2735,9 +2671,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public string get_DefaultValue(int ACol, int ARow) {
-			string tempRealOut = default(string);
-			tempRealOut = GetCellDefaultValue(ACol, ARow);
-			return tempRealOut;
+			return GetCellDefaultValue(ACol, ARow);
 		}
 		
 		/// <summary>
@@ -2746,8 +2680,8 @@ namespace NorsaRen {
 		/// </summary>
 		public void DeselectAllRows() {
 			int index = 0;
-			bool tmpb = false;
-			tmpb = FSuppressPaint;
+			bool wasSuppressed = false;
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			index = 1;
 			if ((FRLData.FNrOfRows - index) >= 0) {
@@ -2756,14 +2690,14 @@ namespace NorsaRen {
 					index++;
 				} while (!(index == (FRLData.FNrOfRows + 1)));
 			}
-			SuppressPaint = tmpb;
+			SuppressPaint = wasSuppressed;
 			ChangedSelection();
 		}
 		
 		public void DeselectAllColumns() {
 			int index = 0;
-			bool tmpb = false;
-			tmpb = FSuppressPaint;
+			bool wasSuppressed = false;
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			index = 1;
 			if ((FRLData.FNrOfCols - index) >= 0) {
@@ -2772,16 +2706,16 @@ namespace NorsaRen {
 					index++;
 				} while (!(index == (FRLData.FNrOfCols + 1)));
 			}
-			SuppressPaint = tmpb;
+			SuppressPaint = wasSuppressed;
 			ChangedSelection();
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Delphi.ShortString get_Elem(int ACol, int ARow) {
-			Borland.Delphi.ShortString tempRealOut = default(Borland.Delphi.ShortString);
-			tempRealOut.Data = new byte [255 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetElem(ACol, ARow).Data);
-			return tempRealOut;
+			Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
+			elem.Data = new byte [255 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref elem.Data, GetElem(ACol, ARow).Data);
+			return elem;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2791,9 +2725,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ElemChecked(int ACol, int ARow) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetElemChecked(ACol, ARow);
-			return tempRealOut;
+			return GetElemChecked(ACol, ARow);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2817,49 +2749,47 @@ namespace NorsaRen {
 		/// had already suppressed painting.
 		/// </summary>
 		public void Fill(Borland.Delphi.ShortString s) {
-			bool oldsuppr = false;
+			bool wasSuppressed = false;
 			s.Data = (byte[]) (s.Data.Clone());
-			oldsuppr = FSuppressPaint;
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			FRLData.Fill(s);
-			SuppressPaint = oldsuppr;
+			SuppressPaint = wasSuppressed;
 		}
 		
 		/// <summary>
 		/// Returns the first selected column, or 0 when none is selected.
 		/// </summary>
 		public int FirstSelectedColumn() {
-			int tempRealOut = default(int);
 			int i = 0;
 			i = 1;
 			while ((FRLData.Strings.get_ColAttrib(i) & 128) == 0 && i < FRLData.FNrOfCols) {
 				i++;
 			}
 			if ((FRLData.Strings.get_ColAttrib(i) & 128) == 0) {
-				tempRealOut = 0;
+				return 0;
 			} else {
-				tempRealOut = i;
+				return i;
 			}
-			return tempRealOut;
 		}
 		
 		/// <summary>
 		/// Returns 0 when no row is selected or the table has no rows.
 		/// </summary>
 		public int FirstSelectedRow() {
-			int tempRealOut = default(int);
+			int firstRow = default(int);
 			int i = 0;
-			tempRealOut = 0;
+			firstRow = 0;
 			if (FRLData.FNrOfRows > 0) {
 				i = 1;
 				while ((FRLData.Strings.get_RowAttrib(i) & 128) == 0 && i < FRLData.FNrOfRows) {
 					i++;
 				}
 				if ((FRLData.Strings.get_RowAttrib(i) & 128) != 0) {
-					tempRealOut = i;
+					firstRow = i;
 				}
 			}
-			return tempRealOut;
+			return firstRow;
 		}
 		
 		/// <summary>
@@ -2895,9 +2825,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public int get_ColWidths(int Index) {
-			int tempRealOut = default(int);
-			tempRealOut = GetColWidths(Index);
-			return tempRealOut;
+			return GetColWidths(Index);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2907,10 +2835,10 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public TColFmtString get_ColumnFormat(int ColNr) {
-			TColFmtString tempRealOut = default(TColFmtString);
-			tempRealOut.Data = new byte [80 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetColumnFormat(ColNr).Data, 80);
-			return tempRealOut;
+			TColFmtString colFmt = default(TColFmtString);
+			colFmt.Data = new byte [80 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref colFmt.Data, GetColumnFormat(ColNr).Data, 80);
+			return colFmt;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2921,9 +2849,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ColumnSelected(int c) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetColSelect(c);
-			return tempRealOut;
+			return GetColSelect(c);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -2932,39 +2858,29 @@ namespace NorsaRen {
 		}
 		
 		public int CountCheckedElemsInCol(int Column) {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.CountCheckedElemsInCol(Column);
-			return tempRealOut;
+			return FRLData.CountCheckedElemsInCol(Column);
 		}
 		
 		public int CountCheckedElemsInRow(int Row) {
-			int tempRealOut = default(int);
-			tempRealOut = FRLData.CountCheckedElemsInRow(Row);
-			return tempRealOut;
+			return FRLData.CountCheckedElemsInRow(Row);
 		}
 		
 		public int EditRowEntries(int Row, int PosLeft, int PosTop, string FormCaption, string ButOKCaption, string ButCancelCaption) {
-			int tempRealOut = default(int);
-			tempRealOut = EditRowEntriesIntern(Row, null, PosLeft, PosTop, FormCaption, ButOKCaption, ButCancelCaption);
-			return tempRealOut;
+			return EditRowEntriesIntern(Row, null, PosLeft, PosTop, FormCaption, ButOKCaption, ButCancelCaption);
 		}
 		
 		/// <summary>
 		/// Uses default English captions and a created dialog.
 		/// </summary>
 		public int EditRowEntries(int Row, int PosLeft, int PosTop) {
-			int tempRealOut = default(int);
-			tempRealOut = EditRowEntriesIntern(Row, null, PosLeft, PosTop, "Editing Row " + Borland.Vcl.Units.SysUtils.IntToStr(Row), "OK", "Cancel");
-			return tempRealOut;
+			return EditRowEntriesIntern(Row, null, PosLeft, PosTop, "Editing Row " + Borland.Vcl.Units.SysUtils.IntToStr(Row), "OK", "Cancel");
 		}
 		
 		/// <summary>
 		/// The caller's form gets an empty caption, and no buttons are added to it.
 		/// </summary>
 		public int EditRowEntries(int Row, Borland.Vcl.TForm ContainerForm, int PosLeft, int PosTop) {
-			int tempRealOut = default(int);
-			tempRealOut = EditRowEntriesIntern(Row, ContainerForm, PosLeft, PosTop, "", "", "");
-			return tempRealOut;
+			return EditRowEntriesIntern(Row, ContainerForm, PosLeft, PosTop, "", "", "");
 		}
 		
 		/// <summary>
@@ -2975,32 +2891,32 @@ namespace NorsaRen {
 		public void ExpandColWidth(int ColIx, int RightMargin) {
 			if (ColIx > 0 && ColIx <= FRLData.FNrOfCols) {
 				int i = 0;
-				int s = 0;
-				s = 0;
+				int wid = 0;
+				wid = 0;
 				i = 1;
 				if ((FRLData.FNrOfCols - i) >= 0) {
 					do {
 						if (i != ColIx) {
-							s = s + base.get_ColWidths(i - 1);
+							wid = wid + base.get_ColWidths(i - 1);
 						}
 						i++;
 					} while (!(i == (FRLData.FNrOfCols + 1)));
 				}
-				s = base.ClientWidth - RightMargin - s;
-				if (s < 16) {
-					s = 16;
+				wid = base.ClientWidth - RightMargin - wid;
+				if (wid < 16) {
+					wid = 16;
 				}
-				base.set_ColWidths(ColIx - 1, s);
+				base.set_ColWidths(ColIx - 1, wid);
 			}
 			ChangedSetup();
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public TNameStrType get_Header(int ColNr) {
-			TNameStrType tempRealOut = default(TNameStrType);
-			tempRealOut.Data = new byte [50 + 1];
-			Borland.Delphi.Units.System.AssignShortString(ref tempRealOut.Data, GetColName(ColNr).Data, 50);
-			return tempRealOut;
+			TNameStrType colName = default(TNameStrType);
+			colName.Data = new byte [50 + 1];
+			Borland.Delphi.Units.System.AssignShortString(ref colName.Data, GetColName(ColNr).Data, 50);
+			return colName;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3016,8 +2932,8 @@ namespace NorsaRen {
 		/// was inserted.
 		/// </summary>
 		public int InsertRow(int r) {
-			bool tmpb = false;
-			tmpb = FSuppressPaint;
+			bool wasSuppressed = false;
+			wasSuppressed = FSuppressPaint;
 			SuppressPaint = true;
 			if (r >= 1 && r <= FRLData.FNrOfRows) {
 				FRLData.Strings.InsertRow(r);
@@ -3034,16 +2950,13 @@ namespace NorsaRen {
 			}
 			FRLData.FSortColumn = -1;
 			FRLData.FSortColumnSec = -1;
-			SuppressPaint = tmpb;
-			int tempRealOut = r;
-			return tempRealOut;
+			SuppressPaint = wasSuppressed;
+			return r;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_IsCheckedColumn(int ColNr) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetCheckedCol(ColNr);
-			return tempRealOut;
+			return GetCheckedCol(ColNr);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3053,9 +2966,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TAlignment get_ColumnAlignment(int ColNr) {
-			Borland.Vcl.TAlignment tempRealOut = default(Borland.Vcl.TAlignment);
-			tempRealOut = GetColAlignment(ColNr);
-			return tempRealOut;
+			return GetColAlignment(ColNr);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3065,9 +2976,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ColumnEditable(int ColNr) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetColumnEditable(ColNr);
-			return tempRealOut;
+			return GetColumnEditable(ColNr);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3077,9 +2986,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ColumnIsPwd(int ColNr) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetColumnIsPwd(ColNr);
-			return tempRealOut;
+			return GetColumnIsPwd(ColNr);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3092,24 +2999,22 @@ namespace NorsaRen {
 		/// this count is used as FixedRows.
 		/// </summary>
 		public int CountHeadRows() {
-			int tempRealOut = default(int);
-			tempRealOut = 0;
+			int headRowCount;
+			headRowCount = 0;
 			if (FComHdVis) {
-				tempRealOut++;
+				headRowCount++;
 			}
 			if (FColHdVis) {
-				tempRealOut++;
+				headRowCount++;
 			}
-			return tempRealOut;
+			return headRowCount;
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public int LastSortColumn {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetSortColumn();
-				return tempRealOut;
+				return GetSortColumn();
 			}
 			#endregion
 			
@@ -3119,9 +3024,7 @@ namespace NorsaRen {
 		public bool LastSortOrder {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = GetSortOrder();
-				return tempRealOut;
+				return GetSortOrder();
 			}
 			#endregion
 			
@@ -3139,9 +3042,7 @@ namespace NorsaRen {
 		public bool CheckMarksReadOnly {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FROCheckMarks;
-				return tempRealOut;
+				return FROCheckMarks;
 			}
 			#endregion
 			
@@ -3161,8 +3062,7 @@ namespace NorsaRen {
 		/// </summary>
 		public Borland.Vcl.TGridCoord MouseCell(int X, int Y) {
 			int HeadRows;
-			Borland.Vcl.TGridCoord Result = default(Borland.Vcl.TGridCoord);
-			Borland.Vcl.TGridCoord tempRealOut = default(Borland.Vcl.TGridCoord);
+			Borland.Vcl.TGridCoord Result;
 			Result = base.MouseCoord(X, Y);
 			Result.X = Result.X + 1;
 			if (Result.Y == -1) {
@@ -3190,46 +3090,45 @@ namespace NorsaRen {
 					Result.Y = Result.Y + 1 - HeadRows;
 				}
 			}
-			tempRealOut = Result;
-			return tempRealOut;
+			return Result;
 		}
 		
 		public int NumSelectedRows() {
-			int tempRealOut = default(int);
+			int selCount = default(int);
 			int i = 0;
 			int j = 0;
-			tempRealOut = 0;
+			selCount = 0;
 			i = 1;
 			j = FRLData.FNrOfRows;
 			if (i <= j) {
 				j++;
 				do {
 					if ((FRLData.Strings.get_RowAttrib(i) & 128) != 0) {
-						tempRealOut++;
+						selCount++;
 					}
 					i++;
 				} while (i != j);
 			}
-			return tempRealOut;
+			return selCount;
 		}
 		
 		public int NumSelectedColumns() {
-			int tempRealOut = default(int);
+			int selCount = default(int);
 			int i = 0;
 			int j = 0;
-			tempRealOut = 0;
+			selCount = 0;
 			i = 1;
 			j = FRLData.FNrOfCols;
 			if (i <= j) {
 				j++;
 				do {
 					if ((FRLData.Strings.get_ColAttrib(i) & 128) != 0) {
-						tempRealOut++;
+						selCount++;
 					}
 					i++;
 				} while (i != j);
 			}
-			return tempRealOut;
+			return selCount;
 		}
 		
 		public bool ReadFromXMLString(string InString, string DataID) {
@@ -3251,24 +3150,24 @@ namespace NorsaRen {
 		public void RemoveRow(int r) {
 			if (r >= 1 && r <= FRLData.FNrOfRows) {
 				int iCol = 0;
-				bool tmpb = false;
+				bool wasSuppressed = false;
 				if (FRLData.FNrOfRows > 1) {
-					tmpb = FSuppressPaint;
+					wasSuppressed = FSuppressPaint;
 					FSuppressPaint = true;
 					FRLData.Strings.RemoveRow(r);
 					FRLData.FNrOfRows--;
 					base.RowCount = NorsaRen.Units.NorsaRen.EnsureMinRowCount(FRLData.FNrOfRows + base.FixedRows, base.FixedRows);
-					SuppressPaint = tmpb;
+					SuppressPaint = wasSuppressed;
 					ChangedSetup();
 				} else {
-					tmpb = FSuppressPaint;
+					wasSuppressed = FSuppressPaint;
 					FSuppressPaint = true;
 					for (iCol = 0; iCol <= FRLData.FNrOfCols; iCol++) {
-						Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-						tempShortstr.Data = new byte[] {0};
-						FRLData.Strings.set_Elem(iCol, r, tempShortstr);
+						Borland.Delphi.ShortString emptyElem = default(Borland.Delphi.ShortString);
+						emptyElem.Data = new byte[] {0};
+						FRLData.Strings.set_Elem(iCol, r, emptyElem);
 					}
-					SuppressPaint = tmpb;
+					SuppressPaint = wasSuppressed;
 					FRLData.FNrOfRows = 0;
 				}
 			}
@@ -3276,35 +3175,33 @@ namespace NorsaRen {
 		
 		/// <summary>
 		/// Rows are visited from last to first, so removing one does not shift rows that are still
-		/// to be checked. foundnonempt stays true only while every cell from column 0 to
+		/// to be checked. rowEmpty stays true only while every cell from column 0 to
 		/// NrOfColumns is empty, and only then is the row removed.
 		/// </summary>
 		public void RemoveEmptyRows() {
 			int iCol = 0;
-			bool foundnonempt = default(bool);
-			int tempFOR = 0;
-			tempFOR = FRLData.NrOfRows;
-			if (tempFOR >= 1) {
+			bool rowEmpty = default(bool);
+			int rowNr = 0;
+			rowNr = FRLData.NrOfRows;
+			if (rowNr >= 1) {
 				do {
-					foundnonempt = true;
-					for (iCol = 0; foundnonempt && iCol <= FRLData.NrOfColumns; iCol++) {
-						if (Borland.Delphi.Units.System.CompareStr(Borland.Delphi.Units.System.ShortStringToString(FRLData.GetElem(iCol, tempFOR).Data), "") != 0) {
-							foundnonempt = false;
+					rowEmpty = true;
+					for (iCol = 0; rowEmpty && iCol <= FRLData.NrOfColumns; iCol++) {
+						if (Borland.Delphi.Units.System.CompareStr(Borland.Delphi.Units.System.ShortStringToString(FRLData.GetElem(iCol, rowNr).Data), "") != 0) {
+							rowEmpty = false;
 						}
 					}
-					if (foundnonempt) {
-						RemoveRow(tempFOR);
+					if (rowEmpty) {
+						RemoveRow(rowNr);
 					}
-					tempFOR--;
-				} while (tempFOR != 0);
+					rowNr--;
+				} while (rowNr != 0);
 			}
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_RowSelected(int r) {
-			bool tempRealOut = default(bool);
-			tempRealOut = GetRowSelect(r);
-			return tempRealOut;
+			return GetRowSelect(r);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3319,17 +3216,17 @@ namespace NorsaRen {
 		/// </summary>
 		public void SetAllCheckmarksOfCol(int Column, bool Checked) {
 			int i = 0;
-			bool oldsuppr = false;
+			bool wasSuppressed = false;
 			if (FRLData.FColChecked[Column - 1]) {
 				string ts = default(string);
-				Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-				oldsuppr = FSuppressPaint;
+				Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
+				wasSuppressed = FSuppressPaint;
 				FSuppressPaint = true;
 				i = 1;
 				if ((FRLData.FNrOfRows - i) >= 0) {
 					do {
-						tempShortstr = FRLData.Strings.get_Elem(Column, i);
-						ts = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
+						elem = FRLData.Strings.get_Elem(Column, i);
+						ts = Borland.Delphi.Units.System.ShortStringToString(elem.Data);
 						if (Checked) {
 							if (((ts != null) ? (ts.Length) : (0)) == 0) {
 								ts = "X";
@@ -3343,15 +3240,15 @@ namespace NorsaRen {
 								Borland.Delphi.Units.System.SetChar(ref ts, 0, ' ');
 							}
 						}
-						Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
-						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
-						tempShortstr_2.Data = tempShortstrarr;
-						FRLData.Strings.set_Elem(Column, i, tempShortstr_2);
+						Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+						byte[] newElemData = new byte [255 + 1];
+						Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, ts);
+						newElem.Data = newElemData;
+						FRLData.Strings.set_Elem(Column, i, newElem);
 						i++;
 					} while (!(i == (FRLData.FNrOfRows + 1)));
 				}
-				SuppressPaint = oldsuppr;
+				SuppressPaint = wasSuppressed;
 			}
 		}
 		
@@ -3361,17 +3258,17 @@ namespace NorsaRen {
 		/// </summary>
 		public void InvertAllCheckmarksOfCol(int Column) {
 			int i = 0;
-			bool oldsuppr = false;
+			bool wasSuppressed = false;
 			if (FRLData.FColChecked[Column - 1]) {
 				string ts = default(string);
-				Borland.Delphi.ShortString tempShortstr = default(Borland.Delphi.ShortString);
-				oldsuppr = FSuppressPaint;
+				Borland.Delphi.ShortString elem = default(Borland.Delphi.ShortString);
+				wasSuppressed = FSuppressPaint;
 				FSuppressPaint = true;
 				i = 1;
 				if ((FRLData.FNrOfRows - i) >= 0) {
 					do {
-						tempShortstr = FRLData.Strings.get_Elem(Column, i);
-						ts = Borland.Delphi.Units.System.ShortStringToString(tempShortstr.Data);
+						elem = FRLData.Strings.get_Elem(Column, i);
+						ts = Borland.Delphi.Units.System.ShortStringToString(elem.Data);
 						if (((ts != null) ? (ts.Length) : (0)) == 0) {
 							ts = "X";
 						} else {
@@ -3381,15 +3278,15 @@ namespace NorsaRen {
 								Borland.Delphi.Units.System.SetChar(ref ts, 0, 'X');
 							}
 						}
-						Borland.Delphi.ShortString tempShortstr_2 = default(Borland.Delphi.ShortString);
-						byte[] tempShortstrarr = new byte [255 + 1];
-						Borland.Delphi.Units.System.StringToShortString(ref tempShortstrarr, 255, ts);
-						tempShortstr_2.Data = tempShortstrarr;
-						FRLData.Strings.set_Elem(Column, i, tempShortstr_2);
+						Borland.Delphi.ShortString newElem = default(Borland.Delphi.ShortString);
+						byte[] newElemData = new byte [255 + 1];
+						Borland.Delphi.Units.System.StringToShortString(ref newElemData, 255, ts);
+						newElem.Data = newElemData;
+						FRLData.Strings.set_Elem(Column, i, newElem);
 						i++;
 					} while (!(i == (FRLData.FNrOfRows + 1)));
 				}
-				SuppressPaint = oldsuppr;
+				SuppressPaint = wasSuppressed;
 			}
 		}
 		
@@ -3397,9 +3294,7 @@ namespace NorsaRen {
 		public int InterRowIndicatorPos {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FInterRowIndi;
-				return tempRealOut;
+				return FInterRowIndi;
 			}
 			#endregion
 			
@@ -3419,9 +3314,7 @@ namespace NorsaRen {
 		public int SecondarySortColumn {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetSortColumnSec();
-				return tempRealOut;
+				return GetSortColumnSec();
 			}
 			#endregion
 			
@@ -3435,8 +3328,8 @@ namespace NorsaRen {
 		
 		public void SelectAllColumns() {
 			int i = 0;
-			bool oldsuppr = default(bool);
-			oldsuppr = FSuppressPaint;
+			bool wasSuppressed = default(bool);
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			i = 1;
 			if ((FRLData.FNrOfCols - i) >= 0) {
@@ -3445,14 +3338,14 @@ namespace NorsaRen {
 					i++;
 				} while (!(i == (FRLData.FNrOfCols + 1)));
 			}
-			SuppressPaint = oldsuppr;
+			SuppressPaint = wasSuppressed;
 			ChangedSelection();
 		}
 		
 		public void SelectAllRows() {
 			int i = 0;
-			bool x = default(bool);
-			x = FSuppressPaint;
+			bool wasSuppressed = default(bool);
+			wasSuppressed = FSuppressPaint;
 			FSuppressPaint = true;
 			i = 1;
 			if ((FRLData.FNrOfRows - i) >= 0) {
@@ -3461,7 +3354,7 @@ namespace NorsaRen {
 					i++;
 				} while (!(i == (FRLData.FNrOfRows + 1)));
 			}
-			SuppressPaint = x;
+			SuppressPaint = wasSuppressed;
 			ChangedSelection();
 		}
 		
@@ -3469,9 +3362,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TRect Selection {
 			#region Get
 			get {
-				Borland.Vcl.TRect tempRealOut = default(Borland.Vcl.TRect);
-				tempRealOut = base.Selection;
-				return tempRealOut;
+				return base.Selection;
 			}
 			#endregion
 			
@@ -3487,9 +3378,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TInplaceEdit InplaceEditor {
 			#region Get
 			get {
-				Borland.Vcl.TInplaceEdit tempRealOut = default(Borland.Vcl.TInplaceEdit);
-				tempRealOut = base.InplaceEditor;
-				return tempRealOut;
+				return base.InplaceEditor;
 			}
 			#endregion
 			
@@ -3523,9 +3412,7 @@ namespace NorsaRen {
 		public bool SuppressPaint {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FSuppressPaint;
-				return tempRealOut;
+				return FSuppressPaint;
 			}
 			#endregion
 			
@@ -3549,9 +3436,7 @@ namespace NorsaRen {
 		public int NrOfColumns {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetNrCols();
-				return tempRealOut;
+				return GetNrCols();
 			}
 			#endregion
 			
@@ -3567,9 +3452,7 @@ namespace NorsaRen {
 		public int NrOfRows {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetNrRows();
-				return tempRealOut;
+				return GetNrRows();
 			}
 			#endregion
 			
@@ -3586,9 +3469,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TAlign Align {
 			#region Get
 			get {
-				Borland.Vcl.TAlign tempRealOut = default(Borland.Vcl.TAlign);
-				tempRealOut = base.Align;
-				return tempRealOut;
+				return base.Align;
 			}
 			#endregion
 			
@@ -3602,9 +3483,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TAnchors get_Anchors() {
-			Borland.Vcl.TAnchors tempRealOut = default(Borland.Vcl.TAnchors);
-			tempRealOut = base.Anchors;
-			return tempRealOut;
+			return base.Anchors;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3613,18 +3492,14 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Anchors() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Anchors();
-			return tempRealOut;
+			return base.stored_Anchors();
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		public Borland.Vcl.TSizeConstraints Constraints {
 			#region Get
 			get {
-				Borland.Vcl.TSizeConstraints tempRealOut = default(Borland.Vcl.TSizeConstraints);
-				tempRealOut = base.Constraints;
-				return tempRealOut;
+				return base.Constraints;
 			}
 			#endregion
 			
@@ -3639,9 +3514,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TBiDiMode get_BiDiMode() {
-			Borland.Vcl.TBiDiMode tempRealOut = default(Borland.Vcl.TBiDiMode);
-			tempRealOut = base.BiDiMode;
-			return tempRealOut;
+			return base.BiDiMode;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3650,9 +3523,7 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_BiDiMode() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_BiDiMode();
-			return tempRealOut;
+			return base.stored_BiDiMode();
 		}
 		
 		[System.ComponentModel.DefaultValue((short) (-1))]
@@ -3660,9 +3531,7 @@ namespace NorsaRen {
 		public bool ParentBiDiMode {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentBiDiMode;
-				return tempRealOut;
+				return base.ParentBiDiMode;
 			}
 			#endregion
 			
@@ -3679,9 +3548,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TCursor DragCursor {
 			#region Get
 			get {
-				Borland.Vcl.TCursor tempRealOut = default(Borland.Vcl.TCursor);
-				tempRealOut = base.DragCursor;
-				return tempRealOut;
+				return base.DragCursor;
 			}
 			#endregion
 			
@@ -3695,9 +3562,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TEndDragEvent get_OnEndDock() {
-			Borland.Vcl.TEndDragEvent tempRealOut = default(Borland.Vcl.TEndDragEvent);
-			tempRealOut = base.OnEndDock;
-			return tempRealOut;
+			return base.OnEndDock;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3710,9 +3575,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TDragKind DragKind {
 			#region Get
 			get {
-				Borland.Vcl.TDragKind tempRealOut = default(Borland.Vcl.TDragKind);
-				tempRealOut = base.DragKind;
-				return tempRealOut;
+				return base.DragKind;
 			}
 			#endregion
 			
@@ -3726,9 +3589,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TStartDockEvent get_OnStartDock() {
-			Borland.Vcl.TStartDockEvent tempRealOut = default(Borland.Vcl.TStartDockEvent);
-			tempRealOut = base.OnStartDock;
-			return tempRealOut;
+			return base.OnStartDock;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3738,9 +3599,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TStartDragEvent get_OnStartDrag() {
-			Borland.Vcl.TStartDragEvent tempRealOut = default(Borland.Vcl.TStartDragEvent);
-			tempRealOut = base.OnStartDrag;
-			return tempRealOut;
+			return base.OnStartDrag;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3753,9 +3612,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TDragMode DragMode {
 			#region Get
 			get {
-				Borland.Vcl.TDragMode tempRealOut = default(Borland.Vcl.TDragMode);
-				tempRealOut = base.DragMode;
-				return tempRealOut;
+				return base.DragMode;
 			}
 			#endregion
 			
@@ -3769,9 +3626,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDragDropEvent get_OnDragDrop() {
-			Borland.Vcl.TDragDropEvent tempRealOut = default(Borland.Vcl.TDragDropEvent);
-			tempRealOut = base.OnDragDrop;
-			return tempRealOut;
+			return base.OnDragDrop;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3781,9 +3636,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDragOverEvent get_OnDragOver() {
-			Borland.Vcl.TDragOverEvent tempRealOut = default(Borland.Vcl.TDragOverEvent);
-			tempRealOut = base.OnDragOver;
-			return tempRealOut;
+			return base.OnDragOver;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3793,9 +3646,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TEndDragEvent get_OnEndDrag() {
-			Borland.Vcl.TEndDragEvent tempRealOut = default(Borland.Vcl.TEndDragEvent);
-			tempRealOut = base.OnEndDrag;
-			return tempRealOut;
+			return base.OnEndDrag;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3805,9 +3656,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TContextPopupEvent get_OnContextPopup() {
-			Borland.Vcl.TContextPopupEvent tempRealOut = default(Borland.Vcl.TContextPopupEvent);
-			tempRealOut = base.OnContextPopup;
-			return tempRealOut;
+			return base.OnContextPopup;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3819,9 +3668,7 @@ namespace NorsaRen {
 		public bool AutoAdvance {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FAutoAdvance;
-				return tempRealOut;
+				return FAutoAdvance;
 			}
 			#endregion
 			
@@ -3838,9 +3685,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TBorderStyle BorderStyle {
 			#region Get
 			get {
-				Borland.Vcl.TBorderStyle tempRealOut = default(Borland.Vcl.TBorderStyle);
-				tempRealOut = base.BorderStyle;
-				return tempRealOut;
+				return base.BorderStyle;
 			}
 			#endregion
 			
@@ -3854,9 +3699,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TColor get_Color() {
-			Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-			tempRealOut = base.Color;
-			return tempRealOut;
+			return base.Color;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -3865,18 +3708,14 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Color() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Color();
-			return tempRealOut;
+			return base.stored_Color();
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		public Borland.Vcl.TColor ColorHigh {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FHiLgtColor;
-				return tempRealOut;
+				return FHiLgtColor;
 			}
 			#endregion
 			
@@ -3892,9 +3731,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColorNormal;
-				return tempRealOut;
+				return FColorNormal;
 			}
 			#endregion
 			
@@ -3910,9 +3747,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorBkgdNormal {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FRColorNormal;
-				return tempRealOut;
+				return FRColorNormal;
 			}
 			#endregion
 			
@@ -3928,9 +3763,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorBkgdShaded {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FRColorShaded;
-				return tempRealOut;
+				return FRColorShaded;
 			}
 			#endregion
 			
@@ -3946,9 +3779,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorColumnHd {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColHdColor;
-				return tempRealOut;
+				return FColHdColor;
 			}
 			#endregion
 			
@@ -3964,9 +3795,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorColumnHdText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColHdTxtColor;
-				return tempRealOut;
+				return FColHdTxtColor;
 			}
 			#endregion
 			
@@ -3982,9 +3811,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorCommonHd {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FComHdColor;
-				return tempRealOut;
+				return FComHdColor;
 			}
 			#endregion
 			
@@ -4000,9 +3827,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorCommonHdText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FComHdTxtColor;
-				return tempRealOut;
+				return FComHdTxtColor;
 			}
 			#endregion
 			
@@ -4018,9 +3843,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorEmptyMsg {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColorEmptyMsg;
-				return tempRealOut;
+				return FColorEmptyMsg;
 			}
 			#endregion
 			
@@ -4036,9 +3859,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorHighText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FHiLgtTextColor;
-				return tempRealOut;
+				return FHiLgtTextColor;
 			}
 			#endregion
 			
@@ -4054,9 +3875,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedRow {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelRowColor;
-				return tempRealOut;
+				return FSelRowColor;
 			}
 			#endregion
 			
@@ -4072,9 +3891,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedRowText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelRowTextColor;
-				return tempRealOut;
+				return FSelRowTextColor;
 			}
 			#endregion
 			
@@ -4090,9 +3907,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedCol {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelColColor;
-				return tempRealOut;
+				return FSelColColor;
 			}
 			#endregion
 			
@@ -4108,9 +3923,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedColText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelColTextColor;
-				return tempRealOut;
+				return FSelColTextColor;
 			}
 			#endregion
 			
@@ -4126,9 +3939,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedBoth {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelBothColor;
-				return tempRealOut;
+				return FSelBothColor;
 			}
 			#endregion
 			
@@ -4144,9 +3955,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor ColorSelectedBothText {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FSelBothTextColor;
-				return tempRealOut;
+				return FSelBothTextColor;
 			}
 			#endregion
 			
@@ -4162,9 +3971,7 @@ namespace NorsaRen {
 		public string CommonHeader {
 			#region Get
 			get {
-				string tempRealOut = default(string);
-				tempRealOut = GetCommonHeader();
-				return tempRealOut;
+				return GetCommonHeader();
 			}
 			#endregion
 			
@@ -4180,9 +3987,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TAlignment CommonHeaderAlignment {
 			#region Get
 			get {
-				Borland.Vcl.TAlignment tempRealOut = default(Borland.Vcl.TAlignment);
-				tempRealOut = FHeaderAlignment;
-				return tempRealOut;
+				return FHeaderAlignment;
 			}
 			#endregion
 			
@@ -4198,9 +4003,7 @@ namespace NorsaRen {
 		public bool CommonHeaderVisible {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FComHdVis;
-				return tempRealOut;
+				return FComHdVis;
 			}
 			#endregion
 			
@@ -4216,9 +4019,7 @@ namespace NorsaRen {
 		public bool ColumnHeadersVisible {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FColHdVis;
-				return tempRealOut;
+				return FColHdVis;
 			}
 			#endregion
 			
@@ -4232,9 +4033,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_Ctl3D() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.Ctl3D;
-			return tempRealOut;
+			return base.Ctl3D;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -4243,9 +4042,7 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Ctl3D() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Ctl3D();
-			return tempRealOut;
+			return base.stored_Ctl3D();
 		}
 		
 		[System.ComponentModel.DefaultValue((short) (-1))]
@@ -4253,9 +4050,7 @@ namespace NorsaRen {
 		public bool ParentCtl3D {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentCtl3D;
-				return tempRealOut;
+				return base.ParentCtl3D;
 			}
 			#endregion
 			
@@ -4271,9 +4066,7 @@ namespace NorsaRen {
 		public int DefaultColWidth {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetDefColWidth();
-				return tempRealOut;
+				return GetDefColWidth();
 			}
 			#endregion
 			
@@ -4289,9 +4082,7 @@ namespace NorsaRen {
 		public int DefaultRowHeight {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetDefRowHeight();
-				return tempRealOut;
+				return GetDefRowHeight();
 			}
 			#endregion
 			
@@ -4308,9 +4099,7 @@ namespace NorsaRen {
 		public bool DefaultDrawing {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.DefaultDrawing;
-				return tempRealOut;
+				return base.DefaultDrawing;
 			}
 			#endregion
 			
@@ -4326,9 +4115,7 @@ namespace NorsaRen {
 		public string EmptyMessage {
 			#region Get
 			get {
-				string tempRealOut = default(string);
-				tempRealOut = FEmptyMsg;
-				return tempRealOut;
+				return FEmptyMsg;
 			}
 			#endregion
 			
@@ -4347,9 +4134,7 @@ namespace NorsaRen {
 		public bool Enabled {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FEnabled;
-				return tempRealOut;
+				return FEnabled;
 			}
 			#endregion
 			
@@ -4368,9 +4153,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor FixedColor {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FColHdColor;
-				return tempRealOut;
+				return FColHdColor;
 			}
 			#endregion
 			
@@ -4384,9 +4167,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TFont get_Font() {
-			Borland.Vcl.TFont tempRealOut = default(Borland.Vcl.TFont);
-			tempRealOut = base.Font;
-			return tempRealOut;
+			return base.Font;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -4395,18 +4176,14 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Font() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Font();
-			return tempRealOut;
+			return base.stored_Font();
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		public bool HighLightBold {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FHiLgtBold;
-				return tempRealOut;
+				return FHiLgtBold;
 			}
 			#endregion
 			
@@ -4422,9 +4199,7 @@ namespace NorsaRen {
 		public int HighLightRow {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FHiLgtRow;
-				return tempRealOut;
+				return FHiLgtRow;
 			}
 			#endregion
 			
@@ -4440,9 +4215,7 @@ namespace NorsaRen {
 		public int HighLightColumn {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FHiLgtColumn;
-				return tempRealOut;
+				return FHiLgtColumn;
 			}
 			#endregion
 			
@@ -4458,9 +4231,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TColor InterRowIndicatorColor {
 			#region Get
 			get {
-				Borland.Vcl.TColor tempRealOut = default(Borland.Vcl.TColor);
-				tempRealOut = FInterRowColor;
-				return tempRealOut;
+				return FInterRowColor;
 			}
 			#endregion
 			
@@ -4476,9 +4247,7 @@ namespace NorsaRen {
 		public int InterRowIndicatorWidth {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FInterRowWidth;
-				return tempRealOut;
+				return FInterRowWidth;
 			}
 			#endregion
 			
@@ -4494,9 +4263,7 @@ namespace NorsaRen {
 		public int LeftCol {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetLeftCol();
-				return tempRealOut;
+				return GetLeftCol();
 			}
 			#endregion
 			
@@ -4513,9 +4280,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TGridOptions Options {
 			#region Get
 			get {
-				Borland.Vcl.TGridOptions tempRealOut = default(Borland.Vcl.TGridOptions);
-				tempRealOut = base.Options;
-				return tempRealOut;
+				return base.Options;
 			}
 			#endregion
 			
@@ -4532,9 +4297,7 @@ namespace NorsaRen {
 		public bool ParentColor {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentColor;
-				return tempRealOut;
+				return base.ParentColor;
 			}
 			#endregion
 			
@@ -4551,9 +4314,7 @@ namespace NorsaRen {
 		public bool ParentShowHint {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentShowHint;
-				return tempRealOut;
+				return base.ParentShowHint;
 			}
 			#endregion
 			
@@ -4570,9 +4331,7 @@ namespace NorsaRen {
 		public bool ParentFont {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = base.ParentFont;
-				return tempRealOut;
+				return base.ParentFont;
 			}
 			#endregion
 			
@@ -4588,9 +4347,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TPopupMenu PopupMenu {
 			#region Get
 			get {
-				Borland.Vcl.TPopupMenu tempRealOut = default(Borland.Vcl.TPopupMenu);
-				tempRealOut = base.PopupMenu;
-				return tempRealOut;
+				return base.PopupMenu;
 			}
 			#endregion
 			
@@ -4606,9 +4363,7 @@ namespace NorsaRen {
 		public int RowSelectMode {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FRowSelectMode;
-				return tempRealOut;
+				return FRowSelectMode;
 			}
 			#endregion
 			
@@ -4624,9 +4379,7 @@ namespace NorsaRen {
 		public int RowColPattern {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = FRowColPattern;
-				return tempRealOut;
+				return FRowColPattern;
 			}
 			#endregion
 			
@@ -4640,9 +4393,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_ShowHint() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.ShowHint;
-			return tempRealOut;
+			return base.ShowHint;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -4651,9 +4402,7 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_ShowHint() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_ShowHint();
-			return tempRealOut;
+			return base.stored_ShowHint();
 		}
 		
 		[System.ComponentModel.DefaultValue((short) (-1))]
@@ -4661,9 +4410,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TTabOrder TabOrder {
 			#region Get
 			get {
-				Borland.Vcl.TTabOrder tempRealOut = default(Borland.Vcl.TTabOrder);
-				tempRealOut = base.TabOrder;
-				return tempRealOut;
+				return base.TabOrder;
 			}
 			#endregion
 			
@@ -4680,9 +4427,7 @@ namespace NorsaRen {
 		public Borland.Vcl.TScrollStyle ScrollBars {
 			#region Get
 			get {
-				Borland.Vcl.TScrollStyle tempRealOut = default(Borland.Vcl.TScrollStyle);
-				tempRealOut = base.ScrollBars;
-				return tempRealOut;
+				return base.ScrollBars;
 			}
 			#endregion
 			
@@ -4698,9 +4443,7 @@ namespace NorsaRen {
 		public bool ShowEmptyCheckBoxes {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FShowEmptyCBx;
-				return tempRealOut;
+				return FShowEmptyCBx;
 			}
 			#endregion
 			
@@ -4716,9 +4459,7 @@ namespace NorsaRen {
 		public bool FixedFirstColumn {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FFixedColOne;
-				return tempRealOut;
+				return FFixedColOne;
 			}
 			#endregion
 			
@@ -4734,9 +4475,7 @@ namespace NorsaRen {
 		public bool SortEnabled {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FSortEnabled;
-				return tempRealOut;
+				return FSortEnabled;
 			}
 			#endregion
 			
@@ -4752,9 +4491,7 @@ namespace NorsaRen {
 		public int TopRow {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = GetTopRow();
-				return tempRealOut;
+				return GetTopRow();
 			}
 			#endregion
 			
@@ -4770,9 +4507,7 @@ namespace NorsaRen {
 		public bool UseCtrlForMultiSel {
 			#region Get
 			get {
-				bool tempRealOut = default(bool);
-				tempRealOut = FCtrlForMultiSel;
-				return tempRealOut;
+				return FCtrlForMultiSel;
 			}
 			#endregion
 			
@@ -4786,9 +4521,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_Visible() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.Visible;
-			return tempRealOut;
+			return base.Visible;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -4797,18 +4530,14 @@ namespace NorsaRen {
 		}
 		
 		public bool stored_Visible() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_Visible();
-			return tempRealOut;
+			return base.stored_Visible();
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		public int VisibleColCount {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = base.VisibleColCount;
-				return tempRealOut;
+				return base.VisibleColCount;
 			}
 			#endregion
 			
@@ -4818,9 +4547,7 @@ namespace NorsaRen {
 		public int VisibleRowCount {
 			#region Get
 			get {
-				int tempRealOut = default(int);
-				tempRealOut = base.VisibleRowCount;
-				return tempRealOut;
+				return base.VisibleRowCount;
 			}
 			#endregion
 			
@@ -4828,9 +4555,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TGetEditEvent get_OnGetEditText() {
-			Borland.Vcl.TGetEditEvent tempRealOut = default(Borland.Vcl.TGetEditEvent);
-			tempRealOut = FOnGetEditText;
-			return tempRealOut;
+			return FOnGetEditText;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4851,9 +4576,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TSetEditEvent get_OnSetEditText() {
-			Borland.Vcl.TSetEditEvent tempRealOut = default(Borland.Vcl.TSetEditEvent);
-			tempRealOut = FOnSetEditText;
-			return tempRealOut;
+			return FOnSetEditText;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4874,9 +4597,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseEvent get_OnMouseDown() {
-			Borland.Vcl.TMouseEvent tempRealOut = default(Borland.Vcl.TMouseEvent);
-			tempRealOut = base.OnMouseDown;
-			return tempRealOut;
+			return base.OnMouseDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4886,9 +4607,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseEvent get_OnMouseUp() {
-			Borland.Vcl.TMouseEvent tempRealOut = default(Borland.Vcl.TMouseEvent);
-			tempRealOut = base.OnMouseUp;
-			return tempRealOut;
+			return base.OnMouseUp;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4898,9 +4617,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseMoveEvent get_OnMouseMove() {
-			Borland.Vcl.TMouseMoveEvent tempRealOut = default(Borland.Vcl.TMouseMoveEvent);
-			tempRealOut = base.OnMouseMove;
-			return tempRealOut;
+			return base.OnMouseMove;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4910,9 +4627,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelEvent get_OnMouseWheel() {
-			Borland.Vcl.TMouseWheelEvent tempRealOut = default(Borland.Vcl.TMouseWheelEvent);
-			tempRealOut = base.OnMouseWheel;
-			return tempRealOut;
+			return base.OnMouseWheel;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4922,9 +4637,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelUpDownEvent get_OnMouseWheelDown() {
-			Borland.Vcl.TMouseWheelUpDownEvent tempRealOut = default(Borland.Vcl.TMouseWheelUpDownEvent);
-			tempRealOut = base.OnMouseWheelDown;
-			return tempRealOut;
+			return base.OnMouseWheelDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4934,9 +4647,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMouseWheelUpDownEvent get_OnMouseWheelUp() {
-			Borland.Vcl.TMouseWheelUpDownEvent tempRealOut = default(Borland.Vcl.TMouseWheelUpDownEvent);
-			tempRealOut = base.OnMouseWheelUp;
-			return tempRealOut;
+			return base.OnMouseWheelUp;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4946,9 +4657,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnClick() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnClick;
-			return tempRealOut;
+			return base.OnClick;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4958,16 +4667,12 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public bool stored_OnClick() {
-			bool tempRealOut = default(bool);
-			tempRealOut = base.stored_OnClick();
-			return tempRealOut;
+			return base.stored_OnClick();
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TCheckStateChangeEvent get_OnCheckedChange() {
-			TCheckStateChangeEvent tempRealOut = default(TCheckStateChangeEvent);
-			tempRealOut = FOnChkStChange;
-			return tempRealOut;
+			return FOnChkStChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -4988,9 +4693,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRequestEditFormatEvent get_OnRequestEditFormat() {
-			TRequestEditFormatEvent tempRealOut = default(TRequestEditFormatEvent);
-			tempRealOut = FOnRequestEdFmt;
-			return tempRealOut;
+			return FOnRequestEdFmt;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5011,9 +4714,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnSelectedChange() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = FOnSelectedChange;
-			return tempRealOut;
+			return FOnSelectedChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5034,9 +4735,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TRenderCellEvent get_OnBeforeRenderCell() {
-			TRenderCellEvent tempRealOut = default(TRenderCellEvent);
-			tempRealOut = FOnBefRenderCell;
-			return tempRealOut;
+			return FOnBefRenderCell;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5057,9 +4756,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public GalmeRix.TBeforeSortExchgEvent get_OnBeforeSortExchange() {
-			GalmeRix.TBeforeSortExchgEvent tempRealOut = default(GalmeRix.TBeforeSortExchgEvent);
-			tempRealOut = FOnBefSortExc;
-			return tempRealOut;
+			return FOnBefSortExc;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5080,9 +4777,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TBeforeHTMLExportEvent get_OnBeforeHTMLExport() {
-			TBeforeHTMLExportEvent tempRealOut = default(TBeforeHTMLExportEvent);
-			tempRealOut = FOnBefHTMLExport;
-			return tempRealOut;
+			return FOnBefHTMLExport;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5103,9 +4798,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnChange() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = FOnChange;
-			return tempRealOut;
+			return FOnChange;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5131,9 +4824,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnChangeSetup() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = FOnChangeSetup;
-			return tempRealOut;
+			return FOnChangeSetup;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5154,9 +4845,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnDblClick() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnDblClick;
-			return tempRealOut;
+			return base.OnDblClick;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5166,9 +4855,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TDrawCellEvent get_OnDrawCell() {
-			Borland.Vcl.TDrawCellEvent tempRealOut = default(Borland.Vcl.TDrawCellEvent);
-			tempRealOut = base.OnDrawCell;
-			return tempRealOut;
+			return base.OnDrawCell;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5178,9 +4865,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnEnter() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnEnter;
-			return tempRealOut;
+			return base.OnEnter;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5190,9 +4875,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnExit() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnExit;
-			return tempRealOut;
+			return base.OnExit;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5202,9 +4885,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TGetEditEvent get_OnGetEditMask() {
-			Borland.Vcl.TGetEditEvent tempRealOut = default(Borland.Vcl.TGetEditEvent);
-			tempRealOut = base.OnGetEditMask;
-			return tempRealOut;
+			return base.OnGetEditMask;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5214,9 +4895,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyEvent get_OnKeyDown() {
-			Borland.Vcl.TKeyEvent tempRealOut = default(Borland.Vcl.TKeyEvent);
-			tempRealOut = base.OnKeyDown;
-			return tempRealOut;
+			return base.OnKeyDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5226,9 +4905,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyPressEvent get_OnKeyPress() {
-			Borland.Vcl.TKeyPressEvent tempRealOut = default(Borland.Vcl.TKeyPressEvent);
-			tempRealOut = base.OnKeyPress;
-			return tempRealOut;
+			return base.OnKeyPress;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5238,9 +4915,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TKeyEvent get_OnKeyUp() {
-			Borland.Vcl.TKeyEvent tempRealOut = default(Borland.Vcl.TKeyEvent);
-			tempRealOut = base.OnKeyUp;
-			return tempRealOut;
+			return base.OnKeyUp;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5250,9 +4925,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public BelsaRel.TOnPercentDoneEvent get_OnPercentDone() {
-			BelsaRel.TOnPercentDoneEvent tempRealOut = default(BelsaRel.TOnPercentDoneEvent);
-			tempRealOut = FOnPercentDone;
-			return tempRealOut;
+			return FOnPercentDone;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5273,9 +4946,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TMovedEvent get_OnRowMoved() {
-			Borland.Vcl.TMovedEvent tempRealOut = default(Borland.Vcl.TMovedEvent);
-			tempRealOut = base.OnRowMoved;
-			return tempRealOut;
+			return base.OnRowMoved;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5285,9 +4956,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TSelectCellEvent get_OnSelectCell() {
-			Borland.Vcl.TSelectCellEvent tempRealOut = default(Borland.Vcl.TSelectCellEvent);
-			tempRealOut = base.OnSelectCell;
-			return tempRealOut;
+			return base.OnSelectCell;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -5297,9 +4966,7 @@ namespace NorsaRen {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnTopLeftChanged() {
-			Borland.Vcl.TNotifyEvent tempRealOut = default(Borland.Vcl.TNotifyEvent);
-			tempRealOut = base.OnTopLeftChanged;
-			return tempRealOut;
+			return base.OnTopLeftChanged;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
