@@ -1,23 +1,3 @@
-namespace EvsaDex
-{
-	// The chart metaclasses' own Instance.
-	public partial class TRChart
-	{
-		public partial class MetaTRChart
-		{
-			public static new MetaTRChart Instance;
-		}
-	}
-
-	public partial class TSmithChart
-	{
-		public partial class MetaTSmithChart
-		{
-			public static new MetaTSmithChart Instance;
-		}
-	}
-}
-
 namespace TalleRel
 {
 	/// <summary>
@@ -216,6 +196,8 @@ namespace EvsaDex
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
 		public partial class MetaTRChart : TCustomRChart.MetaTCustomRChart
 		{
+			public static new MetaTRChart Instance;
+
 			public MetaTRChart()
 			{
 				FInstanceTypeHandle = typeof(TRChart).TypeHandle;
@@ -246,6 +228,8 @@ namespace EvsaDex
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
 		public partial class MetaTSmithChart : TCustomRChart.MetaTCustomRChart
 		{
+			public static new MetaTSmithChart Instance;
+
 			public MetaTSmithChart()
 			{
 				FInstanceTypeHandle = typeof(TSmithChart).TypeHandle;
